@@ -1,0 +1,825 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.Text;
+using System.Windows.Forms;
+
+namespace koutenII_V1
+{
+    public partial class Form1 : Form
+    {
+        private void pd_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            string[] array;
+            StringBuilder stringBuilder = new StringBuilder();
+            char[] array2 = new char[] { '\r', '\n' };
+            int num3;
+            int num4;
+            DateTime now;
+            // Each program line longer than 40 characters is split at the last space at or before
+            // index 40. The rest goes on a new line prefixed "  _ ", and the space itself is
+            // dropped.
+            foreach (string st in this.NcText1.Split(array2, StringSplitOptions.RemoveEmptyEntries))
+            {
+                if (st.Length > 40)
+                {
+                    int num;
+                    for (num = 40; num > 0; num--)
+                    {
+                        if (st.Substring(num, 1) == " ")
+                        {
+                            break;
+                        }
+                    }
+                    stringBuilder.Append(st.Substring(0, num) + Environment.NewLine + "  _ " + st.Substring(num + 1) + Environment.NewLine);
+                }
+                else
+                {
+                    stringBuilder.Append(st + Environment.NewLine);
+                }
+            }
+            // The wrapped text is stored back into NcText1, so every later page of the same print
+            // run splits the same wrapped lines.
+            this.NcText1 = stringBuilder.ToString();
+            array = this.NcText1.Split(array2, StringSplitOptions.RemoveEmptyEntries);
+            num3 = array.Length;
+            // Page count is whole blocks of 86 lines plus one. For example, 200 lines give 3 pages
+            // and exactly 86 lines give 2, so this is always at least 1.
+            num4 = num3 / 86 + 1;
+            now = System.DateTime.Now;
+            this.g = e.Graphics;
+            try
+            {
+                if (num4 == 0)
+                {
+                    // num4 is never 0 here, so the header with "page / total" is the one that
+                    // prints.
+                    e.Graphics.DrawString("Ko.print 　" + now.ToString("yyyy.MM.dd HH:mm"), new System.Drawing.Font("ＭＳ　Ｐ明朝", 12f), Brushes.Black, 500f, 40f);
+                }
+                else
+                {
+                    e.Graphics.DrawString("Ko.print 　" + now.ToString("yyyy.MM.dd HH:mm") + "     " + this.PrintPage.ToString() + " / " + num4.ToString(), new System.Drawing.Font("ＭＳ　Ｐ明朝", 12f), Brushes.Black, 500f, 40f);
+                }
+                if (this.PrintPage != num4)
+                {
+                    // Each page shows 86 lines starting at (PrintPage - 1) * 86. The first 43 go
+                    // in the left column at x 90 and the next 43 in the right column at x 460,
+                    // with rows 23 units apart from y 90. For example, on page 2 index 130 is
+                    // offset 44, so it lands in the right column at row 1, y 113.
+                    for (int i = (this.PrintPage - 1) * 86; i < (this.PrintPage - 1) * 86 + 86; i++)
+                    {
+                        if (i - (this.PrintPage - 1) * 86 < 43 && i < num3)
+                        {
+                            this.g.DrawString(array[i], new System.Drawing.Font("ＭＳ　明朝", 11f), Brushes.Black, 90f, (float)(90 + (i - (this.PrintPage - 1) * 86) * 23));
+                        }
+                        else if (i < num3)
+                        {
+                            this.g.DrawString(array[i], new System.Drawing.Font("ＭＳ　明朝", 11f), Brushes.Black, 460f, (float)(90 + (i - (this.PrintPage - 1) * 86 - 43) * 23));
+                        }
+                    }
+                }
+                else
+                {
+                    // The cutter path preview is drawn only on the last page and only when
+                    // chkBox[16] is set. It goes down before the program text, so the text prints
+                    // over it.
+                    if (this.chkBox[16])
+                    {
+                        float num7 = -45f;
+                        float num5 = 540f;
+                        // All three preview lists share the same offset (-45, 540). The trace and
+                        // the layer 1 and 2 figures use a 0.1 width, and the selected figures use
+                        // 1.5 so they stand out.
+                        this.PrintFigList(this.CutterTrace, this.colors[8], 0.1f, num7, num5, e);
+                        // FigPreviewList is filled only for this call and emptied right after, so
+                        // it holds nothing between pages.
+                        this.FigPreviewList.Clear();
+                        foreach (Figure figure in this.FigureList)
+                        {
+                            if (figure.Layer == 2 || figure.Layer == 1)
+                            {
+                                this.FigPreviewList.Add(figure);
+                            }
+                        }
+                        this.PrintFigList(this.FigPreviewList, this.colors[1], 0.1f, num7, num5, e);
+                        this.FigPreviewList.Clear();
+                        this.PrintFigList(this.FigSelectList, this.colors[9], 1.5f, num7, num5, e);
+                    }
+                    for (int i = (this.PrintPage - 1) * 86; i < (this.PrintPage - 1) * 86 + 86; i++)
+                    {
+                        if (i - (this.PrintPage - 1) * 86 < 43 && i < num3)
+                        {
+                            this.g.DrawString(array[i], new System.Drawing.Font("ＭＳ　明朝", 11f), Brushes.Black, 90f, (float)(90 + (i - (this.PrintPage - 1) * 86) * 23));
+                        }
+                        else if (i < num3)
+                        {
+                            this.g.DrawString(array[i], new System.Drawing.Font("ＭＳ　明朝", 11f), Brushes.Black, 460f, (float)(90 + (i - (this.PrintPage - 1) * 86 - 43) * 23));
+                        }
+                    }
+                }
+                // PrintPage is reset to 0 on the last page. The increment below then leaves it at
+                // 1, ready for the next print run.
+                if (this.PrintPage != num4)
+                {
+                    e.HasMorePages = true;
+                }
+                else if (this.PrintPage == num4)
+                {
+                    e.HasMorePages = false;
+                    this.PrintPage = 0;
+                }
+            }
+            catch
+            {
+            }
+            this.PrintPage++;
+        }
+
+        private void buPrint_Click(object sender, EventArgs e)
+        {
+            printPage();
+        }
+
+        /// <summary>
+        /// PrintPage has to be 1 before the dialog opens, because pd_PrintPage counts pages from
+        /// it.
+        /// </summary>
+        public void printPage()
+        {
+            this.PrintPage = 1;
+            PrintDocument printDocument = new PrintDocument();
+            printDocument.PrintPage += new PrintPageEventHandler(this.pd_PrintPage);
+            PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
+            printPreviewDialog.StartPosition = FormStartPosition.Manual;
+            printPreviewDialog.Left = 30;
+            printPreviewDialog.Top = 30;
+            printPreviewDialog.Width = 650;
+            printPreviewDialog.Height = 900;
+            printPreviewDialog.Document = printDocument;
+            printPreviewDialog.ShowDialog();
+        }
+
+        private void buNcSave_Click(object sender, EventArgs e)
+        {
+            // The program text is appended to what the editor's SBT already holds, not put in its
+            // place.
+            this.Edit.SBT.Append(this.NcText1);
+            this.Edit.ShowDialog();
+        }
+
+        /// <summary>
+        /// Saves on each timer tick, passing false to SaveDataToFile.
+        /// </summary>
+        private void timer4_Tick(object sender, EventArgs e)
+        {
+            this.SaveDataToFile(false);
+        }
+
+        private void buNcAuto_Click(object sender, EventArgs e)
+        {
+            // cutOperation 0 selects continuous machining and 1 selects single-shot machining.
+            this.cutOperation = 0;//連続加工
+        }
+
+        private void buNcSingle_Click(object sender, EventArgs e)
+        {
+            this.cutOperation = 1;//単発加工
+        }
+
+        private string Calc(string s, out string Errstr)
+        {
+            Errstr = "";
+            bool flag = false;
+            int[] array = new int[20];
+            int[] array2 = new int[20];
+            double[] array3 = new double[21];
+            string text = "p+-*/";
+            int num = 0;
+            for (int i = 0; i < s.Length; i++)
+            {
+                // array holds operator codes, array2 their positions in s, and array3 the operand
+                // that comes before each operator. The trailing operand is stored at index num.
+                if (text.IndexOf(s[i]) > 0)
+                {
+                    array[num] = text.IndexOf(s[i]);
+                    array2[num] = i;
+                    if (num == 0)
+                    {
+                        // An empty operand before the first operator counts as 0, so "-5"
+                        // evaluates as 0 - 5.
+                        if (s.Substring(0, array2[0]).Length == 0)
+                        {
+                            array3[0] = 0.0;
+                        }
+                        else if (!double.TryParse(s.Substring(0, array2[0]), out array3[num]))
+                        {
+                            flag = true;
+                            Errstr += "*not numeric expression ";
+                        }
+                    }
+                    else if (!double.TryParse(s.Substring(array2[num - 1] + 1, i - array2[num - 1] - 1), out array3[num]))
+                    {
+                        flag = true;
+                        Errstr += "*not numeric expression ";
+                    }
+                    num++;
+                    if (num > 20)
+                    {
+                        flag = true;
+                        Errstr += "*not numeric expression ";
+                    }
+                }
+            }
+            if (num > 0)
+            {
+                if (!double.TryParse(s.Substring(array2[num - 1] + 1), out array3[num]))
+                {
+                    flag = true;
+                    Errstr += "*not numeric expression ";
+                }
+            }
+            else if (!double.TryParse(s, out array3[0]))
+            {
+                flag = true;
+                Errstr += "not numeric expression ";
+            }
+            // Each pass applies the leftmost '*' or '/' to its two neighbours, shifts the later
+            // operators and operands down one place, and starts over. This gives '*' and '/'
+            // precedence over '+' and '-', evaluated left to right. For example, "2+3*4" has ops
+            // [+,*] and values [2,3,4], which becomes [+] and [2,12].
+            bool flag2 = true;
+            while (flag2)
+            {
+                flag2 = false;
+                for (int j = 0; j < num; j++)
+                {
+                    if (array[j] == 3 | array[j] == 4)
+                    {
+                        flag2 = true;
+                        if (array[j] == 3)
+                        {
+                            array3[j] *= array3[j + 1];
+                        }
+                        else if (array3[j + 1] == 0.0)
+                        {
+                            flag = true;
+                            Errstr += "devided by zero ";
+                        }
+                        else
+                        {
+                            array3[j] /= array3[j + 1];
+                        }
+                        for (int k = j; k < num + 1; k++)
+                        {
+                            array[k] = array[k + 1];
+                            array3[k + 1] = array3[k + 2];
+                        }
+                        num--;
+                        break;
+                    }
+                }
+            }
+            // What remains are '+' and '-', folded into array3[0] from left to right. For example,
+            // [2,12] with '+' gives 14.
+            while (num > 0)
+            {
+                if (array[0] == 1)
+                {
+                    array3[0] += array3[1];
+                }
+                else
+                {
+                    array3[0] -= array3[1];
+                }
+                for (int l = 0; l < num; l++)
+                {
+                    array[l] = array[l + 1];
+                    array3[l + 1] = array3[l + 2];
+                }
+                num--;
+            }
+            string text2 = array3[0].ToString();
+            if (flag)
+            {
+                text2 = "";
+            }
+            return text2;
+        }
+
+        /// <summary>
+        /// Removes spaces and one trailing '=', then replaces each outermost bracketed group with
+        /// its recursively evaluated value. Once no '(' is left, the result goes to Calc. For
+        /// example, "(1+2)*3" becomes "3*3", which gives 9.
+        /// </summary>
+        private string CalcFormula(string f, out string Errstr)
+        {
+            Errstr = "";
+            string[] array = f.Split(new char[] { ' ' });
+            string text = "";
+            foreach (string text2 in array)
+            {
+                text += text2;
+            }
+            int num = 0;
+            int num2 = 0;
+            int num3 = 0;
+            if (text.Length > 0 && text[text.Length - 1] == '=')
+            {
+                text = text.Substring(0, text.Length - 1);
+            }
+            // A ')' must be followed by an operator or another ')', and a '(' must come after an
+            // operator or another '(', so a bracket never sits directly beside a number. Only
+            // Errstr is set here; evaluation is skipped later because Errstr is not empty.
+            for (int i = 0; i < text.Length; i++)
+            {
+                if (i < text.Length - 1 & text[i] == ')' && ")+-*/".IndexOf(text[i + 1]) == -1)
+                {
+                    Errstr += "*operator or ) must forrow ) ";
+                }
+                if (i > 0 & text[i] == '(' && "(+-*/".IndexOf(text[i - 1]) == -1)
+                {
+                    Errstr += "*operator or ( must before ) ";
+                }
+            }
+            while (text.IndexOf('(') >= 0)
+            {
+                // num3 tracks bracket depth. num marks the first '(' at depth 0 and num2 the ')'
+                // that brings the depth back to 0.
+                for (int i = 0; i < text.Length; i++)
+                {
+                    if (text[i] == '(')
+                    {
+                        if (num3 == 0)
+                        {
+                            num = i;
+                        }
+                        num3++;
+                    }
+                    else if (text[i] == ')')
+                    {
+                        num3--;
+                        if (num3 == 0)
+                        {
+                            num2 = i;
+                            break;
+                        }
+                    }
+                }
+                // If the scan ends with depth above 0 or below 0, the brackets do not balance. The
+                // loop stops, and the empty result is returned because Errstr is set.
+                if (num3 > 0)
+                {
+                    Errstr += "*'(' too much";
+                    break;
+                }
+                if (num3 < 0)
+                {
+                    Errstr += "*')' too much";
+                    break;
+                }
+                text = text.Substring(0, num) + this.CalcFormula(text.Substring(num + 1, num2 - num - 1), out Errstr) + text.Substring(num2 + 1);
+            }
+            if (Errstr == "")
+            {
+                text = this.Calc(text, out Errstr);
+            }
+            else
+            {
+                text = "";
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// Evaluates each comma-separated part on its own and joins the results with ", ". Error
+        /// text is discarded, so a bad part comes out as an empty entry.
+        /// </summary>
+        private string pStr(string str)
+        {
+            StringBuilder stringBuilder = new StringBuilder();
+            string text;
+            string[] array = str.Split(new char[] { ',' });
+            if (array.Length == 1)
+            {
+                stringBuilder.Append(this.CalcFormula(array[0], out text));
+            }
+            else
+            {
+                string[] array2 = array;
+                foreach (string text2 in array2)
+                {
+                    stringBuilder.Append(this.CalcFormula(text2, out text) + ", ");
+                }
+                // Removes the ", " added after the last part.
+                stringBuilder.Remove(stringBuilder.Length - 2, 2);
+            }
+            return stringBuilder.ToString();
+        }
+
+        /// <summary>
+        /// Copies the layer flags into the four pens. Layers 1-4 are active, 5-8 are draw and 9-12
+        /// are refer. The layer order runs 1,3,4,2 across pens, so pen 2 takes layers 4/8/12 and
+        /// pen 4 takes 3/7/11.
+        /// </summary>
+        private void setAPenLayer()
+        {
+            this.APen[1].draw = this.layer[5];
+            this.APen[1].active = this.layer[1];
+            this.APen[1].refer = this.layer[9];
+            this.APen[3].draw = this.layer[6];
+            this.APen[3].active = this.layer[2];
+            this.APen[3].refer = this.layer[10];
+            this.APen[4].draw = this.layer[7];
+            this.APen[4].active = this.layer[3];
+            this.APen[4].refer = this.layer[11];
+            this.APen[2].draw = this.layer[8];
+            this.APen[2].active = this.layer[4];
+            this.APen[2].refer = this.layer[12];
+        }
+
+        /// <summary>
+        /// Makes layer group 1 the only active one and turns on its draw and refer flags, because
+        /// an active layer is always kept drawn and referenced.
+        /// </summary>
+        private void p1_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.layer[1] = true;
+            this.layer[2] = false;
+            this.layer[3] = false;
+            this.layer[4] = false;
+            this.layer[5] = true;
+            this.layer[9] = true;
+            this.setAPenLayer();
+            this.showLayerBoxAll();
+            base.Invalidate();
+        }
+
+        private void p2_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.layer[1] = false;
+            this.layer[2] = true;
+            this.layer[3] = false;
+            this.layer[4] = false;
+            this.layer[6] = true;
+            this.layer[10] = true;
+            // Pen 1 is set to draw and active here, but setAPenLayer just below replaces both from
+            // layer[5] and layer[1].
+            this.APen[1].draw = true;
+            this.APen[1].active = true;
+            this.setAPenLayer();
+            this.showLayerBoxAll();
+            base.Invalidate();
+        }
+
+        private void p3_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.layer[1] = false;
+            this.layer[2] = false;
+            this.layer[3] = true;
+            this.layer[4] = false;
+            this.layer[7] = true;
+            this.layer[11] = true;
+            this.setAPenLayer();
+            this.showLayerBoxAll();
+            base.Invalidate();
+        }
+
+        private void p4_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.layer[1] = false;
+            this.layer[2] = false;
+            this.layer[3] = false;
+            this.layer[4] = true;
+            this.layer[8] = true;
+            this.layer[12] = true;
+            this.setAPenLayer();
+            this.showLayerBoxAll();
+            base.Invalidate();
+        }
+
+        /// <summary>
+        /// Toggles draw for group 1. The active group cannot be hidden, and hiding draw also clears
+        /// refer, since refer needs draw.
+        /// </summary>
+        private void p11_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.layer[5] = !this.layer[5];
+            if (this.layer[1])
+            {
+                this.layer[5] = true;
+            }
+            if (!this.layer[5])
+            {
+                this.layer[9] = false;
+            }
+            this.setAPenLayer();
+            this.showLayerBox(5);
+            this.showLayerBox(9);
+            base.Invalidate();
+        }
+
+        private void p12_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.layer[6] = !this.layer[6];
+            if (this.layer[2])
+            {
+                this.layer[6] = true;
+            }
+            if (!this.layer[6])
+            {
+                this.layer[10] = false;
+            }
+            // The refer box is refreshed before setAPenLayer here, but both layers were already
+            // changed above, so the order does not affect what is shown.
+            this.showLayerBox(10);
+            this.setAPenLayer();
+            this.showLayerBox(6);
+            base.Invalidate();
+        }
+
+        private void p13_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.layer[7] = !this.layer[7];
+            if (this.layer[3])
+            {
+                this.layer[7] = true;
+            }
+            if (!this.layer[7])
+            {
+                this.layer[11] = false;
+            }
+            this.showLayerBox(11);
+            this.showLayerBox(7);
+            this.setAPenLayer();
+            base.Invalidate();
+        }
+
+        private void p14_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.layer[8] = !this.layer[8];
+            if (this.layer[4])
+            {
+                this.layer[8] = true;
+            }
+            if (!this.layer[8])
+            {
+                this.layer[12] = false;
+            }
+            this.showLayerBox(12);
+            this.setAPenLayer();
+            this.showLayerBox(8);
+            base.Invalidate();
+        }
+
+        /// <summary>
+        /// Toggles refer for group 1. Turning refer on also turns draw on, and the active group
+        /// always keeps refer on.
+        /// </summary>
+        private void p21_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.layer[9] = !this.layer[9];
+            if (this.layer[9])
+            {
+                this.layer[5] = true;
+            }
+            if (this.layer[1])
+            {
+                this.layer[9] = true;
+            }
+            this.setAPenLayer();
+            this.showLayerBox(5);
+            this.showLayerBox(9);
+            base.Invalidate();
+        }
+
+        private void p22_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.layer[10] = !this.layer[10];
+            if (this.layer[10])
+            {
+                this.layer[6] = true;
+            }
+            if (this.layer[2])
+            {
+                this.layer[10] = true;
+            }
+            this.setAPenLayer();
+            this.showLayerBox(6);
+            this.showLayerBox(10);
+            base.Invalidate();
+        }
+
+        private void p23_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.layer[11] = !this.layer[11];
+            if (this.layer[11])
+            {
+                this.layer[7] = true;
+            }
+            if (this.layer[3])
+            {
+                this.layer[11] = true;
+            }
+            this.setAPenLayer();
+            this.showLayerBox(7);
+            this.showLayerBox(11);
+            base.Invalidate();
+        }
+
+        private void p24_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.layer[12] = !this.layer[12];
+            if (this.layer[12])
+            {
+                this.layer[8] = true;
+            }
+            if (this.layer[4])
+            {
+                this.layer[12] = true;
+            }
+            this.setAPenLayer();
+            this.showLayerBox(8);
+            this.showLayerBox(12);
+            base.Invalidate();
+        }
+
+        public void showLayerBoxAll()
+        {
+            for (int i = 1; i < 13; i++)
+            {
+                this.showLayerBox(i);
+            }
+        }
+
+        /// <summary>
+        /// Paints each layer button: the active colour when its flag is set, otherwise the dimmed
+        /// colour. Buttons in the same group use the same colour pair, for example p1, p11 and p21
+        /// use colors[1] and colors[5]. Numbers outside 1-12 change nothing.
+        /// </summary>
+        private void showLayerBox(int LayNum)
+        {
+            switch (LayNum)
+            {
+                case 1:
+                    {
+                        bool flag = this.layer[LayNum];
+                        if (flag)
+                        {
+                            this.p1.BackColor = this.colors[1];
+                        }
+                        else
+                        {
+                            this.p1.BackColor = this.colors[5];
+                        }
+                        break;
+                    }
+                case 2:
+                    {
+                        bool flag2 = this.layer[LayNum];
+                        if (flag2)
+                        {
+                            this.p2.BackColor = this.colors[3];
+                        }
+                        else
+                        {
+                            this.p2.BackColor = this.colors[7];
+                        }
+                        break;
+                    }
+                case 3:
+                    {
+                        bool flag3 = this.layer[LayNum];
+                        if (flag3)
+                        {
+                            this.p3.BackColor = this.colors[4];
+                        }
+                        else
+                        {
+                            this.p3.BackColor = this.colors[16];
+                        }
+                        break;
+                    }
+                case 4:
+                    {
+                        bool flag4 = this.layer[LayNum];
+                        if (flag4)
+                        {
+                            this.p4.BackColor = this.colors[2];
+                        }
+                        else
+                        {
+                            this.p4.BackColor = this.colors[6];
+                        }
+                        break;
+                    }
+                case 5:
+                    {
+                        bool flag5 = this.layer[LayNum];
+                        if (flag5)
+                        {
+                            this.p11.BackColor = this.colors[1];
+                        }
+                        else
+                        {
+                            this.p11.BackColor = this.colors[5];
+                        }
+                        break;
+                    }
+                case 6:
+                    {
+                        bool flag6 = this.layer[LayNum];
+                        if (flag6)
+                        {
+                            this.p12.BackColor = this.colors[3];
+                        }
+                        else
+                        {
+                            this.p12.BackColor = this.colors[7];
+                        }
+                        break;
+                    }
+                case 7:
+                    {
+                        bool flag7 = this.layer[LayNum];
+                        if (flag7)
+                        {
+                            this.p13.BackColor = this.colors[4];
+                        }
+                        else
+                        {
+                            this.p13.BackColor = this.colors[16];
+                        }
+                        break;
+                    }
+                case 8:
+                    {
+                        bool flag8 = this.layer[LayNum];
+                        if (flag8)
+                        {
+                            this.p14.BackColor = this.colors[2];
+                        }
+                        else
+                        {
+                            this.p14.BackColor = this.colors[6];
+                        }
+                        break;
+                    }
+                case 9:
+                    {
+                        bool flag9 = this.layer[LayNum];
+                        if (flag9)
+                        {
+                            this.p21.BackColor = this.colors[1];
+                        }
+                        else
+                        {
+                            this.p21.BackColor = this.colors[5];
+                        }
+                        break;
+                    }
+                case 10:
+                    {
+                        bool flag10 = this.layer[LayNum];
+                        if (flag10)
+                        {
+                            this.p22.BackColor = this.colors[3];
+                        }
+                        else
+                        {
+                            this.p22.BackColor = this.colors[7];
+                        }
+                        break;
+                    }
+                case 11:
+                    {
+                        bool flag11 = this.layer[LayNum];
+                        if (flag11)
+                        {
+                            this.p23.BackColor = this.colors[4];
+                        }
+                        else
+                        {
+                            this.p23.BackColor = this.colors[16];
+                        }
+                        break;
+                    }
+                case 12:
+                    {
+                        bool flag12 = this.layer[LayNum];
+                        if (flag12)
+                        {
+                            this.p24.BackColor = this.colors[2];
+                        }
+                        else
+                        {
+                            this.p24.BackColor = this.colors[6];
+                        }
+                        break;
+                    }
+            }
+        }
+    }
+}

@@ -1,0 +1,1174 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.IO.Ports;
+using System.Drawing.Imaging;
+using System.Media;
+
+namespace koutenII_V1
+{
+    public partial class Form1 : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// This hides every numeric entry panel, then shows and fills only the one for the current
+        /// Drawmode. Modes without a case end with no panel shown. The preview is cleared so that
+        /// no stale shape stays from the previous mode.
+        /// </summary>
+        private void ShowPromptIput()
+        {
+            FigPreviewList.Clear();
+            this.panelL.Visible = false;
+            this.panelC.Visible = false;
+            this.panelR.Visible = false;
+            this.panelCMen.Visible = false;
+            this.panelRMen.Visible = false;
+            this.panelOff.Visible = false;
+            this.panelPcopy.Visible = false;
+            this.panelRcopi.Visible = false;
+            this.panelRot.Visible = false;
+            this.panelMag.Visible = false;
+            this.panelChar.Visible = false;
+
+            // Panels sit at a fixed offset from the form's right edge, scaled by dScale. p1 is the
+            // wider position, used by the panels with two fields or more. For example, with dScale
+            // 1.75 and Width 1000, p1.X is 1000 - 540 = 460 and Y is 10.
+            Point p1 = new Point((int)(this.Width - 308.57142857142856 * dScale), (int)(5.714285714285714 * dScale));
+            Point p2 = new Point((int)(this.Width - 251.42857142857142 * dScale), (int)(5.714285714285714 * dScale));
+
+            switch (Drawmode)
+            {   //（ﾗﾍﾞﾙ<=>ﾌﾟﾛﾝﾌﾟﾄ表示のMAP) '214.09.15Add
+                case 2: //直
+                    this.panelL.Location = p1;
+                    this.panelL.Visible = true;
+                    // Fields show the last stored values with three decimals. They are tinted with
+                    // colors[0] and focused with the text selected, so typing replaces the old
+                    // value.
+                    this.tLL.Text = this.FtLL.V.ToString("0.000");
+                    this.tLA.Text = this.FtLA.V.ToString("0.000");
+
+                    this.tLL.BackColor = this.colors[0];
+                    this.tLA.BackColor = this.colors[0];
+
+                    this.tLL.Focus();
+                    this.tLL.SelectAll();
+                    break;
+
+                case 3: //円
+                    this.panelC.Location = p2;
+                    this.panelC.Visible = true;
+                    this.tCR.Text = this.FtCR.V.ToString("0.000");
+                    this.tCR.BackColor = this.colors[0];
+                    this.tCR.Focus();
+                    this.tCR.SelectAll();
+                    break;
+                case 21: //円３点
+                    this.panelC.Location = p2;
+                    this.panelC.Visible = true;
+                    this.tCR.Text = this.FtCR.V.ToString("0.000");
+                    this.tCR.BackColor = this.colors[0];
+                    this.tCR.Focus();
+                    this.tCR.SelectAll();
+                    break;
+
+                // Text and comment modes share panelChar and differ only in the default character
+                // height: 10.0 for text and 6.0 for comments.
+                case 5: //文字('2018.12.09)
+                    this.panelChar.Location = p2;
+                    this.panelChar.Visible = true;
+                    this.tChar.Text = "";
+                    this.tCH.Text = "10.0";
+                    this.tChar.Focus();
+                    this.tChar.SelectAll();
+                    break;
+
+                case 4: //四
+
+                    this.panelR.Location = p2;
+                    this.panelR.Visible = true;
+                    this.tRH.Text = this.FtRH.V.ToString("0.000");
+                    this.tRW.Text = this.FtRW.V.ToString("0.000");
+
+                    this.tRH.BackColor = this.colors[0];
+                    this.tRW.BackColor = this.colors[0];
+
+                    this.tRH.Focus();
+                    this.tRH.SelectAll();
+                    break;
+
+                case 6: //Ｃ面取り
+                    this.panelCMen.Location = p2;
+                    this.panelCMen.Visible = true;
+                    this.tCC.Text = this.FtCC.V.ToString("0.000");
+                    this.tCC.BackColor = this.colors[0];
+                    this.tCC.Focus();
+                    this.tCC.SelectAll();
+                    break;
+
+                case 7: //Ｒ面取り
+                    this.panelRMen.Location = p2;
+                    this.panelRMen.Visible = true;
+                    this.tRF.Text = this.FtRF.V.ToString("0.000");
+                    this.tRF.BackColor = this.colors[0];
+                    this.tRF.Focus();
+                    this.tRF.SelectAll();
+                    break;
+
+                case 10: //ｵﾌｾｯﾄ
+                    this.panelOff.Location = p2;
+                    this.panelOff.Visible = true;
+                    this.tOff.Text = this.FtOff.V.ToString("0.000");
+                    this.tOff.BackColor = this.colors[0];
+                    this.tOff.Focus();
+                    this.tOff.SelectAll();
+                    break;
+
+                case 17: //平行複写
+                    this.panelPcopy.Location = p1;
+                    this.panelPcopy.Visible = true;
+                    // Repeat counts are shown as integers ("0") and pitches with three decimals.
+                    this.tXMulti.Text = this.FtXMulti.V.ToString("0");
+                    this.tXPitch.Text = this.FtXPitch.V.ToString("0.000");
+                    this.tYMulti.Text = this.FtYMulti.V.ToString("0");
+                    this.tYPitch.Text = this.FtYPitch.V.ToString("0.000");
+
+                    this.tXMulti.BackColor = this.colors[0];
+                    this.tXPitch.BackColor = this.colors[0];
+                    this.tYMulti.BackColor = this.colors[0];
+                    this.tYPitch.BackColor = this.colors[0];
+
+                    this.tXMulti.Focus();
+                    this.tXMulti.SelectAll();
+                    break;
+
+                case 18:    //回転複写
+                    this.panelRcopi.Location = p1;
+                    this.panelRcopi.Visible = true;
+                    this.tRMulti.Text = this.FtRMulti.V.ToString("0");
+                    this.tRPitch.Text = this.FtRPitch.V.ToString("0.000");
+
+                    this.tRMulti.BackColor = this.colors[0];
+                    this.tRPitch.BackColor = this.colors[0];
+                    this.tRMulti.Focus();
+                    this.tRMulti.SelectAll();
+                    break;
+
+                case 19:    //拡大縮小
+                    this.panelMag.Location = p2;
+                    this.panelMag.Visible = true;
+                    this.tMag.Text = this.FtMag.V.ToString("0.000");
+                    this.tMag.BackColor = this.colors[0];
+                    this.tMag.Focus();
+                    this.tMag.SelectAll();
+                    break;
+
+                case 14:    //回転
+                    this.panelRot.Location = p2;
+                    this.panelRot.Visible = true;
+                    this.tRot.Text = this.FtRotate.V.ToString("0.000");
+                    this.tRot.BackColor = this.colors[0];
+                    this.tRot.Focus();
+                    this.tRot.SelectAll();
+                    break;
+
+                // Measure reuses the line panel to show length and angle, but does not take focus,
+                // because these fields are output rather than input.
+                case 24: //測定
+                    this.panelL.Location = p1;
+                    this.panelL.Visible = true;
+                    this.tLL.Text = this.FtLL.V.ToString("0.000");
+                    this.tLA.Text = this.FtLA.V.ToString("0.000");
+
+                    this.tLL.BackColor = this.colors[0];
+                    this.tLA.BackColor = this.colors[0];
+                    break;
+
+                case 27:    // comment(予備）
+                    this.panelChar.Location = p2;
+                    this.panelChar.Visible = true;
+                    this.tChar.Text = "";
+                    this.tCH.Text = "6.0";
+                    this.tChar.Focus();
+                    this.tChar.SelectAll();
+                    break;
+
+                default:
+                    break;
+            }
+        }
+
+        //クリアー
+        private void ClearPromptIput()
+        {
+            //直線
+            this.FtLL.V = 0;
+            // S marks whether a value has been entered. Clearing it together with V makes the
+            // value count as unset, for example for the Shift circle preview, which requires
+            // FtCR.S.
+            this.FtLL.S = false;
+            // Focus moves only when the line field is showing, because focusing a hidden control
+            // has no effect.
+            if (this.tLL.Visible)
+            {
+                this.tLL.Focus();
+                this.tLL.SelectAll();
+            }
+
+            this.FtLA.V = 0;
+            this.FtLA.S = false;
+
+            //円
+
+            this.FtCR.V = 0;
+            this.FtCR.S = false;
+
+            //四角
+
+            this.FtRH.V = 0;
+            this.FtRH.S = false;
+
+            this.FtRW.V = 0;
+            this.FtRW.S = false;
+        }
+
+        private void GroupTreat()
+        {
+            // gFig stays true only when every selected figure has the same nonzero group number.
+            // solo stays true only when none is grouped. A mixed selection (some grouped, some
+            // not, or two different groups) leaves both false and does nothing.
+            bool gFig = true, solo = true;
+            int c = 0, groupnum = 0;
+            foreach (Figure f in this.FigSelectList)
+            {
+                c++;
+                if (f.G == 0)
+                {
+                    gFig = false;
+                }
+                // The first figure fixes the reference group number that every later figure is
+                // compared with.
+                if (c == 1)
+                {
+                    groupnum = f.G;
+                }
+                else if(f.G != groupnum)
+                { 
+                    gFig = false;
+                }
+
+                if (f.G != 0)
+                {
+                    solo = false;
+                }
+            }
+            // Grouping needs at least two ungrouped figures. All of them get one fresh number from
+            // GetNewGroupNum, for example three loose lines all becoming group 5.
+            if (solo && this.FigSelectList.Count > 1)
+            {
+                Form2 f = new Form2();
+                f.value1 = "図形のグループ化";
+                f.value2 = this.FigSelectList.Count.ToString("0")+ " 図形をグループ化します";
+                f.StartPosition = FormStartPosition.CenterParent;
+                if (f.ShowDialog() == DialogResult.OK)
+                {
+                    int im;
+                    im = GetNewGroupNum();
+                    foreach (Figure f2 in this.FigSelectList)
+                    {
+                        f2.G = im;
+                    }
+                }
+            }
+            // Ungrouping sets G back to 0, which throughout this method means "not in a group".
+            // This branch can only run when the grouping branch did not, because solo and gFig
+            // cannot both be true for a nonempty selection.
+            if (gFig && this.FigSelectList.Count > 1)
+            {
+                Form2 f = new Form2();
+                f.value1 = "図形のグループ解除";
+                f.value2 = this.FigSelectList.Count.ToString("0") + " 図形のグループを解除";
+                f.StartPosition = FormStartPosition.CenterParent;
+                if (f.ShowDialog() == DialogResult.OK)
+                {
+                    foreach (Figure f2 in this.FigSelectList)
+                    {
+                        f2.G = 0;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// This shows the hover label for DrawmodeCand just above its toolbar button. Some buttons
+        /// get a small extra X nudge so that the label does not overrun the edge. Nothing is drawn
+        /// unless chkBox[3] is on.
+        /// </summary>
+        private void ShowModePrompt(bool visible)
+        {
+            String s = "";
+            Point p;
+
+            switch (DrawmodeCand)
+            {
+
+                case 25:
+                    s = "図形選択";
+                    p = this.panelSelect.Location;
+                    break;
+                case 2:
+                    s = "直線";
+                    p = this.panelLine.Location;
+                    break;
+                case 4:
+                    s = "四角形";
+                    p = this.panelRectangle.Location;
+                    p.X -= (int)(5.714285714285714 * dScale);
+                    break;
+                case 3:
+                    s = "円";
+                    p = this.panelCircle.Location;
+                    p.X += (int)(5.714285714285714 * dScale);
+                    break;
+                case 21:
+                    s = "円３点";
+                    p = this.panelCircle3P.Location;
+                    break;
+                // Mode 5 is the text tool, but its button control is named panelArc.
+                case 5:
+                    s = "文字";
+                    p = this.panelArc.Location;
+                    break;
+                case 6:
+                    s = "Ｃ面取";
+                    p = this.panelChamfer.Location;
+                    p.X -= (int)(5.714285714285714 * dScale);
+                    break;
+                case 7:
+                    s = "Ｒ面取";
+                    p = this.panelFillet.Location;
+                    break;
+                case 8:
+                    s = "エッジ";
+                    p = this.panelEdge.Location;
+                    p.X -= (int)(5.714285714285714 * dScale);
+                    break;
+                case 9:
+                    s = "部分消去";
+                    p = this.panelTrim.Location;
+                    break;
+                case 10:
+                    s = "ｵﾌｾｯﾄ";
+                    p = this.panelOffset.Location;
+                    break;
+                case 20:
+                    s = "図形ｺﾋﾟｰ";
+                    p = this.panelFCopy.Location;
+                    p.X -= (int)(11.428571428571429 * dScale);
+                    break;
+                case 11:
+                    s = "図形移動";
+                    p = this.panelMove.Location;
+                    p.X -= (int)(11.428571428571429 * dScale);
+                    break;
+                case 12:
+                    s = "原点設定";
+                    p = this.panelOrigin.Location;
+                    p.X -= (int)(11.428571428571429 * dScale);
+                    break;
+                case 13:
+                    s = "表示ﾌｨｯﾄ";
+                    p = this.panelFit.Location;
+                    break;
+                case 14:
+                    s = "図形回転";
+                    p = this.panelRotate.Location;
+                    p.X -= (int)(11.428571428571429 * dScale);
+                    break;
+
+                case 15:
+                    s = "ﾐﾗｰｲﾒｰｼ";
+                    p = this.panelMillor.Location;
+                    break;
+                case 16:
+                    s = "ｸﾞﾙｰﾌﾟ化";
+                    p = this.panelGroup.Location;
+                    p.X -= (int)(11.428571428571429 * dScale);
+                    break;
+
+                case 17:
+                    s = "平行ｺﾋﾟｰ";
+                    p = this.panelCopy.Location;
+                    break;
+
+                case 18:
+                    s = "回転ｺﾋﾟｰ";
+                    p = this.panelRcopy.Location;
+                    p.X -= (int)(11.428571428571429 * dScale);
+                    break;
+
+                case 19:
+                    s = "拡大縮小";
+                    p = this.panelMagnify.Location;
+                    p.X -= (int)(11.428571428571429 * dScale);
+                    break;
+                case 22:
+                    s = "設定";
+                    p = this.panelSetting.Location;
+                    break;
+                case 24:
+                    s = "測定";
+                    p = this.panelMeasure.Location;
+                    break;
+                case 23:
+                    s = "NCプロ";
+                    p = this.panelNcPGM.Location;
+                    break;
+                case 26:
+                    s = "矢印";
+                    p = this.panelArrow.Location;
+                    break;
+                case 27:
+                    s = "コメント";
+                    p = this.panelComment.Location;
+                    break;
+                case 28:
+                    s = "Aux1";
+                    p = this.panelAux1.Location;
+                    break;
+                case 29:
+                    s = "Aux2";
+                    p = this.panelAux2.Location;
+                    break;
+                // An unknown mode leaves the label empty at the origin. A DrawmodeCand of 0 after
+                // MouseLeave ends up here.
+                default:
+                    p = new Point();
+                    break;
+            }
+            if (this.chkBox[3])
+            {
+                p.X -= (int)(11.428571428571429 * dScale);
+                p.Y -= (int)(22.857142857142858 * dScale);
+                this.panel1.Location = p;
+                this.panel1.Visible = visible;
+                this.g = this.panel1.CreateGraphics();
+                Font newFont = new Font("MS UI Gothic", 11, FontStyle.Regular); //MS UI Gothic  ＭＳ ゴシック
+                // The blank string is drawn first over the same spot before the label. The label
+                // is drawn through CreateGraphics rather than in a Paint handler, so a repaint of
+                // panel1 erases it.
+                g.DrawString("      ", newFont, Brushes.DimGray, (int)(4.571428571428571 * dScale), (int)(3.4285714285714284 * dScale));
+                g.DrawString(s, newFont, Brushes.DimGray, (int)(4.571428571428571 * dScale), (int)(3.4285714285714284 * dScale));
+            }
+        }
+
+        // メニューの「背景色」または「枠線」を着色する
+        // menumode: "（ﾗﾍﾞﾙ<=>ﾌﾟﾛﾝﾌﾟﾄ表示のMAP) '214.09.15Add
+        // color: 着色する色
+        private void PaintMenu(int menuMode, Color color)
+        {
+            // Mode numbers here follow the same mapping as ShowModePrompt. An unknown mode,
+            // including 0, paints nothing.
+            switch (menuMode)
+            {
+                case 25:
+                    this.panelSelect.BackColor = color;
+                    break;
+                case 2:
+                    this.panelLine.BackColor = color;
+                    break;
+                case 4:
+                    this.panelRectangle.BackColor = color;
+                    break;
+                case 3:
+                    this.panelCircle.BackColor = color;
+                    break;
+                case 21:
+                    this.panelCircle3P.BackColor = color;
+                    break;
+                case 5:
+                    this.panelArc.BackColor = color;
+                    break;
+                case 6:
+                    this.panelChamfer.BackColor = color;
+                    break;
+                case 7:
+                    this.panelFillet.BackColor = color;
+                    break;
+                case 8:
+                    this.panelEdge.BackColor = color;
+                    break;
+                case 9:
+                    this.panelTrim.BackColor = color;
+                    break;
+                case 10:
+                    this.panelOffset.BackColor = color;
+                    break;
+                case 20:
+                    this.panelFCopy.BackColor = color;
+                    break;
+                case 11:
+                    this.panelMove.BackColor = color;
+                    break;
+                case 12:
+                    this.panelOrigin.BackColor = color;
+                    break;
+                case 13:
+                    this.panelFit.BackColor = color;
+                    break;
+                case 14:
+                    this.panelRotate.BackColor = color;
+                    break;
+                case 15:
+                    this.panelMillor.BackColor = color;
+                    break;
+                case 16:
+                    this.panelGroup.BackColor = color;
+                    break;
+                case 17:
+                    this.panelCopy.BackColor = color;
+                    break;
+                case 18:
+                    this.panelRcopy.BackColor = color;
+                    break;
+                case 19:
+                    this.panelMagnify.BackColor = color;
+                    break;
+                case 22:
+                    this.panelSetting.BackColor = color;
+                    break;
+                case 23:
+                    this.panelNcPGM.BackColor = color;
+                    break;
+                case 24:
+                    this.panelMeasure.BackColor = color;
+                    break;
+                case 26:
+                    this.panelArrow.BackColor = color;
+                    break;
+                case 27:
+                    this.panelComment.BackColor = color;
+                    break;
+                case 28:
+                    this.panelAux1.BackColor = color;
+                    break;
+                case 29:
+                    this.panelAux2.BackColor = color;
+                    break;
+
+            }
+        }
+
+        //===== ﾒﾆｭｰ選択
+        private void panelSelect_MouseClick(object sender, MouseEventArgs e)
+        {
+            // A click on the already active mode changes nothing, except that the NC window is
+            // re-shown in NC mode. Otherwise the old mode's button is repainted in the idle colour
+            // and the new one in the active colour before Drawmode changes.
+            if (this.Drawmode != this.DrawmodeCand)
+            {
+                if (this.Drawmode == dNcPGM)
+                {
+                    this.fNC.Hide();
+                    NcText1 = "";
+                }
+                this.PaintMenu(Drawmode, this.colors[15]);
+                this.PaintMenu(DrawmodeCand, this.colors[13]);
+                // The previous mode is kept so that the one-shot actions below (fit, group,
+                // setting) can run and then return to it. This makes them buttons rather than
+                // lasting modes.
+                this.DrawmodeMem = this.Drawmode;
+                this.Drawmode = DrawmodeCand;
+                switch (this.Drawmode)
+                {
+                    // Fit runs once and then restores the previous mode and its highlight. The
+                    // selection is cleared because the view changed.
+                    case 13:
+                        FitFigArea();
+                        this.Drawmode = this.DrawmodeMem;
+                        PaintMenu(13, colors[15]);
+                        this.PaintMenu(Drawmode, this.colors[13]);
+                        FigSelectList.Clear();
+                        FigCandList.Clear();
+                        break;
+                    // Grouping acts on the current selection and then returns to the previous
+                    // mode. The selection must still be intact here, so it is cleared only after
+                    // GroupTreat.
+                    case 16:
+                        GroupTreat();
+                        this.Drawmode = this.DrawmodeMem;
+                        PaintMenu(16, colors[15]);
+                        this.PaintMenu(Drawmode, this.colors[13]);
+                        FigSelectList.Clear();
+                        FigCandList.Clear();
+                        break;
+                    case 17:
+                        PcopyPreview();
+                        break;
+                    // The settings dialog is shown and the previous mode restored. If that was NC
+                    // mode, the NC window is shown again; in that case DrawStatus is also left
+                    // untouched below.
+                    case 22:
+                        PRMSettingShow();
+                        this.Drawmode = this.DrawmodeMem;
+                        PaintMenu(dSetting, colors[15]);
+                        this.PaintMenu(Drawmode, this.colors[13]);
+                        if (Drawmode == dNcPGM)
+                        {
+                            this.fNC.Show();
+                        }
+                        break;
+                    case 23:
+                        this.fNC.Show();
+                        FigSelectList.Clear();
+                        FigCandList.Clear();
+                        NcDataClear();
+                        break;
+                    // The comment mode presets a character height of 6 and marks it as set. Note
+                    // that ShowPromptIput then writes "6.0" into tCH.
+                    case 27: //2020.02.05
+                        FtCH.V = 6; FtCH.S = true;
+                        this.tCH.Text = "6";
+                        break;
+                    // These edit modes (offset, move, rotate, mirror, rotate copy, figure copy)
+                    // keep the current selection. That lets figures picked in select mode be
+                    // operated on directly. Every other mode clears both the selection and the NC
+                    // data.
+                    case 10:
+                        break;
+                    case 11:
+                        break;
+                    case 14:
+                        break;
+                    case 15:
+                        break;
+                    case 18:
+                        break;
+                    case 20:
+                        break;
+                    default:
+                        this.NcDataClear();
+                        FigSelectList.Clear();
+                        FigCandList.Clear();
+                        break;
+                }
+                // The prompt panel is rebuilt after Drawmode is final. This matters because the
+                // one-shot modes above may have switched it back.
+                this.ShowPromptIput();
+                this.selRectangle.Clear();
+                // In NC mode the drawing status is kept, so an NC sequence survives settings or
+                // mode clicks that return to it.
+                if (Drawmode != dNcPGM)
+                {
+                    this.DrawStatus = 0;
+                }
+                key_inputClear();
+                this.Invalidate();
+            }
+            else
+            {
+                if (this.Drawmode == dNcPGM)
+                {
+                    this.fNC.Hide();
+                    this.fNC.Show();
+                }
+            }
+        }
+
+        /// <summary>
+        /// On leaving a button its colour falls back to active or idle, depending on whether it is
+        /// the current mode. DrawmodeCand is reset to 0, so a pending timer3 prompt shows no label.
+        /// </summary>
+        private void panelSelect_MouseLeave(object sender, EventArgs e)
+        {
+            if (this.Drawmode == this.DrawmodeCand)
+            {
+                this.PaintMenu(DrawmodeCand, this.colors[13]);
+            }
+            else
+            {
+                this.PaintMenu(DrawmodeCand, this.colors[15]);
+            }
+            this.DrawmodeCand = 0;
+            this.panel1.Visible = false;
+        }
+
+        private void panelSelect_MouseEnter(object sender, EventArgs e)
+        {
+            // timer3 delays the hover label. Its tick calls ShowModePrompt with whatever
+            // DrawmodeCand holds at that moment.
+            this.timer3.Enabled = true;
+            this.DrawmodeCand = dSelect;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelLine_MouseEnter(object sender, EventArgs e)
+        {
+            this.timer3.Enabled = true;
+            this.DrawmodeCand = 2;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelRectangle_MouseEnter(object sender, EventArgs e)
+        {
+            this.timer3.Enabled = true;
+            this.DrawmodeCand = 4;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelCircle_MouseEnter(object sender, EventArgs e)
+        {
+            this.timer3.Enabled = true;
+            this.DrawmodeCand = 3;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelCircle3P_MouseEnter(object sender, EventArgs e)
+        {
+            this.timer3.Enabled = true;
+            this.DrawmodeCand = 21;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+
+        private void panelArc_MouseEnter(object sender, EventArgs e)
+        {
+            this.timer3.Enabled = true;
+            this.DrawmodeCand = 5;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelChamfer_MouseEnter(object sender, EventArgs e)
+        {
+            this.timer3.Enabled = true;
+            this.DrawmodeCand = 6;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelFillet_MouseEnter(object sender, EventArgs e)
+        {
+            this.timer3.Enabled = true;
+            this.DrawmodeCand = 7;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+
+        }
+
+        private void panelEdge_MouseEnter(object sender, EventArgs e)
+        {
+            this.timer3.Enabled = true;
+            this.DrawmodeCand = 8;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelTrim_MouseEnter(object sender, EventArgs e)
+        {
+            this.timer3.Enabled = true;
+            this.DrawmodeCand = 9;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelOffset_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = 10;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelFCopy_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = 20;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelMove_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = 11;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelOrigin_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = 12;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelFit_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = 13;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelRotate_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = 14;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelMillor_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = 15;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelGroup_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = 16;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelCopy_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = 17;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelRcopy_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = 18;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelMagnify_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = 19;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelSetting_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = dSetting;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelNcPGM_MouseEnter(object sender, EventArgs e)
+        {
+            // The NC button reacts to hover only when chkBox[11] is on, matching its Paint
+            // handler, which draws the icon only then. With the option off, DrawmodeCand stays
+            // unchanged, so a click does nothing new.
+            if (chkBox[11])
+            {
+                this.timer3.Enabled = true;
+                this.DrawmodeCand = dNcPGM;
+                this.PaintMenu(DrawmodeCand, this.colors[14]);
+            }
+        }
+
+        private void panelMeasure_MouseEnter(object sender, EventArgs e)
+        {
+            this.DrawmodeCand = dMeasure;
+            this.timer3.Enabled = true;
+            this.PaintMenu(DrawmodeCand, this.colors[14]);
+        }
+
+        private void panelArrow_MouseEnter(object sender, EventArgs e)
+        {
+            // The arrow, comment and aux buttons are enabled together by chkBox[21], and both
+            // hover and painting check it.
+            if (chkBox[21])
+            {
+                this.timer3.Enabled = true;
+                this.DrawmodeCand = dArrow;
+                this.PaintMenu(DrawmodeCand, this.colors[14]);
+            }
+        }
+
+        private void panelComment_MouseEnter(object sender, EventArgs e)
+        {
+            if (chkBox[21])
+            {
+                this.timer3.Enabled = true;
+                this.DrawmodeCand = dComment;
+                this.PaintMenu(DrawmodeCand, this.colors[14]);
+            }
+        }
+
+        private void panelAux1_MouseEnter(object sender, EventArgs e)
+        {
+            if (chkBox[21])
+            {
+                this.timer3.Enabled = true;
+                this.DrawmodeCand = dAux1;
+                this.PaintMenu(DrawmodeCand, this.colors[14]);
+            }
+        }
+
+        private void panelAux2_MouseEnter(object sender, EventArgs e)
+        {
+            if (chkBox[21])
+            {
+                this.timer3.Enabled = true;
+                this.DrawmodeCand = dAux2;
+                this.PaintMenu(DrawmodeCand, this.colors[14]);
+            }
+        }
+
+        private void panelSelect_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelSelect.CreateGraphics();
+            // Every toolbar icon is drawn through the shared destPara1, srcRect2, units and
+            // imageAttr fields, so all buttons share one scale and one set of image attributes.
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Select3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelLine_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelLine.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Line3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelRectangle_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelRectangle.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Rectangle3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelCircle_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelCircle.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Circle3, destPara1, srcRect2, units, imageAttr);
+        }
+        private void panelCircle3P_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelCircle3P.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Circle3P3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelArc_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelArc.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.ABC, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelChamfer_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelChamfer.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.C_Chamfer3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelFillet_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelFillet.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.R_Chamfer3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelEdge_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelEdge.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Edge3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelTrim_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelTrim.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Trim3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelOffset_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelOffset.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Offset3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelFCopy_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelFCopy.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Copy3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelMove_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelMove.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Move3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelOrigin_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelOrigin.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Origin3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelFit_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelFit.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Fit3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelRotate_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelRotate.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Rotate3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelMillor_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelMillor.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Millor3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelGroup_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelGroup.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Group3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelCopy_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelCopy.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Pcopy3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelRcopy_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelRcopy.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Rcopy3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelMagnify_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelMagnify.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Magnify3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelSetting_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelSetting.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Setting3, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelNcPGM_Paint(object sender, PaintEventArgs e)
+        {
+            if (chkBox[11])
+            {
+                g = this.panelNcPGM.CreateGraphics();
+                g.DrawImage(global::koutenII_V1.Properties.Resources.NCPGM3, destPara1, srcRect2, units, imageAttr);
+            }
+        }
+
+        private void panelMeasure_Paint(object sender, PaintEventArgs e)
+        {
+            this.g = this.panelMeasure.CreateGraphics();
+            this.g.DrawImage(global::koutenII_V1.Properties.Resources.Measure31, destPara1, srcRect2, units, imageAttr);
+        }
+
+        private void panelArrow_Paint(object sender, PaintEventArgs e)
+        {
+            if (chkBox[21])
+            {
+                this.g = this.panelArrow.CreateGraphics();
+                this.g.DrawImage(global::koutenII_V1.Properties.Resources.Arrow, destPara1, srcRect2, units, imageAttr);
+            }
+        }
+
+        private void panelComment_Paint(object sender, PaintEventArgs e)
+        {
+            if (chkBox[21])
+            {
+                this.g = this.panelComment.CreateGraphics();
+                this.g.DrawImage(global::koutenII_V1.Properties.Resources.Comment, destPara1, srcRect2, units, imageAttr);
+            }
+        }
+
+        private void panelAux1_Paint(object sender, PaintEventArgs e)
+        {
+            if (chkBox[21])
+            {
+                this.g = this.panelAux1.CreateGraphics();
+                this.g.DrawImage(global::koutenII_V1.Properties.Resources.AUX1, destPara1, srcRect2, units, imageAttr);
+            }
+        }
+
+        private void panelAux2_Paint(object sender, PaintEventArgs e)
+        {
+            if (chkBox[21])
+            {
+                this.g = this.panelAux2.CreateGraphics();
+                this.g.DrawImage(global::koutenII_V1.Properties.Resources.AUX2, destPara1, srcRect2, units, imageAttr);
+            }
+        }
+
+        private void timer3_Tick(object sender, EventArgs e)
+        {
+            // The timer is one-shot: it disables itself before showing the prompt, so the label is
+            // drawn once per hover.
+            this.timer3.Enabled = false;
+            ShowModePrompt(true);
+        }
+        private void timer2_Tick_1(object sender, EventArgs e)
+        {
+            this.timer2.Enabled = false;
+        }
+
+        private void Form1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == System.Windows.Forms.Keys.Delete)
+            {
+                // This removes every selected figure from the drawing. The selection list is
+                // enumerated rather than FigureList, so the removal does not modify the collection
+                // being iterated.
+                foreach (Figure f in this.FigSelectList)
+                {
+                    this.FigureList.Remove(f);
+                }
+                FigCandList.Clear();
+                FigPreviewList.Clear();
+                FigSelectList.Clear();
+                this.PointSelectList.Clear();
+
+                // The figure list is pushed after the deletion so that the removal is recorded as
+                // one state. DrawStatus is reset so that no half-finished operation refers to
+                // deleted figures.
+                this.PushFigureList();
+                this.DrawStatus = 0;
+                this.Invalidate();
+            }
+
+            // Shift held in circle mode with a radius already entered moves the preview down by
+            // one radius, so the click point becomes the circle's top edge rather than its centre.
+            // ShiftMem makes this happen once per press, since key repeat would otherwise shift it
+            // again on every KeyDown.
+            if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) == System.Windows.Forms.Keys.Shift &&
+                this.Drawmode == 3 & this.DrawStatus == 0 && FtCR.S  && !ShiftMem)
+            {
+                ShiftMem = true;
+                Figure fig = new Figure();
+                // This assumes FigPreviewList holds at least one figure. ShowPromptIput clears
+                // that list, so a mode switch followed by Shift before any preview exists would
+                // index an empty list.
+                CopyFig(FigPreviewList[0], fig);
+                fig.Y = fig.Y - FtCR.V;
+                this.FigPreviewList.Clear();
+                this.FigPreviewList.Add(fig);
+                this.Invalidate();
+            }
+        }
+
+        private void Form1_KeyUp(object sender, KeyEventArgs e)
+        {
+            // This undoes the Shift offset by adding the radius back. It runs on any key release
+            // while ShiftMem is set, so the preview returns to centre placement. It must use the
+            // same FtCR.V as the press did, or the preview drifts.
+            if (ShiftMem &&
+                this.Drawmode == 3 & this.DrawStatus == 0 && FtCR.S == true)
+            {
+                ShiftMem = false;
+                Figure fig = new Figure();
+                CopyFig(FigPreviewList[0], fig);
+                fig.Y = fig.Y + FtCR.V;
+                this.FigPreviewList.Clear();
+                this.FigPreviewList.Add(fig);
+                this.Invalidate();
+            }
+        }
+    }
+}
