@@ -224,6 +224,14 @@ namespace koutenII_V1
          {
             Application.Exit();
          }
+         InitialLoad();
+      }
+
+      /// <summary>
+      /// The start of the program behind the licence check of Form1_Load.
+      /// </summary>
+      private void InitialLoad()
+      {
          HistoryRecord();
          Form1Instance = this;
          initialSetPRM();

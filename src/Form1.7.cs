@@ -9,21 +9,6 @@ namespace koutenII_V1
 {
     public partial class Form1 : Form
     {
-        private const double PiDev180 = 0.01745329251994329576923690768489; // PI/180.0;//グローバル定数
-        private const double minValue = 1e-8;//0ではないが0に限りなく近い値
-
-        public float dScale;//表示倍率
-        Graphics g;
-
-        private Panel p2;
-        private Panel p1;
-        private DrawParameter DrawPara;//オフセット方向設定
-        private List<Figure> FigureList;//データ本体
-        private List<Figure> FigSelectList;//選択要素リスト
-        private List<Figure> FigPreviewList;//プレビュー要素リスト
-        List<Point> selRectangle;//４角形選択
-        private Fprm FtXMulti, FtXPitch, FtYMulti, FtYPitch, FtRMulti, FtRPitch, FtMag, FtRotate;//機能パラメータ
-        private LayerPen[] APen;//使用色ペン
 
         /// <summary>
         /// The selection is cleared first and stays empty unless exactly two drag points exist.

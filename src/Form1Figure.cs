@@ -576,5 +576,84 @@ namespace koutenII_V1
 
 
 
+
+        /// <summary>
+        /// A figure: T is 1 point, 2 line, 3 circle or arc, 4 arrow. A line starts at X,Y with
+        /// length R and angle A; an arc has centre X,Y, radius R, start angle A and sweep B (360
+        /// a full circle). G holds a snapped point's Fig_Type, Layer indexes APen.
+        /// </summary>
+        public class Figure
+        {
+            public int T;
+            public double X;
+            public double Y;
+            public double R;
+            public double A;
+            public double B;
+            public double Z;
+            public int G;
+            public int D;
+            public int Layer;
+        }
+
+        /// <summary>
+        /// The snap kind held in a snapped point's G.
+        /// </summary>
+        public enum Fig_Type
+        {
+            Endpoint = 1,
+            Centerpoint = 2,
+            CrossPoint = 3,
+            CenterPoint1 = 4,
+            Circular90 = 5,
+            RightAngle = 6,
+            Parallel = 7,
+            TansTo = 8,
+            DevPoint = 9,
+            HoriLine = 10,
+            VertLine = 11,
+            XAngLine = 12
+        }
+
+        /// <summary>
+        /// A typed parameter: its value, and whether one was typed and read.
+        /// </summary>
+        public class Fprm
+        {
+            public double V;
+            public bool S;
+        }
+
+        public class LayerPen
+        {
+            public Pen LPen;
+            public bool active;
+            public bool draw;
+            public bool refer;
+        }
+
+        /// <summary>
+        /// A comment written on the form at X,Y (pixels) in the font size Point.
+        /// </summary>
+        public class Comment
+        {
+            public int X;
+            public int Y;
+            public int Point;
+            public string sComment = "";
+            public bool delCand;
+            public double DtoM;
+        }
+
+        public class DrawParameter
+        {
+            public double CenterX;
+            public double CenterY;
+            public double MagBase;
+            public double Magnitude;
+            public int MagIndex;
+            public int FormCenterX;
+            public int FormCenterY;
+        }
     }
 }
