@@ -416,7 +416,7 @@ namespace koutenII_V1
       for (int i = 1; i < 13; i++) s = s + ", " + layer[i].ToString();
       writeFile = writeFile + s + Environment.NewLine;
       s = "PenSize";
-      for (int i = 0; i < 16; i++) s = s + ", " + PenSize[i].ToString("0.0");
+      for (int i = 0; i < 17; i++) s = s + ", " + PenSize[i].ToString("0.0");
       writeFile = writeFile + s + Environment.NewLine;
       s = "Customcols";
       for (int i = 0; i < 16; i++) s = s + ", " + CustomC[i].ToString("X");
@@ -490,6 +490,7 @@ namespace koutenII_V1
                 for (int i = 1; i < Filed.Length; i++) PenSize[i - 1] = float.Parse(Filed[i]);
                 break;
               case "Customcols":
+                for (int i = 1; i < Filed.Length; i++) CustomC[i - 1] = int.Parse(Filed[i], System.Globalization.NumberStyles.HexNumber);
                 break;
               case "Extention":
                 // This only checks that there is more than one field, yet Filed[2] is also read.

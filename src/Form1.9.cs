@@ -78,6 +78,7 @@ namespace koutenII_V1
                     this.panelChar.Location = p2;
                     this.panelChar.Visible = true;
                     this.tChar.Text = "";
+                    this.FtCH.V = 10;
                     this.tCH.Text = "10.0";
                     this.tChar.Focus();
                     this.tChar.SelectAll();

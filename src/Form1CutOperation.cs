@@ -265,7 +265,7 @@ namespace koutenII_V1
                         NcText = "";
                     }
                     //カッター軌跡
-                    else if (tp.sG81.Trim()=="G81")
+                    else if (tp.sG81.Trim() != "")
                     {
                         // A zero value for Q or P in the settings leaves that word out, even on
                         // the first cycle block.

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -39,7 +40,64 @@ namespace koutenII_V1.Tests
             return f;
         }
 
+        /// <summary>
+        /// Acts on the next dialog of type T once it shows, from the dialog's own message loop.
+        /// </summary>
+        public static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            EventHandler h = null;
+            h = (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms)
+                    if (d is T t && t.Visible) { Application.Idle -= h; act(t); return; }
+            };
+            Application.Idle += h;
+        }
+
         public static void Click(Form1 f, string handler, int x = 0, int y = 0, MouseButtons b = MouseButtons.Left)
             => Call(f, handler, f, new MouseEventArgs(b, 1, x, y, 0));
+
+        /// <summary>
+        /// Hovers a menu panel and clicks it, as the panels' wired MouseEnter and MouseClick do.
+        /// </summary>
+        public static void Menu(Form1 f, string panel)
+        {
+            Call(f, panel + "_MouseEnter", f, EventArgs.Empty);
+            Click(f, "panelSelect_MouseClick");
+        }
+
+        /// <summary>
+        /// The form pixel of drawing point x, y.
+        /// </summary>
+        public static Point Px(Form1 f, double x, double y)
+        {
+            var d = Get<Form1.DrawParameter>(f, "DrawPara");
+            return new Point((int)Math.Round(d.FormCenterX + (x - d.CenterX) * d.Magnitude), (int)Math.Round(d.FormCenterY - (y - d.CenterY) * d.Magnitude));
+        }
+
+        public static void MoveTo(Form1 f, double x, double y)
+        {
+            var p = Px(f, x, y);
+            Click(f, "Form1_MouseMove", p.X, p.Y, MouseButtons.None);
+        }
+
+        /// <summary>
+        /// Moves the mouse to drawing point x, y and clicks there.
+        /// </summary>
+        public static void ClickAt(Form1 f, double x, double y, MouseButtons b = MouseButtons.Left)
+        {
+            var p = Px(f, x, y);
+            Click(f, "Form1_MouseMove", p.X, p.Y, MouseButtons.None);
+            Click(f, "Form1_MouseClick", p.X, p.Y, b);
+        }
+
+        /// <summary>
+        /// Types text into a prompt box and presses Enter, through its wired KeyPress handler.
+        /// </summary>
+        public static void Type(Form1 f, string box, string text)
+        {
+            Get<TextBox>(f, box).Text = text;
+            Call(f, box + "_KeyPress", f, new KeyPressEventArgs('\r'));
+        }
     }
 }
