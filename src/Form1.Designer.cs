@@ -529,7 +529,7 @@ namespace koutenII_V1
             this.panelL.Location = new System.Drawing.Point(700, 6);
             this.panelL.Name = "panelL";
             this.panelL.Size = new System.Drawing.Size(195, 30);
-            this.panelL.TabIndex = 34;
+            this.panelL.TabIndex = 30;
             this.panelL.Visible = false;
             // 
             // label1
@@ -540,7 +540,7 @@ namespace koutenII_V1
             this.label1.Location = new System.Drawing.Point(3, 9);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(24, 12);
-            this.label1.TabIndex = 30;
+            this.label1.TabIndex = 0;
             this.label1.Text = "長さ";
             // 
             // tLL
@@ -549,7 +549,7 @@ namespace koutenII_V1
             this.tLL.Location = new System.Drawing.Point(38, 4);
             this.tLL.Name = "tLL";
             this.tLL.Size = new System.Drawing.Size(55, 22);
-            this.tLL.TabIndex = 31;
+            this.tLL.TabIndex = 1;
             this.tLL.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tLL_KeyPress);
             // 
             // label19
@@ -560,7 +560,7 @@ namespace koutenII_V1
             this.label19.Location = new System.Drawing.Point(100, 9);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(24, 12);
-            this.label19.TabIndex = 32;
+            this.label19.TabIndex = 2;
             this.label19.Text = "角度";
             // 
             // tLA
@@ -569,7 +569,7 @@ namespace koutenII_V1
             this.tLA.Location = new System.Drawing.Point(135, 4);
             this.tLA.Name = "tLA";
             this.tLA.Size = new System.Drawing.Size(55, 22);
-            this.tLA.TabIndex = 33;
+            this.tLA.TabIndex = 3;
             this.tLA.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tLA_KeyPress);
             // 
             // panelC
@@ -579,7 +579,7 @@ namespace koutenII_V1
             this.panelC.Location = new System.Drawing.Point(700, 6);
             this.panelC.Name = "panelC";
             this.panelC.Size = new System.Drawing.Size(140, 30);
-            this.panelC.TabIndex = 37;
+            this.panelC.TabIndex = 31;
             this.panelC.Visible = false;
             // 
             // label4
@@ -590,7 +590,7 @@ namespace koutenII_V1
             this.label4.Location = new System.Drawing.Point(3, 9);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(24, 12);
-            this.label4.TabIndex = 35;
+            this.label4.TabIndex = 0;
             this.label4.Text = "半径";
             // 
             // tCR
@@ -599,7 +599,7 @@ namespace koutenII_V1
             this.tCR.Location = new System.Drawing.Point(38, 4);
             this.tCR.Name = "tCR";
             this.tCR.Size = new System.Drawing.Size(98, 22);
-            this.tCR.TabIndex = 36;
+            this.tCR.TabIndex = 1;
             this.tCR.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tCR_KeyPress);
             // 
             // panelR
@@ -611,7 +611,7 @@ namespace koutenII_V1
             this.panelR.Location = new System.Drawing.Point(700, 6);
             this.panelR.Name = "panelR";
             this.panelR.Size = new System.Drawing.Size(140, 56);
-            this.panelR.TabIndex = 42;
+            this.panelR.TabIndex = 32;
             this.panelR.Visible = false;
             // 
             // label5
@@ -622,7 +622,7 @@ namespace koutenII_V1
             this.label5.Location = new System.Drawing.Point(3, 9);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(24, 12);
-            this.label5.TabIndex = 38;
+            this.label5.TabIndex = 0;
             this.label5.Text = "高さ";
             // 
             // tRH
@@ -631,7 +631,7 @@ namespace koutenII_V1
             this.tRH.Location = new System.Drawing.Point(38, 4);
             this.tRH.Name = "tRH";
             this.tRH.Size = new System.Drawing.Size(98, 22);
-            this.tRH.TabIndex = 39;
+            this.tRH.TabIndex = 1;
             this.tRH.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tRH_KeyPress);
             // 
             // label6
@@ -642,7 +642,7 @@ namespace koutenII_V1
             this.label6.Location = new System.Drawing.Point(3, 35);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(12, 12);
-            this.label6.TabIndex = 40;
+            this.label6.TabIndex = 2;
             this.label6.Text = "幅";
             // 
             // tRW
@@ -651,7 +651,7 @@ namespace koutenII_V1
             this.tRW.Location = new System.Drawing.Point(38, 30);
             this.tRW.Name = "tRW";
             this.tRW.Size = new System.Drawing.Size(98, 22);
-            this.tRW.TabIndex = 41;
+            this.tRW.TabIndex = 3;
             this.tRW.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tRW_KeyPress);
             // 
             // panelCMen
@@ -661,7 +661,7 @@ namespace koutenII_V1
             this.panelCMen.Location = new System.Drawing.Point(700, 6);
             this.panelCMen.Name = "panelCMen";
             this.panelCMen.Size = new System.Drawing.Size(140, 30);
-            this.panelCMen.TabIndex = 45;
+            this.panelCMen.TabIndex = 33;
             this.panelCMen.Visible = false;
             // 
             // label8
@@ -672,7 +672,7 @@ namespace koutenII_V1
             this.label8.Location = new System.Drawing.Point(3, 9);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(12, 12);
-            this.label8.TabIndex = 43;
+            this.label8.TabIndex = 0;
             this.label8.Text = "Ｃ";
             // 
             // tCC
@@ -681,7 +681,7 @@ namespace koutenII_V1
             this.tCC.Location = new System.Drawing.Point(38, 4);
             this.tCC.Name = "tCC";
             this.tCC.Size = new System.Drawing.Size(98, 22);
-            this.tCC.TabIndex = 44;
+            this.tCC.TabIndex = 1;
             this.tCC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tCC_KeyPress);
             // 
             // panelRMen
@@ -691,7 +691,7 @@ namespace koutenII_V1
             this.panelRMen.Location = new System.Drawing.Point(700, 6);
             this.panelRMen.Name = "panelRMen";
             this.panelRMen.Size = new System.Drawing.Size(140, 30);
-            this.panelRMen.TabIndex = 48;
+            this.panelRMen.TabIndex = 34;
             this.panelRMen.Visible = false;
             // 
             // label9
@@ -702,7 +702,7 @@ namespace koutenII_V1
             this.label9.Location = new System.Drawing.Point(3, 9);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(12, 12);
-            this.label9.TabIndex = 46;
+            this.label9.TabIndex = 0;
             this.label9.Text = "Ｒ";
             // 
             // tRF
@@ -711,7 +711,7 @@ namespace koutenII_V1
             this.tRF.Location = new System.Drawing.Point(38, 4);
             this.tRF.Name = "tRF";
             this.tRF.Size = new System.Drawing.Size(98, 22);
-            this.tRF.TabIndex = 47;
+            this.tRF.TabIndex = 1;
             this.tRF.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tRF_KeyPress);
             // 
             // panelOff
@@ -721,7 +721,7 @@ namespace koutenII_V1
             this.panelOff.Location = new System.Drawing.Point(700, 6);
             this.panelOff.Name = "panelOff";
             this.panelOff.Size = new System.Drawing.Size(140, 30);
-            this.panelOff.TabIndex = 51;
+            this.panelOff.TabIndex = 35;
             this.panelOff.Visible = false;
             // 
             // label7
@@ -732,7 +732,7 @@ namespace koutenII_V1
             this.label7.Location = new System.Drawing.Point(3, 9);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(60, 12);
-            this.label7.TabIndex = 49;
+            this.label7.TabIndex = 0;
             this.label7.Text = "ｵﾌｾｯﾄ";
             // 
             // tOff
@@ -741,7 +741,7 @@ namespace koutenII_V1
             this.tOff.Location = new System.Drawing.Point(38, 4);
             this.tOff.Name = "tOff";
             this.tOff.Size = new System.Drawing.Size(98, 22);
-            this.tOff.TabIndex = 50;
+            this.tOff.TabIndex = 1;
             this.tOff.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tOff_KeyPress);
             // 
             // panelPcopy
@@ -757,7 +757,7 @@ namespace koutenII_V1
             this.panelPcopy.Location = new System.Drawing.Point(700, 6);
             this.panelPcopy.Name = "panelPcopy";
             this.panelPcopy.Size = new System.Drawing.Size(195, 56);
-            this.panelPcopy.TabIndex = 60;
+            this.panelPcopy.TabIndex = 36;
             this.panelPcopy.Visible = false;
             // 
             // label10
@@ -768,7 +768,7 @@ namespace koutenII_V1
             this.label10.Location = new System.Drawing.Point(3, 9);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(18, 12);
-            this.label10.TabIndex = 52;
+            this.label10.TabIndex = 0;
             this.label10.Text = "X数";
             // 
             // tXMulti
@@ -777,7 +777,7 @@ namespace koutenII_V1
             this.tXMulti.Location = new System.Drawing.Point(38, 4);
             this.tXMulti.Name = "tXMulti";
             this.tXMulti.Size = new System.Drawing.Size(55, 22);
-            this.tXMulti.TabIndex = 53;
+            this.tXMulti.TabIndex = 1;
             this.tXMulti.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tXMulti_KeyPress);
             // 
             // label11
@@ -788,7 +788,7 @@ namespace koutenII_V1
             this.label11.Location = new System.Drawing.Point(100, 9);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(36, 12);
-            this.label11.TabIndex = 54;
+            this.label11.TabIndex = 2;
             this.label11.Text = "Xﾋﾟｯﾁ";
             // 
             // tXPitch
@@ -797,7 +797,7 @@ namespace koutenII_V1
             this.tXPitch.Location = new System.Drawing.Point(135, 4);
             this.tXPitch.Name = "tXPitch";
             this.tXPitch.Size = new System.Drawing.Size(55, 22);
-            this.tXPitch.TabIndex = 55;
+            this.tXPitch.TabIndex = 3;
             this.tXPitch.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tXPitch_KeyPress);
             // 
             // label13
@@ -808,7 +808,7 @@ namespace koutenII_V1
             this.label13.Location = new System.Drawing.Point(3, 35);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(18, 12);
-            this.label13.TabIndex = 56;
+            this.label13.TabIndex = 4;
             this.label13.Text = "Y数";
             // 
             // tYMulti
@@ -817,7 +817,7 @@ namespace koutenII_V1
             this.tYMulti.Location = new System.Drawing.Point(38, 30);
             this.tYMulti.Name = "tYMulti";
             this.tYMulti.Size = new System.Drawing.Size(55, 22);
-            this.tYMulti.TabIndex = 57;
+            this.tYMulti.TabIndex = 5;
             this.tYMulti.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tYMulti_KeyPress);
             // 
             // label12
@@ -828,7 +828,7 @@ namespace koutenII_V1
             this.label12.Location = new System.Drawing.Point(100, 35);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(36, 12);
-            this.label12.TabIndex = 58;
+            this.label12.TabIndex = 6;
             this.label12.Text = "Yﾋﾟｯﾁ";
             // 
             // tYPitch
@@ -837,7 +837,7 @@ namespace koutenII_V1
             this.tYPitch.Location = new System.Drawing.Point(135, 30);
             this.tYPitch.Name = "tYPitch";
             this.tYPitch.Size = new System.Drawing.Size(55, 22);
-            this.tYPitch.TabIndex = 59;
+            this.tYPitch.TabIndex = 7;
             this.tYPitch.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tYPitch_KeyPress);
             // 
             // panelRcopi
@@ -849,7 +849,7 @@ namespace koutenII_V1
             this.panelRcopi.Location = new System.Drawing.Point(700, 6);
             this.panelRcopi.Name = "panelRcopi";
             this.panelRcopi.Size = new System.Drawing.Size(195, 30);
-            this.panelRcopi.TabIndex = 65;
+            this.panelRcopi.TabIndex = 37;
             this.panelRcopi.Visible = false;
             // 
             // label17
@@ -860,7 +860,7 @@ namespace koutenII_V1
             this.label17.Location = new System.Drawing.Point(3, 9);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(24, 12);
-            this.label17.TabIndex = 61;
+            this.label17.TabIndex = 0;
             this.label17.Text = "個数";
             // 
             // tRMulti
@@ -869,7 +869,7 @@ namespace koutenII_V1
             this.tRMulti.Location = new System.Drawing.Point(38, 4);
             this.tRMulti.Name = "tRMulti";
             this.tRMulti.Size = new System.Drawing.Size(55, 22);
-            this.tRMulti.TabIndex = 62;
+            this.tRMulti.TabIndex = 1;
             this.tRMulti.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tRMulti_KeyPress);
             // 
             // label16
@@ -880,7 +880,7 @@ namespace koutenII_V1
             this.label16.Location = new System.Drawing.Point(100, 9);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(24, 12);
-            this.label16.TabIndex = 63;
+            this.label16.TabIndex = 2;
             this.label16.Text = "角度";
             // 
             // tRPitch
@@ -889,7 +889,7 @@ namespace koutenII_V1
             this.tRPitch.Location = new System.Drawing.Point(135, 4);
             this.tRPitch.Name = "tRPitch";
             this.tRPitch.Size = new System.Drawing.Size(55, 22);
-            this.tRPitch.TabIndex = 64;
+            this.tRPitch.TabIndex = 3;
             this.tRPitch.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tRPitch_KeyPress);
             // 
             // panelMag
@@ -899,7 +899,7 @@ namespace koutenII_V1
             this.panelMag.Location = new System.Drawing.Point(700, 6);
             this.panelMag.Name = "panelMag";
             this.panelMag.Size = new System.Drawing.Size(140, 30);
-            this.panelMag.TabIndex = 68;
+            this.panelMag.TabIndex = 38;
             this.panelMag.Visible = false;
             // 
             // label14
@@ -910,7 +910,7 @@ namespace koutenII_V1
             this.label14.Location = new System.Drawing.Point(3, 9);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(24, 12);
-            this.label14.TabIndex = 66;
+            this.label14.TabIndex = 0;
             this.label14.Text = "倍率";
             // 
             // tMag
@@ -919,7 +919,7 @@ namespace koutenII_V1
             this.tMag.Location = new System.Drawing.Point(38, 4);
             this.tMag.Name = "tMag";
             this.tMag.Size = new System.Drawing.Size(98, 22);
-            this.tMag.TabIndex = 67;
+            this.tMag.TabIndex = 1;
             this.tMag.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tMag_KeyPress);
             // 
             // panelRot
@@ -929,7 +929,7 @@ namespace koutenII_V1
             this.panelRot.Location = new System.Drawing.Point(700, 6);
             this.panelRot.Name = "panelRot";
             this.panelRot.Size = new System.Drawing.Size(140, 30);
-            this.panelRot.TabIndex = 71;
+            this.panelRot.TabIndex = 39;
             this.panelRot.Visible = false;
             // 
             // label32
@@ -940,7 +940,7 @@ namespace koutenII_V1
             this.label32.Location = new System.Drawing.Point(3, 9);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(24, 12);
-            this.label32.TabIndex = 69;
+            this.label32.TabIndex = 0;
             this.label32.Text = "角度";
             // 
             // tRot
@@ -949,7 +949,7 @@ namespace koutenII_V1
             this.tRot.Location = new System.Drawing.Point(38, 4);
             this.tRot.Name = "tRot";
             this.tRot.Size = new System.Drawing.Size(98, 22);
-            this.tRot.TabIndex = 70;
+            this.tRot.TabIndex = 1;
             this.tRot.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tRot_KeyPress);
             // 
             // panelChar
@@ -961,7 +961,7 @@ namespace koutenII_V1
             this.panelChar.Location = new System.Drawing.Point(700, 6);
             this.panelChar.Name = "panelChar";
             this.panelChar.Size = new System.Drawing.Size(140, 56);
-            this.panelChar.TabIndex = 76;
+            this.panelChar.TabIndex = 40;
             this.panelChar.Visible = false;
             // 
             // label34
@@ -972,7 +972,7 @@ namespace koutenII_V1
             this.label34.Location = new System.Drawing.Point(3, 9);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(24, 12);
-            this.label34.TabIndex = 72;
+            this.label34.TabIndex = 0;
             this.label34.Text = "文字";
             // 
             // tChar
@@ -981,7 +981,7 @@ namespace koutenII_V1
             this.tChar.Location = new System.Drawing.Point(38, 4);
             this.tChar.Name = "tChar";
             this.tChar.Size = new System.Drawing.Size(98, 22);
-            this.tChar.TabIndex = 73;
+            this.tChar.TabIndex = 1;
             this.tChar.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tChar_KeyPress);
             // 
             // label20
@@ -992,7 +992,7 @@ namespace koutenII_V1
             this.label20.Location = new System.Drawing.Point(3, 35);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(24, 12);
-            this.label20.TabIndex = 74;
+            this.label20.TabIndex = 2;
             this.label20.Text = "高さ";
             // 
             // tCH
@@ -1001,7 +1001,7 @@ namespace koutenII_V1
             this.tCH.Location = new System.Drawing.Point(38, 30);
             this.tCH.Name = "tCH";
             this.tCH.Size = new System.Drawing.Size(98, 22);
-            this.tCH.TabIndex = 75;
+            this.tCH.TabIndex = 3;
             this.tCH.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tCH_KeyPress);
             // 
             // groupBox1
@@ -1025,7 +1025,7 @@ namespace koutenII_V1
             this.groupBox1.Location = new System.Drawing.Point(840, 510);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(148, 86);
-            this.groupBox1.TabIndex = 92;
+            this.groupBox1.TabIndex = 41;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "レイヤー";
             this.groupBox1.Visible = false;
@@ -1037,7 +1037,7 @@ namespace koutenII_V1
             this.label15.Location = new System.Drawing.Point(6, 20);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(29, 12);
-            this.label15.TabIndex = 77;
+            this.label15.TabIndex = 0;
             this.label15.Text = "作図";
             // 
             // p1
@@ -1046,7 +1046,7 @@ namespace koutenII_V1
             this.p1.Location = new System.Drawing.Point(40, 18);
             this.p1.Name = "p1";
             this.p1.Size = new System.Drawing.Size(22, 16);
-            this.p1.TabIndex = 78;
+            this.p1.TabIndex = 1;
             this.p1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.p1_MouseClick);
             // 
             // p2
@@ -1055,7 +1055,7 @@ namespace koutenII_V1
             this.p2.Location = new System.Drawing.Point(66, 18);
             this.p2.Name = "p2";
             this.p2.Size = new System.Drawing.Size(22, 16);
-            this.p2.TabIndex = 79;
+            this.p2.TabIndex = 2;
             this.p2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.p2_MouseClick);
             // 
             // p3
@@ -1064,7 +1064,7 @@ namespace koutenII_V1
             this.p3.Location = new System.Drawing.Point(92, 18);
             this.p3.Name = "p3";
             this.p3.Size = new System.Drawing.Size(22, 16);
-            this.p3.TabIndex = 80;
+            this.p3.TabIndex = 3;
             this.p3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.p3_MouseClick);
             // 
             // p4
@@ -1073,7 +1073,7 @@ namespace koutenII_V1
             this.p4.Location = new System.Drawing.Point(118, 18);
             this.p4.Name = "p4";
             this.p4.Size = new System.Drawing.Size(22, 16);
-            this.p4.TabIndex = 81;
+            this.p4.TabIndex = 4;
             this.p4.MouseClick += new System.Windows.Forms.MouseEventHandler(this.p4_MouseClick);
             // 
             // label3
@@ -1083,7 +1083,7 @@ namespace koutenII_V1
             this.label3.Location = new System.Drawing.Point(6, 42);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(29, 12);
-            this.label3.TabIndex = 82;
+            this.label3.TabIndex = 5;
             this.label3.Text = "表示";
             // 
             // p11
@@ -1092,7 +1092,7 @@ namespace koutenII_V1
             this.p11.Location = new System.Drawing.Point(40, 40);
             this.p11.Name = "p11";
             this.p11.Size = new System.Drawing.Size(22, 16);
-            this.p11.TabIndex = 83;
+            this.p11.TabIndex = 6;
             this.p11.MouseClick += new System.Windows.Forms.MouseEventHandler(this.p11_MouseClick);
             // 
             // p12
@@ -1101,7 +1101,7 @@ namespace koutenII_V1
             this.p12.Location = new System.Drawing.Point(66, 40);
             this.p12.Name = "p12";
             this.p12.Size = new System.Drawing.Size(22, 16);
-            this.p12.TabIndex = 84;
+            this.p12.TabIndex = 7;
             this.p12.MouseClick += new System.Windows.Forms.MouseEventHandler(this.p12_MouseClick);
             // 
             // p13
@@ -1110,7 +1110,7 @@ namespace koutenII_V1
             this.p13.Location = new System.Drawing.Point(92, 40);
             this.p13.Name = "p13";
             this.p13.Size = new System.Drawing.Size(22, 16);
-            this.p13.TabIndex = 85;
+            this.p13.TabIndex = 8;
             this.p13.MouseClick += new System.Windows.Forms.MouseEventHandler(this.p13_MouseClick);
             // 
             // p14
@@ -1119,7 +1119,7 @@ namespace koutenII_V1
             this.p14.Location = new System.Drawing.Point(118, 40);
             this.p14.Name = "p14";
             this.p14.Size = new System.Drawing.Size(22, 16);
-            this.p14.TabIndex = 86;
+            this.p14.TabIndex = 9;
             this.p14.MouseClick += new System.Windows.Forms.MouseEventHandler(this.p14_MouseClick);
             // 
             // label18
@@ -1129,7 +1129,7 @@ namespace koutenII_V1
             this.label18.Location = new System.Drawing.Point(6, 64);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(29, 12);
-            this.label18.TabIndex = 87;
+            this.label18.TabIndex = 10;
             this.label18.Text = "参照";
             // 
             // p21
@@ -1138,7 +1138,7 @@ namespace koutenII_V1
             this.p21.Location = new System.Drawing.Point(40, 62);
             this.p21.Name = "p21";
             this.p21.Size = new System.Drawing.Size(22, 16);
-            this.p21.TabIndex = 88;
+            this.p21.TabIndex = 11;
             this.p21.MouseClick += new System.Windows.Forms.MouseEventHandler(this.p21_MouseClick);
             // 
             // p22
@@ -1147,7 +1147,7 @@ namespace koutenII_V1
             this.p22.Location = new System.Drawing.Point(66, 62);
             this.p22.Name = "p22";
             this.p22.Size = new System.Drawing.Size(22, 16);
-            this.p22.TabIndex = 89;
+            this.p22.TabIndex = 12;
             this.p22.MouseClick += new System.Windows.Forms.MouseEventHandler(this.p22_MouseClick);
             // 
             // p23
@@ -1156,7 +1156,7 @@ namespace koutenII_V1
             this.p23.Location = new System.Drawing.Point(92, 62);
             this.p23.Name = "p23";
             this.p23.Size = new System.Drawing.Size(22, 16);
-            this.p23.TabIndex = 90;
+            this.p23.TabIndex = 13;
             this.p23.MouseClick += new System.Windows.Forms.MouseEventHandler(this.p23_MouseClick);
             // 
             // p24
@@ -1165,7 +1165,7 @@ namespace koutenII_V1
             this.p24.Location = new System.Drawing.Point(118, 62);
             this.p24.Name = "p24";
             this.p24.Size = new System.Drawing.Size(22, 16);
-            this.p24.TabIndex = 91;
+            this.p24.TabIndex = 14;
             this.p24.MouseClick += new System.Windows.Forms.MouseEventHandler(this.p24_MouseClick);
             // 
             // tForm1
@@ -1176,7 +1176,7 @@ namespace koutenII_V1
             this.tForm1.Name = "tForm1";
             this.tForm1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.tForm1.Size = new System.Drawing.Size(420, 60);
-            this.tForm1.TabIndex = 93;
+            this.tForm1.TabIndex = 42;
             this.tForm1.TabStop = false;
             // 
             // progressBar1
@@ -1185,7 +1185,7 @@ namespace koutenII_V1
             this.progressBar1.Location = new System.Drawing.Point(440, 652);
             this.progressBar1.Name = "progressBar1";
             this.progressBar1.Size = new System.Drawing.Size(300, 16);
-            this.progressBar1.TabIndex = 94;
+            this.progressBar1.TabIndex = 43;
             this.progressBar1.Visible = false;
             // 
             // pictureBox1
@@ -1194,7 +1194,7 @@ namespace koutenII_V1
             this.pictureBox1.Location = new System.Drawing.Point(984, 664);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(14, 14);
-            this.pictureBox1.TabIndex = 95;
+            this.pictureBox1.TabIndex = 44;
             this.pictureBox1.TabStop = false;
             // 
             // buPrint
@@ -1203,7 +1203,7 @@ namespace koutenII_V1
             this.buPrint.Location = new System.Drawing.Point(17, 40);
             this.buPrint.Name = "buPrint";
             this.buPrint.Size = new System.Drawing.Size(78, 27);
-            this.buPrint.TabIndex = 96;
+            this.buPrint.TabIndex = 45;
             this.buPrint.TabStop = false;
             this.buPrint.Text = "印刷";
             this.buPrint.UseVisualStyleBackColor = true;
@@ -1216,7 +1216,7 @@ namespace koutenII_V1
             this.buNcSave.Location = new System.Drawing.Point(100, 40);
             this.buNcSave.Name = "buNcSave";
             this.buNcSave.Size = new System.Drawing.Size(78, 27);
-            this.buNcSave.TabIndex = 97;
+            this.buNcSave.TabIndex = 46;
             this.buNcSave.TabStop = false;
             this.buNcSave.Text = "エディターへ";
             this.buNcSave.UseVisualStyleBackColor = true;
@@ -1230,7 +1230,7 @@ namespace koutenII_V1
             this.button1.Location = new System.Drawing.Point(840, 602);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(74, 27);
-            this.button1.TabIndex = 98;
+            this.button1.TabIndex = 47;
             this.button1.TabStop = false;
             this.button1.Text = "画面コピー";
             this.button1.UseVisualStyleBackColor = true;
@@ -1243,7 +1243,7 @@ namespace koutenII_V1
             this.button2.Location = new System.Drawing.Point(918, 602);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(74, 27);
-            this.button2.TabIndex = 99;
+            this.button2.TabIndex = 48;
             this.button2.TabStop = false;
             this.button2.Text = "エディター";
             this.button2.UseVisualStyleBackColor = true;
