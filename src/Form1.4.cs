@@ -327,11 +327,10 @@ namespace koutenII_V1
         double RedF = (numSet[5] / 1.75) * dScale / DrawPara.Magnitude;
         double XP = f.X;
         double YP = f.Y;
-        // The +100000 offset keeps the value positive, so the int cast rounds to the nearest grid
-        // line instead of toward zero. With Grid 5 and X = -7.4, (99992.6 + 2.5) / 5 truncates to
-        // 19999, which gives -5.
-        double XP2 = (int)((XP + 100000 + 0.5 * Grid) / Grid) * Grid - 100000;
-        double YP2 = (int)((YP + 100000 + 0.5 * Grid) / Grid) * Grid - 100000;
+        // Rounds to the nearest grid line on both sides of zero. With Grid 5 and X = -7.4,
+        // Floor(-1.48 + 0.5) = -1, which gives -5.
+        double XP2 = Math.Floor(XP / Grid + 0.5) * Grid;
+        double YP2 = Math.Floor(YP / Grid + 0.5) * Grid;
         // Each axis snaps on its own. A point can lock to a grid X while Y stays free.
         if (Math.Abs(XP - XP2) < RedF) Fcut.X = XP2;
         if (Math.Abs(YP - YP2) < RedF) Fcut.Y = YP2;

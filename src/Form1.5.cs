@@ -892,8 +892,8 @@ namespace koutenII_V1
 
         /// <summary>
         /// Normalises f and adds it to FigureList unless its length or radius is about zero or
-        /// IsFigExist finds it. The return value is false only for the zero size; a duplicate still
-        /// returns true.
+        /// IsFigExist finds it. The return value is false only for the zero size (or a negative
+        /// radius); a duplicate still returns true.
         /// </summary>
         private bool ChkAndStoreFigG(Figure f, int g)
         {
@@ -904,7 +904,7 @@ namespace koutenII_V1
                 {
                     // f now refers to a new reversed line, so that one is what gets stored.
                     f = GetLiPP(GetPoLEn(f), GetPoLSt(f));
-                    f.A = f.A % 360.0;
+                    if (f.A > 359.99999999) f.A -= 360.0;
                 }
                 if (Math.Abs(f.R) < minValue)
                     R = false;
@@ -917,7 +917,7 @@ namespace koutenII_V1
                     f.A = 0.0;
                     f.B = 360.0;
                 }
-                if (Math.Abs(f.R) < minValue)
+                if (f.R < minValue)
                     R = false;
                 if (f.A < -0.00000001) f.A += 360.0;
             }

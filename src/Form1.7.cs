@@ -43,10 +43,10 @@ namespace koutenII_V1
                     if (APen[f.Layer].active)
                     {
                         List<Figure> PoF = GetFigPo(f);
-                        PoF.Sort(new Comparison<Figure>((Figure a, Figure b) => a.G - b.G));
+                        PoF.Sort(new Comparison<Figure>((Figure a, Figure b) => a.X.CompareTo(b.X)));
                         if ((PoF[0].X > min) && (PoF[PoF.Count - 1].X < max))
                         {
-                            PoF.Sort(new Comparison<Figure>((Figure a, Figure b) => a.D - b.D));
+                            PoF.Sort(new Comparison<Figure>((Figure a, Figure b) => a.Y.CompareTo(b.Y)));
                             if ((PoF[0].Y > minh) && (PoF[PoF.Count - 1].Y < maxh))
                             {
                                 selected.Add(f);

@@ -892,11 +892,11 @@ namespace koutenII_V1
             st = st + cO0001.ToString() + ",";
             st = st + cG98.ToString("00") + Environment.NewLine;
             st = st + "dblData,";
-            st = st + cToolD.ToString("0.0") + ",";
-            st = st + cSafeZ.ToString("0.0") + ",";
-            st = st + cZaproach.ToString("0.0") + ",";
-            st = st + cZaproach2.ToString("0.0") + ",";
-            st = st + cQ20.ToString("0.0") + Environment.NewLine;
+            st = st + cToolD.ToString("0.0##") + ",";
+            st = st + cSafeZ.ToString("0.0##") + ",";
+            st = st + cZaproach.ToString("0.0##") + ",";
+            st = st + cZaproach2.ToString("0.0##") + ",";
+            st = st + cQ20.ToString("0.0##") + Environment.NewLine;
             string xs = "FormPos";
             xs = xs + ", " + this.Top.ToString();
             xs = xs + ", " + this.Left.ToString();

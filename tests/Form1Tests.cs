@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Xunit;
 
 namespace koutenII_V1.Tests
@@ -15,7 +14,7 @@ namespace koutenII_V1.Tests
                 Assert.Equal(2, Priv.Get<int>(f, "Drawmode"));
                 Priv.ClickAt(f, 0, 0);
                 Priv.ClickAt(f, 30, 40);
-                var line = Assert.Single(Priv.Get<List<Form1.Figure>>(f, "FigureList"));
+                var line = Assert.Single(Priv.Figs(f));
                 Assert.Equal(2, line.T);
                 Assert.Equal(50, line.R, 6);
                 Assert.Equal(Math.Atan2(40, 30) * 180 / Math.PI, line.A, 6);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -30,9 +31,13 @@ namespace koutenII_V1.Tests
 
         public static string Kouten => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "kouten");
 
-        public static Form1 Start()
+        /// <summary>
+        /// Starts Form1 on an empty kouten folder, or with keepData on what an earlier start left
+        /// there, as a restart of the program.
+        /// </summary>
+        public static Form1 Start(bool keepData = false)
         {
-            if (Directory.Exists(Kouten)) Directory.Delete(Kouten, true);
+            if (!keepData && Directory.Exists(Kouten)) Directory.Delete(Kouten, true);
             var f = new Form1();
             f.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), f, "Form1_Load");
             f.Load += (s, e) => Call(f, "InitialLoad");
@@ -41,17 +46,38 @@ namespace koutenII_V1.Tests
         }
 
         /// <summary>
-        /// Acts on the next dialog of type T once it shows, from the dialog's own message loop.
+        /// Acts on the next dialog of type T (that pick accepts) once it shows, from the dialog's
+        /// own message loop; returns the watcher so a test can drop it.
         /// </summary>
-        public static void OnDialog<T>(Action<T> act) where T : Form
+        public static EventHandler OnDialog<T>(Action<T> act, Func<T, bool> pick = null) where T : Form
         {
             EventHandler h = null;
             h = (s, e) =>
             {
                 foreach (Form d in Application.OpenForms)
-                    if (d is T t && t.Visible) { Application.Idle -= h; act(t); return; }
+                    if (d is T t && t.Visible && (pick == null || pick(t))) { Application.Idle -= h; act(t); return; }
             };
             Application.Idle += h;
+            return h;
+        }
+
+        public static List<Form1.Figure> Figs(Form1 f, string list = "FigureList") => Get<List<Form1.Figure>>(f, list);
+
+        public static void Line(Form1 f, double x0, double y0, double x1, double y1)
+        {
+            Menu(f, "panelLine");
+            ClickAt(f, x0, y0);
+            ClickAt(f, x1, y1);
+        }
+
+        /// <summary>
+        /// Draws a circle by a click at its centre and one on its rim.
+        /// </summary>
+        public static void Circle(Form1 f, double x, double y, double r)
+        {
+            Menu(f, "panelCircle");
+            ClickAt(f, x, y);
+            ClickAt(f, x + r, y);
         }
 
         public static void Click(Form1 f, string handler, int x = 0, int y = 0, MouseButtons b = MouseButtons.Left)
