@@ -576,7 +576,6 @@ namespace koutenII_V1
 
 
 
-
         /// <summary>
         /// A figure: T is 1 point, 2 line, 3 circle or arc, 4 arrow. A line starts at X,Y with
         /// length R and angle A; an arc has centre X,Y, radius R, start angle A and sweep B (360
