@@ -42,11 +42,7 @@ namespace koutenII_V1.Tests
         /// <summary>
         /// Ticks the arrow and comment setting (chkBox[21]) in the settings dialog.
         /// </summary>
-        static void EnableArrows(Form1 f)
-        {
-            Priv.OnDialog<Form3>(d => { Priv.Get<CheckBox>(d, "chk21").Checked = true; d.AcceptButton.PerformClick(); });
-            Priv.Menu(f, "panelSetting");
-        }
+        static void EnableArrows(Form1 f) => Priv.Settings(f, d => Priv.Get<CheckBox>(d, "chk21").Checked = true);
 
         [Fact]
         public void RectangleFromTwoCorners()

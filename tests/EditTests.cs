@@ -13,7 +13,6 @@ namespace koutenII_V1.Tests
     {
         static void Run(Action<Form1> test) { using (var f = Priv.Start()) test(f); }
         static Form1.DrawParameter View(Form1 f) => Priv.Get<Form1.DrawParameter>(f, "DrawPara");
-        static void Rect(Form1 f) { Priv.Menu(f, "panelRectangle"); Priv.ClickAt(f, 0, 0); Priv.ClickAt(f, 40, 30); }
         static void Select(Form1 f, params double[] xy) { Priv.Menu(f, "panelSelect"); for (int i = 0; i < xy.Length; i += 2) Priv.ClickAt(f, xy[i], xy[i + 1]); }
 
         /// <summary>
@@ -79,8 +78,7 @@ namespace koutenII_V1.Tests
             Assert.Equal(-4, d.CenterX, 9); Assert.Equal(-2, d.CenterY, 9);
             Wheel(f, -120);
             Assert.Equal(0, d.MagIndex); Assert.Equal(m, d.Magnitude, 9);
-            Priv.OnDialog<Form3>(s => { Priv.Get<CheckBox>(s, "chk14").Checked = true; s.AcceptButton.PerformClick(); });
-            Priv.Menu(f, "panelSetting");
+            Priv.Settings(f, s => Priv.Get<CheckBox>(s, "chk14").Checked = true);
             Wheel(f, 120);
             Assert.Equal(1, d.MagIndex);
         });
@@ -98,7 +96,7 @@ namespace koutenII_V1.Tests
         [Fact]
         public void ChamferCutsBothLinesAndJoinsThem() => Run(f =>
         {
-            Rect(f);
+            Priv.Rect(f, 0, 0, 40, 30);
             Priv.Menu(f, "panelChamfer"); Priv.Type(f, "tCC", "5");
             Priv.ClickAt(f, 30, 0); Priv.ClickAt(f, 40, 20);
             Assert.Equal(5, Priv.Figs(f).Count);
@@ -108,7 +106,7 @@ namespace koutenII_V1.Tests
         [Fact]
         public void ChamferLongerThanALineLeavesTheCornerAlone() => Run(f =>
         {
-            Rect(f);
+            Priv.Rect(f, 0, 0, 40, 30);
             Priv.Menu(f, "panelChamfer"); Priv.Type(f, "tCC", "35");
             Priv.ClickAt(f, 30, 0); Priv.ClickAt(f, 40, 20);
             Assert.Equal(4, Priv.Figs(f).Count);
@@ -119,7 +117,7 @@ namespace koutenII_V1.Tests
         [Fact]
         public void FilletRoundsTheCorner() => Run(f =>
         {
-            Rect(f);
+            Priv.Rect(f, 0, 0, 40, 30);
             Priv.Menu(f, "panelFillet"); Priv.Type(f, "tRF", "5");
             Priv.ClickAt(f, 30, 0); Priv.ClickAt(f, 40, 20);
             Assert.Equal(5, Priv.Figs(f).Count);
@@ -219,7 +217,7 @@ namespace koutenII_V1.Tests
         [Fact]
         public void FitCentresTheDrawingAtTheLargestScaleThatShowsIt() => Run(f =>
         {
-            Rect(f);
+            Priv.Rect(f, 0, 0, 40, 30);
             Priv.Menu(f, "panelFit");
             var d = View(f);
             Assert.Equal(20, d.CenterX, 9); Assert.Equal(15, d.CenterY, 9);

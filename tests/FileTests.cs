@@ -26,12 +26,6 @@ namespace koutenII_V1.Tests
             (name == "" ? d.CancelButton : d.AcceptButton).PerformClick();
         }, d => d.GetType().Name == "DialogForm");
 
-        static void Settings(Action<Form3> edit, string button) => Priv.OnDialog<Form3>(d =>
-        {
-            edit(d);
-            Priv.Get<Button>(d, button).PerformClick();
-        });
-
         /// <summary>
         /// Draws a rectangle from the origin to a click at x, y on a new drawing and gives its
         /// width and height, so where the corner click landed.
@@ -39,9 +33,7 @@ namespace koutenII_V1.Tests
         static string Corner(Form1 f, double x, double y)
         {
             Menu(f, "新規作成");
-            Priv.Menu(f, "panelRectangle");
-            Priv.ClickAt(f, 0, 0);
-            Priv.ClickAt(f, x, y);
+            Priv.Rect(f, 0, 0, x, y);
             return $"{Priv.Figs(f)[0].R:0.###} x {Priv.Figs(f)[1].R:0.###}";
         }
 
@@ -110,9 +102,7 @@ namespace koutenII_V1.Tests
             using (var f = Priv.Start())
             {
                 Priv.Click(f, "p2_MouseClick");
-                Priv.Menu(f, "panelRectangle");
-                Priv.ClickAt(f, 10, 10);
-                Priv.ClickAt(f, 40, 30);
+                Priv.Rect(f, 10, 10, 40, 30);
                 Priv.Click(f, "p1_MouseClick");
                 Priv.Menu(f, "panelCircle");
                 Priv.ClickAt(f, -20, -20);
@@ -199,14 +189,12 @@ namespace koutenII_V1.Tests
                     Priv.Get<ComboBox>(d, "comColorSlot").SelectedIndex = 0;
                     Priv.Get<Button>(d, "buColor").BackColor = Color.Navy;
                 };
-                Settings(edit, "buCancel");
-                Priv.Menu(f, "panelSetting");
+                Priv.Settings(f, edit, "buCancel");
                 Assert.Equal(10, f.numSet[4]);
                 Assert.Equal(Color.FromArgb(250, 250, 250).ToArgb(), f.BackColor.ToArgb());
                 Assert.Equal("30 x 40", Corner(f, 29, 41));
 
-                Settings(edit, "buOK");
-                Priv.Menu(f, "panelSetting");
+                Priv.Settings(f, edit);
                 Assert.Equal(4, f.numSet[4]);
                 Assert.Equal(Color.Navy.ToArgb(), f.BackColor.ToArgb());
                 Assert.Equal("28 x 40", Corner(f, 29, 41));
@@ -218,8 +206,7 @@ namespace koutenII_V1.Tests
         {
             using (var f = Priv.Start())
             {
-                Settings(d => { Priv.Get<TextBox>(d, "tNum4").Text = "x"; Priv.Get<TextBox>(d, "tNum6").Text = "0"; }, "buOK");
-                Priv.Menu(f, "panelSetting");
+                Priv.Settings(f, d => { Priv.Get<TextBox>(d, "tNum4").Text = "x"; Priv.Get<TextBox>(d, "tNum6").Text = "0"; });
                 Assert.Equal(10, f.numSet[4]);
                 Assert.Equal(5, f.numSet[6]);
             }
@@ -230,8 +217,7 @@ namespace koutenII_V1.Tests
         {
             using (var f = Priv.Start())
             {
-                Settings(d => Priv.Get<TextBox>(d, "tNum4").Text = "7", "buOK");
-                Priv.Menu(f, "panelSetting");
+                Priv.Settings(f, d => Priv.Get<TextBox>(d, "tNum4").Text = "7");
                 Assert.Equal("28 x 42", Corner(f, 29, 41));
             }
         }
@@ -240,13 +226,12 @@ namespace koutenII_V1.Tests
         public void ParametersWrittenAtCloseComeBackAtTheNextStart()
         {
             var f = Priv.Start();
-            Settings(d =>
+            Priv.Settings(f, d =>
             {
                 Priv.Get<TextBox>(d, "tNum4").Text = "4";
                 Priv.Get<ComboBox>(d, "comColorSlot").SelectedIndex = 16;
                 Priv.Get<NumericUpDown>(d, "numPenSize").Value = 3;
-            }, "buOK");
-            Priv.Menu(f, "panelSetting");
+            });
             f.CustomC[0] = 0x123456;   // the colour dialog's custom colours, as PRMSettingShow takes them back
             f.Close();
             Assert.True(File.Exists(Path.Combine(Priv.Kouten, "prm", "PrmSave.dat")));
@@ -264,8 +249,7 @@ namespace koutenII_V1.Tests
         {
             using (var f = Priv.Start())
             {
-                Settings(d => Priv.Get<CheckBox>(d, "chk13").Checked = true, "buOK");
-                Priv.Menu(f, "panelSetting");
+                Priv.Settings(f, d => Priv.Get<CheckBox>(d, "chk13").Checked = true);
                 PixelAt(f, 0, 0);
                 Assert.True(Priv.Get<GroupBox>(f, "groupBox1").Visible);
 

@@ -83,9 +83,7 @@ namespace koutenII_V1.Tests
         {
             using (var f = Priv.Start())
             {
-                Priv.Menu(f, "panelRectangle");
-                Priv.ClickAt(f, 0, 0);
-                Priv.ClickAt(f, 40, 20);
+                Priv.Rect(f, 0, 0, 40, 20);
                 Nc(f, "bConti_Click");
                 Priv.ClickAt(f, -20, -20);   // start point
                 Priv.ClickAt(f, 5, 0);       // the bottom edge, entered at its nearer end
@@ -101,9 +99,7 @@ namespace koutenII_V1.Tests
         {
             using (var f = Priv.Start())
             {
-                Priv.Menu(f, "panelLine");
-                Priv.ClickAt(f, 0, 0);
-                Priv.ClickAt(f, 40, 0);
+                Priv.Line(f, 0, 0, 40, 0);
                 Nc(f, "bSingle_Click");
                 Priv.ClickAt(f, -10, -10);
                 Priv.ClickAt(f, 35, 0);
@@ -133,9 +129,7 @@ namespace koutenII_V1.Tests
         {
             using (var f = Priv.Start())
             {
-                Priv.Menu(f, "panelLine");
-                Priv.ClickAt(f, 20, 0);
-                Priv.ClickAt(f, 30, 0);
+                Priv.Line(f, 20, 0, 30, 0);
                 Priv.Menu(f, "panelArc");    // text mode
                 Priv.Type(f, "tChar", "L");
                 Priv.ClickAt(f, 0, 0);

@@ -70,6 +70,22 @@ namespace koutenII_V1.Tests
             ClickAt(f, x1, y1);
         }
 
+        public static void Rect(Form1 f, double x0, double y0, double x1, double y1)
+        {
+            Menu(f, "panelRectangle");
+            ClickAt(f, x0, y0);
+            ClickAt(f, x1, y1);
+        }
+
+        /// <summary>
+        /// Opens the settings dialog from its menu panel, edits it and presses button.
+        /// </summary>
+        public static void Settings(Form1 f, Action<Form3> edit, string button = "buOK")
+        {
+            OnDialog<Form3>(d => { edit(d); Get<Button>(d, button).PerformClick(); });
+            Menu(f, "panelSetting");
+        }
+
         /// <summary>
         /// Draws a circle by a click at its centre and one on its rim.
         /// </summary>
