@@ -94,7 +94,7 @@ namespace koutenII_V1
                         DrawStatus = PLC100;
                         // A snapped point wins over the raw cursor position as the base point.
                         if (NearPoint > 0)
-                            D_1P = pOnMouse;
+                            D_1P = Fcopy(pOnMouse);
                         else
                             D_1P = pMouse;
                     }
@@ -282,7 +282,7 @@ namespace koutenII_V1
                             // cursor. B carries the angle of the reference direction.
                             if (NearPoint > 0)//近傍の点がある場合は点を取る
                             {
-                                D_1P = pOnMouse;
+                                D_1P = Fcopy(pOnMouse);
                                 if (figureOnMouse.T == 2)//近傍の図形が直線の場合垂線を取る
                                 {
                                     D_1P.B = figureOnMouse.A;
@@ -420,7 +420,7 @@ namespace koutenII_V1
                     {
                         DrawStatus = PLC100;
                         if (NearPoint > 0) //近傍の点を取る
-                            D_1P = pOnMouse;
+                            D_1P = Fcopy(pOnMouse);
                         else
                             D_1P = pMouse;
                     }
@@ -522,7 +522,7 @@ namespace koutenII_V1
                     {
                         DrawStatus = PLC200;
                         if (NearPoint > 0) //近傍に点がある場合はその点を使う
-                            D_2P = pOnMouse;
+                            D_2P = Fcopy(pOnMouse);
                         else
                             D_2P = pMouse;
                         FigSelectList.Add(D_2P); //クリック地点
@@ -550,7 +550,7 @@ namespace koutenII_V1
                     {
                         DrawStatus = PLC100;
                         if (NearPoint > 0) //近傍の点を取る
-                            D_1P = pOnMouse;
+                            D_1P = Fcopy(pOnMouse);
                         else
                             D_1P = pMouse;
                         FigSelectList.Add(D_1P); //クリック地点
@@ -1054,7 +1054,7 @@ namespace koutenII_V1
                         if (NearPoint > 0)
                         {
                             DrawStatus = PLC100;
-                            D_1P = pOnMouse;
+                            D_1P = Fcopy(pOnMouse);
                         }
                         else if (NearFig > 0)
                         {

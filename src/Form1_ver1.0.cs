@@ -1700,7 +1700,7 @@ namespace koutenII_V1
                                     }
                                 }
                                 else if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dCircle
-                                    && figureOnMouse.B < 359.99999999 && figureOnMouse.B < 359.99999999)//rev234
+                                    && FigSelectList[0].B < 359.99999999 && figureOnMouse.B < 359.99999999)//rev234
                                 {
                                     FigPreviewList.Clear();
                                     Figure cA = FigSelectList[0];

@@ -202,6 +202,19 @@ namespace koutenII_V1.Tests
         }
 
         [Fact]
+        public void LineStartedOnASnappedEndKeepsItPastAMoveOverEmptyCanvas()
+        {
+            using (var f = Priv.Start())
+            {
+                Priv.Line(f, 30, 10, 10, 10);
+                Priv.ClickAt(f, 30, 10);
+                Priv.MoveTo(f, 40, 30);
+                Priv.ClickAt(f, 50, 40);
+                Line(Priv.Figs(f)[1], 30, 10, Math.Sqrt(1300), Math.Atan2(30, 20) * 180 / Math.PI);
+            }
+        }
+
+        [Fact]
         public void MeasureShowsLengthAndAngle()
         {
             using (var f = Priv.Start())

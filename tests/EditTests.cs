@@ -137,6 +137,16 @@ namespace koutenII_V1.Tests
         });
 
         [Fact]
+        public void FilletWithAFullCirclePickedFirstChangesNothing() => Run(f =>
+        {
+            HalfCircle(f); Priv.Circle(f, 15, 8, 8);
+            var before = Priv.Figs(f).Select(g => (g.T, g.X, g.Y, g.R, g.A, g.B)).ToList();
+            Priv.Menu(f, "panelFillet"); Priv.Type(f, "tRF", "2");
+            Priv.ClickAt(f, 15, 16); Priv.ClickAt(f, 0, 10);
+            Assert.Equal(before, Priv.Figs(f).Select(g => (g.T, g.X, g.Y, g.R, g.A, g.B)));
+        });
+
+        [Fact]
         public void EdgeExtendsBothLinesToTheirCorner() => Run(f =>
         {
             Priv.Line(f, 0, 0, 30, 0); Priv.Line(f, 40, 10, 40, 30);
@@ -191,9 +201,10 @@ namespace koutenII_V1.Tests
         [Fact]
         public void MoveShiftsTheFigureFromBaseToTarget() => Run(f =>
         {
-            Priv.Line(f, 0, 0, 40, 0);
-            Priv.Menu(f, "panelMove"); Priv.ClickAt(f, 33, 0); Priv.ClickAt(f, 0, 0); Priv.ClickAt(f, 10, 20);
-            Assert.Single(Priv.Figs(f)); Has(f, 2, 10, 20, 40, 0);
+            Priv.Line(f, 10, 10, 50, 10);
+            // The base snaps to the line's end; the target lies on empty canvas.
+            Priv.Menu(f, "panelMove"); Priv.ClickAt(f, 33, 10); Priv.ClickAt(f, 10, 10); Priv.ClickAt(f, -30, 20);
+            Assert.Single(Priv.Figs(f)); Has(f, 2, -30, 20, 40, 0);
         });
 
         [Fact]
