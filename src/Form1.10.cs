@@ -41,10 +41,9 @@ namespace koutenII_V1
                     stringBuilder.Append(st + Environment.NewLine);
                 }
             }
-            // The wrapped text is stored back into NcText1, so every later page of the same print
-            // run splits the same wrapped lines.
-            this.NcText1 = stringBuilder.ToString();
-            array = this.NcText1.Split(array2, StringSplitOptions.RemoveEmptyEntries);
+            // The wrapped text stays local and NcText1 stays as the program built it, so every
+            // page of the same print run wraps the same program the same way.
+            array = stringBuilder.ToString().Split(array2, StringSplitOptions.RemoveEmptyEntries);
             num3 = array.Length;
             // Page count is whole blocks of 86 lines plus one. For example, 200 lines give 3 pages
             // and exactly 86 lines give 2, so this is always at least 1.

@@ -681,14 +681,14 @@ namespace koutenII_V1
         else if ((ncm.sZSafe == 9999) & (ncm.sZAproach1 != 9999))
         {
           s = s + ncm.sG43.Trim() + " G01 Z" + NCString(ncm.sZAproach1) + ncm.sZApFeed1 + ncm.sH01 +
-            ncm.sM03 + Environment.NewLine;
+            ncm.sSCode + ncm.sM03 + Environment.NewLine;
           s = s + "Z" + NCString(ncm.sZAproach2) + ncm.sZApFeed2 + ncm.sM08 + Environment.NewLine;
         }
         else if ((ncm.sZSafe != 9999) & (ncm.sZAproach1 == 9999))
         {
           s = s + ncm.sG43.Trim() + " G00 Z" + NCString(ncm.sZSafe) + ncm.sH01 + ncm.sSCode +
             ncm.sM03 + Environment.NewLine;
-          s = s + "Z" + NCString(ncm.sZAproach2) + ncm.sZApFeed2 + ncm.sM08 + Environment.NewLine;
+          s = s + "G01 Z" + NCString(ncm.sZAproach2) + ncm.sZApFeed2 + ncm.sM08 + Environment.NewLine;
         }
         else if ((ncm.sZSafe == 9999) & (ncm.sZAproach1 == 9999))
         {
