@@ -10,7 +10,7 @@ namespace koutenII_V1
     public partial class Form6 : Form
     {
         //元に戻す操作　アンドウ
-        private int stringIndex = 0;
+        private int stringIndex = -1;
         private string[] storeS = new string[50];
         private int[] curS = new int[50];
 
@@ -66,7 +66,7 @@ namespace koutenII_V1
         private void popString()
         {
             // Undo steps back one slot and restores that snapshot; the index never goes below 0,
-            // so repeated undo at the bottom keeps reloading snapshot 0.
+            // so repeated undo at the bottom keeps reloading snapshot 0, the first text.
             stringIndex--;
             if (stringIndex < 0) stringIndex++;
             richTextBox1.Text = storeS[stringIndex];
@@ -101,7 +101,7 @@ namespace koutenII_V1
 
         /// <summary>
         /// On close the text is copied back into the public SBT and also written to saveFileName,
-        /// which Load set to the fixed NcSavefile.txt path or which Open and Save As changed.
+        /// which Load and New set to the fixed NcSavefile.txt path or which Open and Save As changed.
         /// </summary>
         private void Form6_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -120,8 +120,7 @@ namespace koutenII_V1
             this.Text = "Ko.Edit   ";
 
             richTextBox1.Text = SBT.ToString();
-            // The loaded text is pushed as the first undo snapshot, at index 1; slot 0 stays null
-            // until the stack overflows and shifts.
+            // The loaded text is pushed as an undo snapshot; the first snapshot lands in slot 0.
             pushString();
             richTextBox1.SelectionStart = richTextBox1.TextLength;
             saveFileName = Form1.Form1Instance.PRMSaveDirectory + @"NcSavefile.txt";
@@ -297,6 +296,7 @@ namespace koutenII_V1
         private void 新規ファイルToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             pushString();
+            saveFileName = Form1.Form1Instance.PRMSaveDirectory + @"NcSavefile.txt";
             richTextBox1.Text = "";
         }
 
@@ -685,12 +685,13 @@ namespace koutenII_V1
                 SBT.Clear();
                 SBT.Append(richTextBox1.Text);
                 // Replace works only on a non-empty selection. It swaps in the replacement, then
-                // searches for the next match from FindStart.
+                // searches for the next match from the end of the replacement.
                 SBT.Remove(sp, sl);
                 SBT.Insert(sp, textReplace.Text);
                 richTextBox1.Text = SBT.ToString();
                 richTextBox1.SelectionStart = sp;
                 richTextBox1.SelectionLength = textReplace.Text.Length;
+                FindStart = sp + textReplace.Text.Length;
                 FindRepraseText();
                 richTextBox1.Focus();
             }

@@ -16,17 +16,6 @@ namespace koutenII_V1.Tests
         static void Menu(Form1 f, string item) => Priv.Call(f, item + "ToolStripMenuItem_Click", f, EventArgs.Empty);
 
         /// <summary>
-        /// Answers the next file dialog: null takes the offered name, "" cancels, else types name.
-        /// </summary>
-        static void FileDialog(string name, Action<string> offered = null) => Priv.OnDialog<Form>(d =>
-        {
-            var box = d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-            offered?.Invoke(box.Text);
-            if (name != null) box.Text = name;
-            (name == "" ? d.CancelButton : d.AcceptButton).PerformClick();
-        }, d => d.GetType().Name == "DialogForm");
-
-        /// <summary>
         /// Draws a rectangle from the origin to a click at x, y on a new drawing and gives its
         /// width and height, so where the corner click landed.
         /// </summary>
@@ -116,13 +105,13 @@ namespace koutenII_V1.Tests
                 Assert.Equal(new[] { "T2 X10 Y10 R30 A0 B0 G1 L3", "T2 X40 Y10 R20 A90 B0 G0 L3", "T2 X10 Y30 R30 A0 B0 G0 L3",
                     "T2 X10 Y10 R20 A90 B0 G0 L3", "T3 X-20 Y-20 R10 A0 B360 G1 L1" }, drawn);
 
-                FileDialog(null);
+                Priv.FileDialog(null);
                 Menu(f, "ファイル保存");
                 string name = "Draw" + DateTime.Now.ToString("Mdd-") + "00.txt";
                 Assert.True(File.Exists(Path.Combine(Priv.Kouten, "Drawdata", name)));
                 Menu(f, "新規作成");
                 Assert.Empty(Priv.Figs(f));
-                FileDialog(name);
+                Priv.FileDialog(name);
                 Menu(f, "ファイル呼出");
                 Assert.Equal(drawn, Priv.Figs(f).Select(Fig));
             }
@@ -135,16 +124,16 @@ namespace koutenII_V1.Tests
             {
                 Priv.Line(f, 0, 0, 30, 40);
                 string dir = Path.Combine(Priv.Kouten, "Drawdata"), day = "Draw" + DateTime.Now.ToString("Mdd-"), second = null;
-                FileDialog(null);
+                Priv.FileDialog(null);
                 Menu(f, "ファイル保存");
-                FileDialog("", n => second = n);
+                Priv.FileDialog("", n => second = n);
                 Menu(f, "ファイル保存");
                 Assert.Equal(day + "01.txt", second);
-                FileDialog("");
+                Priv.FileDialog("");
                 Menu(f, "ファイル呼出");
                 Assert.Single(Priv.Figs(f));
                 File.WriteAllText(Path.Combine(dir, "plain.txt"), "F, T2, X0, Y0, R5, A0, B0, Z0, G0, D0, L1\r\n");
-                FileDialog("plain.txt");
+                Priv.FileDialog("plain.txt");
                 Menu(f, "ファイル呼出");
                 Assert.Empty(Priv.Figs(f));
             }

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -25,6 +27,16 @@ namespace koutenII_V1.Tests
             var nc = Priv.Get<Form4>(f, "fNC");
             Priv.Call(nc, button, nc, EventArgs.Empty);
             return nc;
+        }
+
+        /// <summary>A face cut from (0, 10) to (40, 10).</summary>
+        static void Face(Form1 f) { Priv.ClickAt(f, 0, 10); Priv.ClickAt(f, 40, 10); Priv.ClickAt(f, 40, 10); }
+
+        /// <summary>Opens the editor on the program from buNcSave and acts in it before it closes.</summary>
+        static void Editor(Form1 f, Action<Form6, RichTextBox> act)
+        {
+            Priv.OnDialog<Form6>(d => { act(d, Priv.Get<RichTextBox>(d, "richTextBox1")); d.Close(); });
+            Priv.Call(f, "buNcSave_Click", f, EventArgs.Empty);
         }
 
         /// <summary>Types into one of Form4's boxes and presses Enter.</summary>
@@ -144,6 +156,41 @@ namespace koutenII_V1.Tests
         }
 
         [Fact]
+        public void ApproachWithoutApproachZFeedsDownAndWithoutSafeZKeepsTheSpindleSpeed()
+        {
+            using (var f = Priv.Start())
+            {
+                var nc = Nc(f, "bCutFlat_Click");
+                Action<string, string> pick = (box, item) => { var c = Priv.Get<ComboBox>(nc, box); c.SelectedIndex = c.Items.IndexOf(item); };
+                pick("comZpos1", "使用しない");
+                Face(f);
+                Assert.Contains("Y10.0\nG43 G00 Z100.0 H01 S100 M03\nG01 Z-10.0 F100 M08\nG01 X40.0", Text(f));
+                pick("comZpos1", " Z 10.0");
+                pick("comSafeZ", "使用しない");
+                Face(f);
+                Assert.Contains("Y10.0\nG43 G01 Z10.0 F1000 H01 S100 M03\nZ-10.0 F100 M08\nG01 X40.0", Text(f));
+            }
+        }
+
+        [Fact]
+        public void PrintingLeavesTheProgramAsBuilt()
+        {
+            using (var f = Priv.Start())
+            {
+                var nc = Nc(f, "bCutFlat_Click");
+                Priv.Get<ComboBox>(nc, "comComment").Text = "a comment that runs past forty characters";
+                Priv.Call(nc, "comboBox3_KeyPress", nc, new KeyPressEventArgs('\r'));
+                Face(f);
+                string prog = Text(f);
+                Assert.Contains("( A COMMENT THAT RUNS PAST FORTY CHARACTERS )\n", prog);
+                using (var bmp = new Bitmap(850, 1100))
+                using (var g = Graphics.FromImage(bmp))
+                    Priv.Call(f, "pd_PrintPage", f, new PrintPageEventArgs(g, new Rectangle(0, 0, 850, 1100), new Rectangle(0, 0, 850, 1100), null));
+                Assert.Equal(prog, Text(f));
+            }
+        }
+
+        [Fact]
         public void NcParametersSurviveARestart()
         {
             using (var f = Priv.Start())
@@ -178,13 +225,64 @@ namespace koutenII_V1.Tests
                 Priv.ClickAt(f, 40, 10);
                 string prog = Text(f), shown = null;
                 Assert.NotEqual("", prog);
-                for (int i = 0; i < 2; i++)
-                {
-                    Priv.OnDialog<Form6>(d => { shown = Priv.Get<RichTextBox>(d, "richTextBox1").Text; d.Close(); });
-                    Priv.Call(f, "buNcSave_Click", f, EventArgs.Empty);
-                }
+                for (int i = 0; i < 2; i++) Editor(f, (d, box) => shown = box.Text);
                 Assert.Equal(prog + prog, shown.Replace(Environment.NewLine, "\n"));
                 Assert.Equal(shown, File.ReadAllText(Path.Combine(Priv.Kouten, "prm", "NcSavefile.txt")));
+            }
+        }
+
+        [Fact]
+        public void EditorNewFileIsNotSavedOverTheOpenedFile()
+        {
+            using (var f = Priv.Start())
+            {
+                string path = Path.Combine(Priv.Kouten, "NcProgram", "D400.ncd");
+                File.WriteAllText(path, "O0400");
+                Editor(f, (d, box) =>
+                {
+                    Priv.FileDialog(path);
+                    Priv.Call(d, "開くToolStripMenuItem_Click", d, EventArgs.Empty);
+                    Priv.Call(d, "新規ファイルToolStripMenuItem1_Click", d, EventArgs.Empty);
+                    box.Text = "O0401";
+                });
+                Assert.Equal("O0400", File.ReadAllText(path));
+                Assert.Equal("O0401", File.ReadAllText(Path.Combine(Priv.Kouten, "prm", "NcSavefile.txt")));
+            }
+        }
+
+        [Fact]
+        public void EditorUndoStopsAtTheOpenedProgram()
+        {
+            using (var f = Priv.Start())
+            {
+                Nc(f, "bCutFlat_Click");
+                Face(f);
+                string undone = null;
+                Editor(f, (d, box) =>
+                {
+                    for (int i = 0; i < 2; i++) Priv.Call(d, "元に戻すToolStripMenuItem_Click", d, EventArgs.Empty);
+                    undone = box.Text;
+                });
+                Assert.Equal(Text(f), undone.Replace(Environment.NewLine, "\n"));
+            }
+        }
+
+        [Fact]
+        public void EditorReplaceGoesOnAfterTheReplacement()
+        {
+            using (var f = Priv.Start())
+            {
+                string replaced = null;
+                Editor(f, (d, box) =>
+                {
+                    box.Text = "Z5 Z6";
+                    Priv.Get<TextBox>(d, "textFind").Text = "Z";
+                    Priv.Get<TextBox>(d, "textReplace").Text = "ZZ";
+                    Priv.Call(d, "buFoward_Click", d, EventArgs.Empty);
+                    for (int i = 0; i < 2; i++) Priv.Call(d, "buReplace_Click", d, EventArgs.Empty);
+                    replaced = box.Text;
+                });
+                Assert.Equal("ZZ5 ZZ6", replaced);
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
@@ -60,6 +61,17 @@ namespace koutenII_V1.Tests
             Application.Idle += h;
             return h;
         }
+
+        /// <summary>
+        /// Answers the next file dialog: null takes the offered name, "" cancels, else types name.
+        /// </summary>
+        public static void FileDialog(string name, Action<string> offered = null) => OnDialog<Form>(d =>
+        {
+            var box = d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            offered?.Invoke(box.Text);
+            if (name != null) box.Text = name;
+            (name == "" ? d.CancelButton : d.AcceptButton).PerformClick();
+        }, d => d.GetType().Name == "DialogForm");
 
         public static List<Form1.Figure> Figs(Form1 f, string list = "FigureList") => Get<List<Form1.Figure>>(f, list);
 
