@@ -21,12 +21,13 @@ namespace koutenII_V1
             DateTime now;
             // Each program line longer than 40 characters is split at the last space at or before
             // index 40. The rest goes on a new line prefixed "  _ ", and the space itself is
-            // dropped.
+            // dropped. A line with no space there is split at index 40 and keeps every character.
             foreach (string st in this.NcText1.Split(array2, StringSplitOptions.RemoveEmptyEntries))
             {
                 if (st.Length > 40)
                 {
                     int num;
+                    int skip = 1;
                     for (num = 40; num > 0; num--)
                     {
                         if (st.Substring(num, 1) == " ")
@@ -34,7 +35,12 @@ namespace koutenII_V1
                             break;
                         }
                     }
-                    stringBuilder.Append(st.Substring(0, num) + Environment.NewLine + "  _ " + st.Substring(num + 1) + Environment.NewLine);
+                    if (num == 0)
+                    {
+                        num = 40;
+                        skip = 0;
+                    }
+                    stringBuilder.Append(st.Substring(0, num) + Environment.NewLine + "  _ " + st.Substring(num + skip) + Environment.NewLine);
                 }
                 else
                 {
@@ -45,22 +51,24 @@ namespace koutenII_V1
             // page of the same print run wraps the same program the same way.
             array = stringBuilder.ToString().Split(array2, StringSplitOptions.RemoveEmptyEntries);
             num3 = array.Length;
-            // Page count is whole blocks of 86 lines plus one. For example, 200 lines give 3 pages
-            // and exactly 86 lines give 2, so this is always at least 1.
-            num4 = num3 / 86 + 1;
+            // Page count is the number of blocks of 86 lines, begun ones included. For example, 200
+            // lines give 3 pages, exactly 86 lines give 1, and no lines still give 1.
+            num4 = (num3 - 1) / 86 + 1;
             now = System.DateTime.Now;
             this.g = e.Graphics;
+            System.Drawing.Font font = new System.Drawing.Font("ＭＳ　明朝", 11f);
+            System.Drawing.Font headFont = new System.Drawing.Font("ＭＳ　Ｐ明朝", 12f);
             try
             {
                 if (num4 == 0)
                 {
                     // num4 is never 0 here, so the header with "page / total" is the one that
                     // prints.
-                    e.Graphics.DrawString("Ko.print 　" + now.ToString("yyyy.MM.dd HH:mm"), new System.Drawing.Font("ＭＳ　Ｐ明朝", 12f), Brushes.Black, 500f, 40f);
+                    e.Graphics.DrawString("Ko.print 　" + now.ToString("yyyy.MM.dd HH:mm"), headFont, Brushes.Black, 500f, 40f);
                 }
                 else
                 {
-                    e.Graphics.DrawString("Ko.print 　" + now.ToString("yyyy.MM.dd HH:mm") + "     " + this.PrintPage.ToString() + " / " + num4.ToString(), new System.Drawing.Font("ＭＳ　Ｐ明朝", 12f), Brushes.Black, 500f, 40f);
+                    e.Graphics.DrawString("Ko.print 　" + now.ToString("yyyy.MM.dd HH:mm") + "     " + this.PrintPage.ToString() + " / " + num4.ToString(), headFont, Brushes.Black, 500f, 40f);
                 }
                 if (this.PrintPage != num4)
                 {
@@ -72,11 +80,11 @@ namespace koutenII_V1
                     {
                         if (i - (this.PrintPage - 1) * 86 < 43 && i < num3)
                         {
-                            this.g.DrawString(array[i], new System.Drawing.Font("ＭＳ　明朝", 11f), Brushes.Black, 90f, (float)(90 + (i - (this.PrintPage - 1) * 86) * 23));
+                            this.g.DrawString(array[i], font, Brushes.Black, 90f, (float)(90 + (i - (this.PrintPage - 1) * 86) * 23));
                         }
                         else if (i < num3)
                         {
-                            this.g.DrawString(array[i], new System.Drawing.Font("ＭＳ　明朝", 11f), Brushes.Black, 460f, (float)(90 + (i - (this.PrintPage - 1) * 86 - 43) * 23));
+                            this.g.DrawString(array[i], font, Brushes.Black, 460f, (float)(90 + (i - (this.PrintPage - 1) * 86 - 43) * 23));
                         }
                     }
                 }
@@ -111,11 +119,11 @@ namespace koutenII_V1
                     {
                         if (i - (this.PrintPage - 1) * 86 < 43 && i < num3)
                         {
-                            this.g.DrawString(array[i], new System.Drawing.Font("ＭＳ　明朝", 11f), Brushes.Black, 90f, (float)(90 + (i - (this.PrintPage - 1) * 86) * 23));
+                            this.g.DrawString(array[i], font, Brushes.Black, 90f, (float)(90 + (i - (this.PrintPage - 1) * 86) * 23));
                         }
                         else if (i < num3)
                         {
-                            this.g.DrawString(array[i], new System.Drawing.Font("ＭＳ　明朝", 11f), Brushes.Black, 460f, (float)(90 + (i - (this.PrintPage - 1) * 86 - 43) * 23));
+                            this.g.DrawString(array[i], font, Brushes.Black, 460f, (float)(90 + (i - (this.PrintPage - 1) * 86 - 43) * 23));
                         }
                     }
                 }
@@ -134,6 +142,8 @@ namespace koutenII_V1
             catch
             {
             }
+            font.Dispose();
+            headFont.Dispose();
             this.PrintPage++;
         }
 
@@ -159,6 +169,8 @@ namespace koutenII_V1
             printPreviewDialog.Height = 900;
             printPreviewDialog.Document = printDocument;
             printPreviewDialog.ShowDialog();
+            printPreviewDialog.Dispose();
+            printDocument.Dispose();
         }
 
         private void buNcSave_Click(object sender, EventArgs e)
@@ -192,9 +204,10 @@ namespace koutenII_V1
         {
             Errstr = "";
             bool flag = false;
-            int[] array = new int[20];
-            int[] array2 = new int[20];
-            double[] array3 = new double[21];
+            // Two slots past the 20 operators let the shift loops below read beyond the last one.
+            int[] array = new int[22];
+            int[] array2 = new int[22];
+            double[] array3 = new double[23];
             string text = "p+-*/";
             int num = 0;
             for (int i = 0; i < s.Length; i++)
@@ -203,6 +216,12 @@ namespace koutenII_V1
                 // that comes before each operator. The trailing operand is stored at index num.
                 if (text.IndexOf(s[i]) > 0)
                 {
+                    if (num == 20)
+                    {
+                        flag = true;
+                        Errstr += "*not numeric expression ";
+                        break;
+                    }
                     array[num] = text.IndexOf(s[i]);
                     array2[num] = i;
                     if (num == 0)
@@ -225,11 +244,6 @@ namespace koutenII_V1
                         Errstr += "*not numeric expression ";
                     }
                     num++;
-                    if (num > 20)
-                    {
-                        flag = true;
-                        Errstr += "*not numeric expression ";
-                    }
                 }
             }
             if (num > 0)
@@ -379,7 +393,8 @@ namespace koutenII_V1
                     Errstr += "*')' too much";
                     break;
                 }
-                text = text.Substring(0, num) + this.CalcFormula(text.Substring(num + 1, num2 - num - 1), out Errstr) + text.Substring(num2 + 1);
+                text = text.Substring(0, num) + this.CalcFormula(text.Substring(num + 1, num2 - num - 1), out string text3) + text.Substring(num2 + 1);
+                Errstr += text3;
             }
             if (Errstr == "")
             {

@@ -55,6 +55,7 @@ namespace koutenII_V1
                 for (int i = 1; i < 50; i++)
                 {
                     storeS[i - 1] = storeS[i];
+                    curS[i - 1] = curS[i];
                 }
                 stringIndex--;
             }
@@ -154,11 +155,17 @@ namespace koutenII_V1
         private void richTextBox1_KeyDown(object sender, KeyEventArgs e)
         {
             // Delete removes the selection from SBT using the editor's offsets, so SBT has to hold
-            // the current text for the positions to match.
+            // the current text for the positions to match. The caret goes back where the selection
+            // began; a removed selection ends the key, and with none the key's own Delete removes
+            // the character after the caret.
             if (e.KeyData == Keys.Delete)
             {
-                SBT.Remove(richTextBox1.SelectionStart, richTextBox1.SelectionLength);
+                int sp = richTextBox1.SelectionStart;
+                int sl = richTextBox1.SelectionLength;
+                SBT.Remove(sp, sl);
                 richTextBox1.Text = SBT.ToString();
+                richTextBox1.SelectionStart = sp;
+                e.Handled = sl > 0;
             }
             else if (e.KeyData == Keys.Escape)
             {
@@ -254,18 +261,17 @@ namespace koutenII_V1
 
         private void 張り付けToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // When the replace panel's search box has focus, the paste goes into textFind1 in the
-            // find panel, not into the box that has focus.
+            // When the replace panel's search box has focus, the paste goes into that box.
             if (this.textFind.Focused == true)
             {
                 if (UseClipboard)
                 {
                     string a = Clipboard.GetText();
-                    this.textFind1.Text = a;
+                    this.textFind.Text = a;
                 }
                 else
                 {
-                    textFind1.Text = copyTemp;
+                    textFind.Text = copyTemp;
                 }
             }
             else
@@ -367,9 +373,9 @@ namespace koutenII_V1
                     // leaves the old name in the title.
                     saveFileName = f.FileName;
                 }
-                catch
+                catch (Exception ex)
                 {
-                    ;
+                    MessageBox.Show(ex.Message, "保存できません");
                 }
             }
 
@@ -413,9 +419,9 @@ namespace koutenII_V1
                     pushString();
                     saveFileName = filepath;
                 }
-                catch
+                catch (Exception ex)
                 {
-                    ;
+                    MessageBox.Show(ex.Message, "読込めません");
                 }
             }
             this.Text = "Ko.Edit　　" + saveFileName;
@@ -435,9 +441,11 @@ namespace koutenII_V1
                 if (linex2.Length > 40)
                 {
                     // Lines longer than 40 characters are split at the last space at or before
-                    // column 40, scanning backward. The rest of the line goes on a continuation
-                    // line starting with "  _ " and is not wrapped again.
+                    // column 40, scanning backward, or at column 40 keeping every character where
+                    // there is none. The rest of the line goes on a continuation line starting
+                    // with "  _ " and is not wrapped again.
                     int ip2 = 40;
+                    int skip = 1;
                     for (; ip2 > 0; ip2--)
                     {
                         if (linex2.Substring(ip2, 1) == " ")
@@ -445,7 +453,12 @@ namespace koutenII_V1
                             break;
                         }
                     }
-                    sb.Append(linex2.Substring(0, ip2) + Environment.NewLine + "  _ " + linex2.Substring(ip2 + 1) + Environment.NewLine);
+                    if (ip2 == 0)
+                    {
+                        ip2 = 40;
+                        skip = 0;
+                    }
+                    sb.Append(linex2.Substring(0, ip2) + Environment.NewLine + "  _ " + linex2.Substring(ip2 + skip) + Environment.NewLine);
                 }
                 else
                 {
@@ -455,22 +468,24 @@ namespace koutenII_V1
             NcText1 = sb.ToString();
             string[] lines = NcText1.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             int lineMAx = lines.Length;
-            // Each page holds 86 lines as two columns of 43. PageMAx is lines/86 + 1, so 86 lines
-            // give 2 pages and the second is blank; it is never 0, so the branch without a page
+            // Each page holds 86 lines as two columns of 43. PageMAx counts begun pages, so 86
+            // lines give 1 page; it is never 0, even with no lines, so the branch without a page
             // number is never taken.
-            int PageMAx = (lineMAx / 86) + 1;
+            int PageMAx = ((lineMAx - 1) / 86) + 1;
             DateTime dt = System.DateTime.Now;
             Graphics g = e.Graphics;
+            System.Drawing.Font lineFont = new System.Drawing.Font(@"ＭＳ 明朝", 11);
+            System.Drawing.Font headFont = new System.Drawing.Font("ＭＳ Ｐ明朝", 12);
 
             try
             {
                 if (PageMAx == 0)
                 {
-                    e.Graphics.DrawString("Ko.print " + "　" + dt.ToString("yyyy.MM.dd HH:mm"), new System.Drawing.Font("ＭＳ Ｐ明朝", 12), System.Drawing.Brushes.Black, 500, 40);
+                    e.Graphics.DrawString("Ko.print " + "　" + dt.ToString("yyyy.MM.dd HH:mm"), headFont, System.Drawing.Brushes.Black, 500, 40);
                 }
                 else
                 {
-                    e.Graphics.DrawString("Ko.print " + "　" + dt.ToString("yyyy.MM.dd HH:mm") + "     " + PrintPage.ToString() + " / " + PageMAx.ToString(), new System.Drawing.Font("ＭＳ Ｐ明朝", 12), System.Drawing.Brushes.Black, 500, 40);
+                    e.Graphics.DrawString("Ko.print " + "　" + dt.ToString("yyyy.MM.dd HH:mm") + "     " + PrintPage.ToString() + " / " + PageMAx.ToString(), headFont, System.Drawing.Brushes.Black, 500, 40);
                 }
                 if (PrintPage != PageMAx)
                 {
@@ -480,11 +495,11 @@ namespace koutenII_V1
                         // rest go in the right column at x=460, 23 units per row starting at y=90.
                         if (i - (PrintPage - 1) * 86 < 43 && i < lineMAx)
                         {
-                            g.DrawString(lines[i], new System.Drawing.Font(@"ＭＳ 明朝", 11), System.Drawing.Brushes.Black, 90, 90 + (i - (PrintPage - 1) * 86) * 23);
+                            g.DrawString(lines[i], lineFont, System.Drawing.Brushes.Black, 90, 90 + (i - (PrintPage - 1) * 86) * 23);
                         }
                         else
                         {
-                            if (i < lineMAx) g.DrawString(lines[i], new System.Drawing.Font(@"ＭＳ 明朝", 11), System.Drawing.Brushes.Black, 460, 90 + (i - (PrintPage - 1) * 86 - 43) * 23);
+                            if (i < lineMAx) g.DrawString(lines[i], lineFont, System.Drawing.Brushes.Black, 460, 90 + (i - (PrintPage - 1) * 86 - 43) * 23);
                         }
                     }
                 }
@@ -494,11 +509,11 @@ namespace koutenII_V1
                     {
                         if (i - (PrintPage - 1) * 86 < 43 && i < lineMAx)
                         {
-                            g.DrawString(lines[i], new System.Drawing.Font(@"ＭＳ 明朝", 11), System.Drawing.Brushes.Black, 90, 90 + (i - (PrintPage - 1) * 86) * 23);
+                            g.DrawString(lines[i], lineFont, System.Drawing.Brushes.Black, 90, 90 + (i - (PrintPage - 1) * 86) * 23);
                         }
                         else
                         {
-                            if (i < lineMAx) g.DrawString(lines[i], new System.Drawing.Font(@"ＭＳ 明朝", 11), System.Drawing.Brushes.Black, 460, 90 + (i - (PrintPage - 1) * 86 - 43) * 23);
+                            if (i < lineMAx) g.DrawString(lines[i], lineFont, System.Drawing.Brushes.Black, 460, 90 + (i - (PrintPage - 1) * 86 - 43) * 23);
                         }
                     }
                 }
@@ -516,6 +531,9 @@ namespace koutenII_V1
                 }
             }
             catch { }
+            myFont.Dispose();
+            lineFont.Dispose();
+            headFont.Dispose();
             PrintPage++;
         }
 
@@ -751,11 +769,13 @@ namespace koutenII_V1
                 if (alinetemp.IndexOf("(") == -1)
                 {
                     int st, ed;
-                    st = 0;
-                    bool flag = false;
+                    st = 1;
+                    bool flag = true;
                     // point holds the start of each word and one entry past the last, so a line
-                    // with more than 98 words would go past the end of the array.
+                    // with more than 98 words would go past the end of the array. The first word
+                    // starts the line, so leading digits and signs stay with it.
                     int[] point = new int[100];
+                    point[1] = alinetemp.Length;
 
                     for (int i = 0; i < alinetemp.Length; i++)
                     {

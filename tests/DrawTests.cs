@@ -284,6 +284,10 @@ namespace koutenII_V1.Tests
                 Priv.ClickAt(f, 0, 0);
                 Priv.ClickAt(f, 0, 10);
                 Circle(Assert.Single(Priv.Figs(f)), 0, 0, 10);
+                // So does a bracket beside a number.
+                Priv.Type(f, "tCR", "7");
+                Priv.Type(f, "tCR", "2(3)");
+                Assert.False(Priv.Get<Form1.Fprm>(f, "FtCR").S);
                 // Likewise a bad height: the rectangle goes back to two corners.
                 Priv.Menu(f, "panelRectangle");
                 Priv.Type(f, "tRW", "30");

@@ -39,6 +39,19 @@ namespace koutenII_V1.Tests
             Priv.Call(f, "buNcSave_Click", f, EventArgs.Empty);
         }
 
+        /// <summary>Prints page 1 of Form1's or the editor's program onto a page-sized bitmap, as PNG bytes.</summary>
+        static byte[] Print(Form form)
+        {
+            using (var bmp = new Bitmap(850, 1100))
+            using (var g = Graphics.FromImage(bmp))
+            using (var png = new MemoryStream())
+            {
+                Priv.Call(form, "pd_PrintPage", form, new PrintPageEventArgs(g, new Rectangle(0, 0, 850, 1100), new Rectangle(0, 0, 850, 1100), null));
+                bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                return png.ToArray();
+            }
+        }
+
         /// <summary>Types into one of Form4's boxes and presses Enter.</summary>
         static void TypeNc(Form4 nc, string box, string text)
         {
@@ -183,10 +196,23 @@ namespace koutenII_V1.Tests
                 Face(f);
                 string prog = Text(f);
                 Assert.Contains("( A COMMENT THAT RUNS PAST FORTY CHARACTERS )\n", prog);
-                using (var bmp = new Bitmap(850, 1100))
-                using (var g = Graphics.FromImage(bmp))
-                    Priv.Call(f, "pd_PrintPage", f, new PrintPageEventArgs(g, new Rectangle(0, 0, 850, 1100), new Rectangle(0, 0, 850, 1100), null));
+                Print(f);
                 Assert.Equal(prog, Text(f));
+                // A long line with no space to break at keeps its first character: two such lines
+                // that differ only there print differently, in Form1 and in the editor.
+                string line = new string('1', 44);
+                Priv.Set(f, "NcText1", "X" + line);
+                byte[] x = Print(f);
+                Priv.Set(f, "NcText1", "Y" + line);
+                Assert.NotEqual(x, Print(f));
+                string wrapped = null;
+                Editor(f, (d, box) =>
+                {
+                    box.Text = "X" + line;
+                    Print(d);
+                    wrapped = Priv.Get<string>(d, "NcText1");
+                });
+                Assert.Equal(("X" + line).Substring(0, 40) + "\n  _ 11111\n", wrapped.Replace(Environment.NewLine, "\n"));
             }
         }
 
@@ -251,6 +277,24 @@ namespace koutenII_V1.Tests
         }
 
         [Fact]
+        public void EditorSaveAsToALockedFileSaysItIsNotSaved()
+        {
+            using (var f = Priv.Start())
+            {
+                string path = Path.Combine(Priv.Kouten, "NcProgram", "D400.ncd"), said = null;
+                using (new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None))
+                    Editor(f, (d, box) =>
+                    {
+                        Priv.FileDialog(path);
+                        Priv.OnDialog<Form>(m => m.AcceptButton.PerformClick(), m => m.GetType().Name == "MessageBoxForm" && m.Text != "保存できません");
+                        Priv.OnDialog<Form>(m => { said = m.Text; m.AcceptButton.PerformClick(); }, m => m.Text == "保存できません");
+                        Priv.Call(d, "名前を付けて保存ToolStripMenuItem_Click", d, EventArgs.Empty);
+                    });
+                Assert.Equal("保存できません", said);
+            }
+        }
+
+        [Fact]
         public void EditorUndoStopsAtTheOpenedProgram()
         {
             using (var f = Priv.Start())
@@ -264,6 +308,27 @@ namespace koutenII_V1.Tests
                     undone = box.Text;
                 });
                 Assert.Equal(Text(f), undone.Replace(Environment.NewLine, "\n"));
+            }
+        }
+
+        [Fact]
+        public void EditorDeleteKeyRemovesTheSelectionOrLeavesTheKeyAtTheCaret()
+        {
+            using (var f = Priv.Start())
+            {
+                var seen = new System.Collections.Generic.List<string>();
+                Editor(f, (d, box) =>
+                {
+                    box.Text = "G00 X1 Y2";
+                    foreach (int length in new[] { 3, 0 })
+                    {
+                        box.Select(4, length);
+                        var key = new KeyEventArgs(Keys.Delete);
+                        Priv.Call(d, "richTextBox1_KeyDown", box, key);
+                        seen.Add(box.Text + "|" + box.SelectionStart + "|" + key.Handled);
+                    }
+                });
+                Assert.Equal(new[] { "G00 Y2|4|True", "G00 Y2|4|False" }, seen);
             }
         }
 
