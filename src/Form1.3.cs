@@ -756,8 +756,7 @@ namespace koutenII_V1
                 							choPoints.Add(src) ;
                 							nextPoint[choPoints.Count] = GetPoCSt(src) ;
                 							nextG[choPoints.Count] = "G02" ;
-                						}
-                						if (isSamePP(GetPoCSt(src),enPo) && (Object.ReferenceEquals(src, cFig) == false)) {
+                						}else if (isSamePP(GetPoCSt(src),enPo) && (Object.ReferenceEquals(src, cFig) == false)) {
                 							//  始点と終点は一致
                 							choPoints.Add(src) ;
                 							nextPoint[choPoints.Count] = GetPoCEn(src) ;

@@ -77,7 +77,7 @@ namespace koutenII_V1
               sG01 = "G01",
               sG41 = "G41",
               sG81 = "G80",
-              toolDia = 10,
+              toolDia = fNC.cToolD,
               CutPath = false
             };
             NcData.Add(nd);
@@ -165,9 +165,9 @@ namespace koutenII_V1
                                              //今の中心ポインタ(x,y)にすると　(e.X - DrawPara.CenterX) からの差分を拡大することになる。
                                              //そのため今の中心ポイントにマウス位置を代入する。
           Figure Fig1 = ConvFormToRealf(e.X, e.Y, true);
-          // Delta arrives in multiples of 120 per notch, so one notch with 3 scroll lines gives
-          // Cont = 3. Only the sign is used below.
-          int Cont = e.Delta * SystemInformation.MouseWheelScrollLines / 120;
+          // Delta arrives in multiples of 120 per notch, or in smaller steps from a fine wheel.
+          // Only the sign is used below.
+          int Cont = e.Delta * SystemInformation.MouseWheelScrollLines;
           // This setting flips the wheel direction.
           if (chkBox[14]) { Cont *= -1; }
           if (Cont > 0)
@@ -216,7 +216,7 @@ namespace koutenII_V1
         }
         else
         {
-          if ((e.Delta * SystemInformation.MouseWheelScrollLines / 120) > 0) PrintLine++;
+          if ((e.Delta * SystemInformation.MouseWheelScrollLines) > 0) PrintLine++;
           else PrintLine--;
         }
         this.Invalidate();
@@ -308,6 +308,7 @@ namespace koutenII_V1
           default:
             break;
         }
+        g.Dispose();
       }
     }
 
@@ -406,7 +407,7 @@ namespace koutenII_V1
       for (int i = 0; i < dSetting; i++) s = s + ", " + chkBox[i];
       writeFile = writeFile + s + Environment.NewLine;
       s = "allowance";
-      for (int i = 0; i < 10; i++) s = s + ", " + numSet[i].ToString("0.0");
+      for (int i = 0; i < 10; i++) s = s + ", " + numSet[i].ToString("R", CultureInfo.InvariantCulture);
       writeFile = writeFile + s + Environment.NewLine;
       s = "colors";
       for (int i = 0; i < 17; i++) s = s + ", " + String.Format("{0:X}", colors[i].ToArgb());
@@ -415,7 +416,7 @@ namespace koutenII_V1
       for (int i = 1; i < 13; i++) s = s + ", " + layer[i].ToString();
       writeFile = writeFile + s + Environment.NewLine;
       s = "PenSize";
-      for (int i = 0; i < 17; i++) s = s + ", " + PenSize[i].ToString("0.0");
+      for (int i = 0; i < 17; i++) s = s + ", " + PenSize[i].ToString("0.0", CultureInfo.InvariantCulture);
       writeFile = writeFile + s + Environment.NewLine;
       s = "Customcols";
       for (int i = 0; i < 16; i++) s = s + ", " + CustomC[i].ToString("X");
@@ -445,9 +446,9 @@ namespace koutenII_V1
       s = s + ", " + useTapeLength;
       writeFile = writeFile + s + Environment.NewLine;
 
-      // Write errors are ignored, and the settings of this session are lost without notice.
+      // A write error is reported, as the settings of this session are then lost.
       try { File.WriteAllText(PRMSaveFilePath, writeFile); }
-      catch { }
+      catch (Exception ex) { MessageBox.Show(ex.Message); }
     }
     private bool LoadPRM()
     {
@@ -471,12 +472,12 @@ namespace koutenII_V1
             switch (Filed[0])
             {
               case "chkBox":
-                // Values are parsed in the current culture. A number written as "0.0" in a culture
-                // that uses comma decimals would split into extra fields here.
+                // Numbers are written and parsed culture-invariant, so a comma culture adds no
+                // fields here.
                 for (var i = 1; i < Filed.Length; i++) chkBox[i - 1] = bool.Parse(Filed[i]);
                 break;
               case "allowance":
-                for (var i = 1; i < Filed.Length; i++) numSet[i - 1] = double.Parse(Filed[i]);
+                for (var i = 1; i < Filed.Length; i++) numSet[i - 1] = double.Parse(Filed[i], CultureInfo.InvariantCulture);
                 break;
               case "colors":
                 for (int i = 1; i < Filed.Length; i++)
@@ -486,7 +487,7 @@ namespace koutenII_V1
                 }
                 break;
               case "PenSize":
-                for (int i = 1; i < Filed.Length; i++) PenSize[i - 1] = float.Parse(Filed[i]);
+                for (int i = 1; i < Filed.Length; i++) PenSize[i - 1] = float.Parse(Filed[i], CultureInfo.InvariantCulture);
                 break;
               case "Customcols":
                 for (int i = 1; i < Filed.Length; i++) CustomC[i - 1] = int.Parse(Filed[i], System.Globalization.NumberStyles.HexNumber);
@@ -525,8 +526,8 @@ namespace koutenII_V1
           }
         }
       }
-      catch { }
-      // This returns true once the header is seen, even if a later line fails to parse.
+      catch { InRighrFile = false; }
+      // This returns true once the header is seen, and false if a line fails to parse.
       return InRighrFile;
     }
     #endregion
@@ -624,13 +625,13 @@ namespace koutenII_V1
       i = fNC.cZfeed1;
       if (i != 0) nP.sZApFeed1 = " F" + i.ToString("0");
 
-      // These lines override the values set above, so G98 is always written, and F and T are
-      // written even when zero.
+      // These lines override the values set above, so G98 is written unless not set, and F and T
+      // are written even when zero.
       nP.sZAproach2 = fNC.cZaproach2;
       i = fNC.cZfeed2;
       nP.sZApFeed2 = " F" + i.ToString("0");
       i = fNC.cG98;
-      nP.sG98 = " G" + i.ToString("0");
+      if (i != 9999) nP.sG98 = " G" + i.ToString("0");
       i = fNC.cT01;
       nP.sT01 = " T" + i.ToString("00");
 

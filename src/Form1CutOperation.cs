@@ -274,7 +274,7 @@ namespace koutenII_V1
 
                         if (G80YET == false)
                         {
-                            NcText = NcText + G98str + G80Str + " X" + NCString(tp.LastPo.X) + " Y" + NCString(tp.LastPo.Y) + " R" + NCString(aMem.sZAproach1) + " Z" + NCString(aMem.sZAproach2) +  aMem.sZApFeed2 + Q20Str + P200Str + Environment.NewLine;
+                            NcText = NcText + (G98str + G80Str).Trim() + " X" + NCString(tp.LastPo.X) + " Y" + NCString(tp.LastPo.Y) + " R" + NCString(aMem.sZAproach1) + " Z" + NCString(aMem.sZAproach2) +  aMem.sZApFeed2 + Q20Str + P200Str + Environment.NewLine;
                         }
                         else
                         {
@@ -290,7 +290,7 @@ namespace koutenII_V1
                         c3.T = 3;//C
                         c3.X = tp.LastPo.X;
                         c3.Y = tp.LastPo.Y;
-                        c3.R = tp.toolDia;
+                        c3.R = tp.toolDia / 2;
                         c3.A = 0;
                         c3.B = 360;
                         FigSelectList.Add(c3);

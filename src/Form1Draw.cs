@@ -167,24 +167,24 @@ namespace koutenII_V1
                 }
                 else if (Fnext.T == 3)
                 {
-                    Fnext.B = 360;
-                    lfs = GetPoLC(Fnow, Fnext, false);
+                    F2.B = 360;
+                    lfs = GetPoLC(F1, F2, false);
                 }
             }
 
 
             if (Fnow.T == 3)
             {
-                Fnow.B = 360;
+                F1.B = 360;
                 if (Fnext.T == 2)
                 {
-                    Fnow.B = 360;
-                    lfs = GetPoLC(Fnext, Fnow, false);
+                    F1.B = 360;
+                    lfs = GetPoLC(F2, F1, false);
                 }
                 else if (Fnext.T == 3)
                 {
-                    Fnext.B = 360;
-                    lfs = GetPoCC(Fnext, Fnow);
+                    F2.B = 360;
+                    lfs = GetPoCC(F2, F1);
                 }
             }
             return lfs;
@@ -234,6 +234,7 @@ namespace koutenII_V1
                     g.DrawString(csvArray[i + pstart], font1, Brushes.DimGray, (int)(17.142857142857142 * dScale), (int)((PLC200 + 40 * i) / 1.75 * dScale));
                 }
             }
+            font1.Dispose();
 
         }
 

@@ -118,7 +118,7 @@ namespace koutenII_V1
                     // as a coordinate.
                     if (cSafeZ == 9999)
                         comSafeZ.Text = "使用しない";
-                    else if (comSafeZ.Text.Length > 8)
+                    else if (NCString(cSafeZ).Length > 8)
                         comSafeZ.Text = " Z" + NCString(cSafeZ);
                     else
                         comSafeZ.Text = " Z " + NCString(cSafeZ);
@@ -478,7 +478,7 @@ namespace koutenII_V1
             }
             else if (e.KeyChar == 27)
             {
-                comO0001.Text = " O " + cO0001.ToString("00");
+                comO0001.Text = " O " + cO0001.ToString("0000");
                 e.Handled = true;
             }
         }
@@ -769,6 +769,7 @@ namespace koutenII_V1
             comD01.Text = " D 01";
             comH01.Text = " H 01";
             comM03.Text = " M 03";
+            comM08.Text = " M 08";
             comO0001.Text = " O 0001";
             comComment.Text = "COMMENT";
             comR16.Text = " Φ10";
@@ -835,8 +836,8 @@ namespace koutenII_V1
         /// <summary>
         /// Writes the settings file as lines of comma-separated fields. The lines are: a header,
         /// then StrigData with 22 fields, then IntData with 17, then dblData with 5, then FormPos.
-        /// loadNcPRM rejects a line whose field count differs. Because fields are split on commas,
-        /// a comma inside the comment shifts the count and the StrigData line is rejected on load.
+        /// loadNcPRM rejects a line whose field count differs. A comma inside the comment is written
+        /// as a tab, which loadNcPRM turns back, so the comment keeps the count.
         /// </summary>
         public void SaveNCPRM()
         {
@@ -860,7 +861,7 @@ namespace koutenII_V1
             st = st + comH01.Text + ",";
             st = st + comM03.Text + ",";
             st = st + comO0001.Text + ",";
-            st = st + comComment.Text + ",";
+            st = st + comComment.Text.Replace(",", "\t") + ",";
             st = st + comR16.Text + ",";
             st = st + comSafeZ.Text + ",";
             st = st + comZpos1.Text + ",";
@@ -869,7 +870,7 @@ namespace koutenII_V1
             st = st + comZfeed2.Text + ",";
             // cComment is written as its own field, separate from the box text. The loader
             // restores both, at indices 11 and 19.
-            st = st + comT01.Text + "," + cComment + "," + comG98.Text + ",";
+            st = st + comT01.Text + "," + cComment.Replace(",", "\t") + "," + comG98.Text + ",";
             st = st + comQ20.Text + "," + comP200.Text + Environment.NewLine;
             st = st + "IntData,";
             st = st + cG80.ToString() + ",";
@@ -901,14 +902,14 @@ namespace koutenII_V1
             xs = xs + ", " + this.Top.ToString();
             xs = xs + ", " + this.Left.ToString();
             st = st + xs + Environment.NewLine;
-            // A failed write is silently ignored. The settings then stay as they were in the file.
+            // A failed write is reported. The settings then stay as they were in the file.
             try
             {
                 File.WriteAllText(PRMSaveDirectory + "\\NcPRM.dat", st);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -953,7 +954,7 @@ namespace koutenII_V1
                                 comH01.Text = buf[8];
                                 comM03.Text = buf[9];
                                 comO0001.Text = buf[10];
-                                comComment.Text = buf[11];
+                                comComment.Text = buf[11].Replace("\t", ",");
                                 comR16.Text = buf[12];
                                 comSafeZ.Text = buf[13];
                                 comZpos1.Text = buf[14];
@@ -961,7 +962,7 @@ namespace koutenII_V1
                                 comZfeed1.Text = buf[16];
                                 comZfeed2.Text = buf[17];
                                 comT01.Text = buf[18];
-                                cComment = buf[19];
+                                cComment = buf[19].Replace("\t", ",");
                                 comG98.Text = buf[20];
                                 comQ20.Text = buf[21];
                                 comP200.Text = buf[22];

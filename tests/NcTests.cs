@@ -82,6 +82,10 @@ namespace koutenII_V1.Tests
                 Priv.Call(nc, "bHoleOpe_Click", nc, EventArgs.Empty);
                 Priv.MoveTo(f, 5, 0);
                 Assert.Contains("M08\nG98 G83 X0.0 Y0.0 R10.0 Z-10.0 F100 Q2.0\nX50.0 Y0.0\nG80 Z100.0", Text(f));
+                TypeNc(nc, "comG98", "9999");   // the return level not set: no G98 word
+                Priv.MoveTo(f, 80, 80);
+                Priv.MoveTo(f, 5, 0);
+                Assert.Contains("M08\nG83 X0.0 Y0.0 R10.0 Z-10.0 F100 Q2.0\n", Text(f));
 
                 g80.SelectedIndex = g80.Items.IndexOf(" G 80");
                 Priv.MoveTo(f, 80, 80);
@@ -103,6 +107,13 @@ namespace koutenII_V1.Tests
                 Priv.ClickAt(f, -20, -10);   // lead-out end
                 Assert.EndsWith("G54 G90 G00 X-20.0 Y-20.0\n" + Approach + "G41 G01 X0.0 Y0.0 D01 F100\n" +
                     "X40.0 Y0.0\nX40.0 Y20.0\nX0.0 Y20.0\nX0.0 Y0.0\nG40 X-20.0 Y-10.0\n" + Escape + "\n\n", Text(f));
+                // A full circle that starts and ends on the corner (0, 0) is one neighbour there
+                // beside the bottom edge; the chain turns into it and ends.
+                Priv.Circle(f, -5, 0, 5);
+                Nc(f, "bConti_Click");
+                Priv.ClickAt(f, -20, -20);
+                Priv.MoveTo(f, 35, 20);
+                Assert.EndsWith(Approach + "G41 G01 X40.0 Y20.0 D01 F100\nX0.0 Y20.0\nX0.0 Y0.0\nG02 X0.0 Y0.0 I-5.0 J0.0\n", Text(f));
             }
         }
 
@@ -198,6 +209,8 @@ namespace koutenII_V1.Tests
                 var nc = Nc(f, "bHoleOpe_Click");
                 TypeNc(nc, "comZpos2", "-0.25");
                 TypeNc(nc, "comT01", "5");
+                Priv.Get<ComboBox>(nc, "comComment").Text = "a, b";
+                Priv.Call(nc, "comboBox3_KeyPress", nc, new KeyPressEventArgs('\r'));
                 f.Close();
             }
             using (var f = Priv.Start(true))
@@ -211,6 +224,7 @@ namespace koutenII_V1.Tests
                 Assert.Equal(5, nc.cT01);
                 Assert.Equal(5, nc.cH01);
                 Assert.Equal(5, nc.cD01);
+                Assert.Equal("a, b", nc.cComment);
             }
         }
 
