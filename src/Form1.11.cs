@@ -811,9 +811,10 @@ namespace koutenII_V1
                     // 行をコンマで分解してFigureのインスタンスを作る
                     var split2 = font_line.Split(',');
 
-                    // Only lines whose first comma field, after trimming, is exactly "F" build a
-                    // Figure. Label lines such as "SP" or "A" do not.
-                    if (split2[0].Trim() == "F")
+                    // Only lines whose first comma field, after trimming, is exactly "F" and that
+                    // have fields after it build a Figure. Label lines such as "SP", "A" or "F" do
+                    // not.
+                    if (split2[0].Trim() == "F" && split2.Length > 1)
                     {
                         // A fresh Figure per line keeps values from one line from carrying over to
                         // the next.

@@ -36,18 +36,26 @@ public partial class Form1 : Form
     saveFileDialog.FileName = str;
     saveFileDialog.InitialDirectory = CopySaveDirectory;
     saveFileDialog.RestoreDirectory = true;
-    // On cancel the suggested name is kept, so the picture is still saved.
-    if (saveFileDialog.ShowDialog() == DialogResult.OK)
+    // On cancel nothing is saved; the hidden controls come back whether or not the save works.
+    try
+    {
+      if (saveFileDialog.ShowDialog() != DialogResult.OK)
+        return;
       str = saveFileDialog.FileName;
-    // PrintWindow draws the window as it is now, so the controls hidden above stay out of the
-    // picture only because they are still hidden at this point.
-    var bitmap = CaptureControl(this);
-    bitmap.Save(str);
-    bitmap.Dispose();
-    button1.Visible = true;
-    panelArrow.Visible = true;
-    panelComment.Visible = true;
-    groupBox1.Visible = true;
+      // PrintWindow draws the window as it is now, so the controls hidden above stay out of the
+      // picture only because they are still hidden at this point.
+      using (var bitmap = CaptureControl(this))
+        bitmap.Save(str);
+    }
+    finally
+    {
+      saveFileDialog.Dispose();
+      button1.Visible = true;
+      button2.Visible = true;
+      panelArrow.Visible = true;
+      panelComment.Visible = true;
+      groupBox1.Visible = true;
+    }
   }
 
   public Bitmap CaptureControl(Control ctrl)

@@ -167,9 +167,10 @@ namespace koutenII_V1
                   else
                   {
                      string[] cmd = LineX.Split( ',' );
-                     // Only lines whose first field is "F" are read as shapes. Each later field is
-                     // a one-letter key followed by its value, and unknown keys are ignored.
-                     if ( cmd[0].Trim() == "F" )
+                     // Only lines whose first field is "F" and that have more fields are read as
+                     // shapes, so a glyph label "F" is not. Each later field is a one-letter key
+                     // followed by its value, and unknown keys are ignored.
+                     if ( cmd[0].Trim() == "F" && cmd.Length > 1 )
                      {
                         Figure tLines = new Figure();
                         foreach ( string parameter in cmd )                      //  一語分
@@ -312,7 +313,7 @@ namespace koutenII_V1
          #region  描画の準備
 
          float dp;
-         dp = this.CreateGraphics().DpiX;
+         using ( Graphics dg = this.CreateGraphics() ) dp = dg.DpiX;
 
          this.dScale = 1.0f;
          destPara1[ 0 ] = new Point( (int)( 2.85714285714285f * dScale ), (int)( 2.85714285714285f * dScale ) );
@@ -441,25 +442,30 @@ namespace koutenII_V1
          //  注釈
          if ( comment1.sComment != "" )
          {
-            g.DrawString( comment1.sComment, new Font( "MSゴシック", (float)comment1.Point ), Brushes.Red,
-               (float)comment1.X, (float)( comment1.Y - (int)( FtCH.V * 2.8345 * 1.33 / 2.0 ) ) );
+            using ( Font font = new Font( "MSゴシック", (float)comment1.Point ) )
+               g.DrawString( comment1.sComment, font, Brushes.Red,
+                  (float)comment1.X, (float)( comment1.Y - (int)( FtCH.V * 2.8345 * 1.33 / 2.0 ) ) );
          }
          foreach ( Comment cm in Lcom )
          {
             if ( cm.sComment == "" ) continue;
             // Comments marked as candidates for deletion are drawn in blue, the rest in red.
             Brush commentBrush = cm.delCand ? Brushes.Blue : Brushes.Red;     // 削除候補は青
-            g.DrawString( cm.sComment, new Font( "MSゴシック", (float)cm.Point ), commentBrush,
-               (float)cm.X, (float)( cm.Y - (int)( FtCH.V * 2.8345 * 1.33 / 2.0 ) ) );
+            using ( Font font = new Font( "MSゴシック", (float)cm.Point ) )
+               g.DrawString( cm.sComment, font, commentBrush,
+                  (float)cm.X, (float)( cm.Y - (int)( FtCH.V * 2.8345 * 1.33 / 2.0 ) ) );
          }
 
          //  マウス位置
          if ( chkBox[9] )
          {
-            g.DrawString( " X " + pMouse.X.ToString( "0.000" ), new Font( "MSゴシック", 12f ), Brushes.DimGray,
-               (float)(int)( 4.571428571428571 * dScale ), (float)(int)( 4.571428571428571 * dScale ) );
-            g.DrawString( " Y " + pMouse.Y.ToString( "0.000" ), new Font( "MSゴシック", 12f ), Brushes.DimGray,
-               (float)(int)( 91.42857142857143 * dScale ), (float)(int)( 4.571428571428571 * dScale ) );
+            using ( Font font = new Font( "MSゴシック", 12f ) )
+            {
+               g.DrawString( " X " + pMouse.X.ToString( "0.000" ), font, Brushes.DimGray,
+                  (float)(int)( 4.571428571428571 * dScale ), (float)(int)( 4.571428571428571 * dScale ) );
+               g.DrawString( " Y " + pMouse.Y.ToString( "0.000" ), font, Brushes.DimGray,
+                  (float)(int)( 91.42857142857143 * dScale ), (float)(int)( 4.571428571428571 * dScale ) );
+            }
          }
 
          //  図形
@@ -489,6 +495,7 @@ namespace koutenII_V1
          Pen arrowPen = new Pen( Brushes.Red );
          arrowPen.Width = 3f;
          DrawFigList( LArrow, arrowPen, e );
+         arrowPen.Dispose();
 
          //  縮尺バー
          if ( chkBox[12] )
@@ -496,8 +503,9 @@ namespace koutenII_V1
             DrawFigList( ScaleBar, APen[1].LPen, e );
             try
             {
-               g.DrawString( ScaleBarS, new Font( "MSゴシック", 10f ), Brushes.DimGray,
-                  (float)(int)( this.Width - 211.42857142857142 * dScale ), (float)(int)( this.Height - 85.71428571428571 * dScale ) );
+               using ( Font font = new Font( "MSゴシック", 10f ) )
+                  g.DrawString( ScaleBarS, font, Brushes.DimGray,
+                     (float)(int)( this.Width - 211.42857142857142 * dScale ), (float)(int)( this.Height - 85.71428571428571 * dScale ) );
             }
             catch
             {
@@ -548,8 +556,9 @@ namespace koutenII_V1
                {
                   Figure sp = selectPoint[0];
                   string info = "点  ( " + NCStringDegit4( sp.X ) + ",  " + NCStringDegit4( sp.Y ) + " )";
-                  g.DrawString( info, new Font( "MSゴシック", 10f ), Brushes.DimGray,
-                     (float)(int)( 182.85714285714286 * dScale ), (float)(int)( 6.857142857142857 * dScale ) );
+                  using ( Font font = new Font( "MSゴシック", 10f ) )
+                     g.DrawString( info, font, Brushes.DimGray,
+                        (float)(int)( 182.85714285714286 * dScale ), (float)(int)( 6.857142857142857 * dScale ) );
                }
                catch
                {
@@ -584,8 +593,9 @@ namespace koutenII_V1
 
             try
             {
-               g.DrawString( info, new Font( "MSゴシック", 10f ), Brushes.DimGray,
-                  (float)(int)( 194.28571428571428 * dScale ), (float)(int)( 8.0 * dScale ) );
+               using ( Font font = new Font( "MSゴシック", 10f ) )
+                  g.DrawString( info, font, Brushes.DimGray,
+                     (float)(int)( 194.28571428571428 * dScale ), (float)(int)( 8.0 * dScale ) );
             }
             catch
             {

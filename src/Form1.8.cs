@@ -318,8 +318,8 @@ namespace koutenII_V1
                     CPE.V = 360;
                     CPE.S = true;
 
-                    // With only "X,Y" nothing is stored, because the store step is nested inside
-                    // this branch. The box is still reset and timer2 is still started.
+                    // With only "X,Y" the default radius 50 is stored. The box is reset and timer2
+                    // is started either way.
                     if (fstr.Length > 2)
                     {
                         ok = double.TryParse(fstr[2], out dd);
@@ -339,21 +339,21 @@ namespace koutenII_V1
                                 CPE.S = ok;
                             }
                         }
+                    }
 
-                        if (CPX.S && CPY.S && CPS.S && CPE.S && CPR.S)
+                    if (CPX.S && CPY.S && CPS.S && CPE.S && CPR.S)
+                    {
+                        Figure b = new Figure
                         {
-                            Figure b = new Figure
-                            {
-                                T = 3,
-                                X = CPX.V,
-                                Y = CPY.V,
-                                R = CPR.V,
-                                A = CPS.V,
-                                B = CPE.V
-                            };
-                            ChkAndStoreFig(b);
-                            PushFigureList();
-                        }
+                            T = 3,
+                            X = CPX.V,
+                            Y = CPY.V,
+                            R = CPR.V,
+                            A = CPS.V,
+                            B = CPE.V
+                        };
+                        ChkAndStoreFig(b);
+                        PushFigureList();
                     }
                     tCR.Text = "0.00";
                     tCR.SelectAll();
@@ -886,12 +886,12 @@ namespace koutenII_V1
         }
 
         /// <summary>
-        /// Redo rotates the other way, bringing slot 12 back to slot 1. It only checks that slot 12
-        /// has ever been filled, so redo with nothing undone brings back the oldest entry.
+        /// Redo rotates the other way, bringing slot 12 back to slot 1. It runs only while undo has
+        /// taken the index below the one the last recorded step left.
         /// </summary>
         private void PushFigure()
         {
-            if (CoOrdeMem[12] != null)
+            if (FigureListIndex < FigureListIndexMem)
             {
                 string wcom = CoOrdeMem[12];
                 for (int i = 12; i > 1; i--)
@@ -1033,8 +1033,7 @@ namespace koutenII_V1
                     if (F.Layer > 0 & F.Layer < 5)
                     {
                         // Each figure is written as "F" followed by tagged fields, one letter per
-                        // field. The loader reads D back only into nothing, since it has no "D"
-                        // case, and the "F" tag itself matches no field.
+                        // field. The "F" tag itself matches no field in the loader.
                         line.Append(
                             "F, T" + F.T.ToString() + ", X" + F.X.ToString() +
                             ", Y" + F.Y.ToString() + ", R" + F.R.ToString() + ", A" + F.A.ToString() +
@@ -1043,15 +1042,16 @@ namespace koutenII_V1
                     }
                 }
 
-                // Write errors are swallowed, and DataSaveOK is set true even if the write failed.
+                // Write errors are swallowed; DataSaveOK is set true only once the write worked, so
+                // exit still warns after a failed save.
                 try
                 {
                     System.IO.File.WriteAllText(fName, line.ToString());
+                    DataSaveOK = true;
                 }
                 catch
                 {
                 }
-                DataSaveOK = true;
             }
         }
 
@@ -1155,6 +1155,9 @@ namespace koutenII_V1
                                             break;
                                         case "G":
                                             F.G = int.Parse(w2);
+                                            break;
+                                        case "D":
+                                            F.D = int.Parse(w2);
                                             break;
                                         case "L":
                                             F.Layer = int.Parse(w2);

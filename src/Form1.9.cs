@@ -441,8 +441,7 @@ namespace koutenII_V1
                     s = "Aux2";
                     p = this.panelAux2.Location;
                     break;
-                // An unknown mode leaves the label empty at the origin. A DrawmodeCand of 0 after
-                // MouseLeave ends up here.
+                // An unknown mode leaves the label empty at the origin.
                 default:
                     p = new Point();
                     break;
@@ -460,6 +459,8 @@ namespace koutenII_V1
                 // panel1 erases it.
                 g.DrawString("      ", newFont, Brushes.DimGray, (int)(4.571428571428571 * dScale), (int)(3.4285714285714284 * dScale));
                 g.DrawString(s, newFont, Brushes.DimGray, (int)(4.571428571428571 * dScale), (int)(3.4285714285714284 * dScale));
+                newFont.Dispose();
+                g.Dispose();
             }
         }
 
@@ -678,7 +679,7 @@ namespace koutenII_V1
 
         /// <summary>
         /// On leaving a button its colour falls back to active or idle, depending on whether it is
-        /// the current mode. DrawmodeCand is reset to 0, so a pending timer3 prompt shows no label.
+        /// the current mode. DrawmodeCand is reset to 0 and a pending timer3 prompt is stopped.
         /// </summary>
         private void panelSelect_MouseLeave(object sender, EventArgs e)
         {
@@ -691,6 +692,7 @@ namespace koutenII_V1
                 this.PaintMenu(DrawmodeCand, this.colors[15]);
             }
             this.DrawmodeCand = 0;
+            this.timer3.Enabled = false;
             this.panel1.Visible = false;
         }
 
@@ -916,7 +918,7 @@ namespace koutenII_V1
 
         private void panelSelect_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelSelect.CreateGraphics();
+            this.g = e.Graphics;
             // Every toolbar icon is drawn through the shared destPara1, srcRect2, units and
             // imageAttr fields, so all buttons share one scale and one set of image attributes.
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Select3, destPara1, srcRect2, units, imageAttr);
@@ -924,126 +926,126 @@ namespace koutenII_V1
 
         private void panelLine_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelLine.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Line3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelRectangle_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelRectangle.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Rectangle3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelCircle_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelCircle.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Circle3, destPara1, srcRect2, units, imageAttr);
         }
         private void panelCircle3P_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelCircle3P.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Circle3P3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelArc_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelArc.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.ABC, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelChamfer_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelChamfer.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.C_Chamfer3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelFillet_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelFillet.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.R_Chamfer3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelEdge_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelEdge.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Edge3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelTrim_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelTrim.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Trim3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelOffset_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelOffset.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Offset3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelFCopy_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelFCopy.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Copy3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelMove_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelMove.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Move3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelOrigin_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelOrigin.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Origin3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelFit_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelFit.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Fit3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelRotate_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelRotate.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Rotate3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelMillor_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelMillor.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Millor3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelGroup_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelGroup.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Group3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelCopy_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelCopy.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Pcopy3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelRcopy_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelRcopy.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Rcopy3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelMagnify_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelMagnify.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Magnify3, destPara1, srcRect2, units, imageAttr);
         }
 
         private void panelSetting_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelSetting.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Setting3, destPara1, srcRect2, units, imageAttr);
         }
 
@@ -1051,14 +1053,14 @@ namespace koutenII_V1
         {
             if (chkBox[11])
             {
-                g = this.panelNcPGM.CreateGraphics();
+                g = e.Graphics;
                 g.DrawImage(global::koutenII_V1.Properties.Resources.NCPGM3, destPara1, srcRect2, units, imageAttr);
             }
         }
 
         private void panelMeasure_Paint(object sender, PaintEventArgs e)
         {
-            this.g = this.panelMeasure.CreateGraphics();
+            this.g = e.Graphics;
             this.g.DrawImage(global::koutenII_V1.Properties.Resources.Measure31, destPara1, srcRect2, units, imageAttr);
         }
 
@@ -1066,7 +1068,7 @@ namespace koutenII_V1
         {
             if (chkBox[21])
             {
-                this.g = this.panelArrow.CreateGraphics();
+                this.g = e.Graphics;
                 this.g.DrawImage(global::koutenII_V1.Properties.Resources.Arrow, destPara1, srcRect2, units, imageAttr);
             }
         }
@@ -1075,7 +1077,7 @@ namespace koutenII_V1
         {
             if (chkBox[21])
             {
-                this.g = this.panelComment.CreateGraphics();
+                this.g = e.Graphics;
                 this.g.DrawImage(global::koutenII_V1.Properties.Resources.Comment, destPara1, srcRect2, units, imageAttr);
             }
         }
@@ -1084,7 +1086,7 @@ namespace koutenII_V1
         {
             if (chkBox[21])
             {
-                this.g = this.panelAux1.CreateGraphics();
+                this.g = e.Graphics;
                 this.g.DrawImage(global::koutenII_V1.Properties.Resources.AUX1, destPara1, srcRect2, units, imageAttr);
             }
         }
@@ -1093,7 +1095,7 @@ namespace koutenII_V1
         {
             if (chkBox[21])
             {
-                this.g = this.panelAux2.CreateGraphics();
+                this.g = e.Graphics;
                 this.g.DrawImage(global::koutenII_V1.Properties.Resources.AUX2, destPara1, srcRect2, units, imageAttr);
             }
         }
@@ -1137,15 +1139,13 @@ namespace koutenII_V1
             // Shift held in circle mode with a radius already entered moves the preview down by
             // one radius, so the click point becomes the circle's top edge rather than its centre.
             // ShiftMem makes this happen once per press, since key repeat would otherwise shift it
-            // again on every KeyDown.
+            // again on every KeyDown. Without a preview yet (ShowPromptIput clears the list on a
+            // mode switch) there is nothing to move.
             if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) == System.Windows.Forms.Keys.Shift &&
-                this.Drawmode == 3 & this.DrawStatus == 0 && FtCR.S  && !ShiftMem)
+                this.Drawmode == 3 & this.DrawStatus == 0 && FtCR.S  && !ShiftMem && FigPreviewList.Count > 0)
             {
                 ShiftMem = true;
                 Figure fig = new Figure();
-                // This assumes FigPreviewList holds at least one figure. ShowPromptIput clears
-                // that list, so a mode switch followed by Shift before any preview exists would
-                // index an empty list.
                 CopyFig(FigPreviewList[0], fig);
                 fig.Y = fig.Y - FtCR.V;
                 this.FigPreviewList.Clear();

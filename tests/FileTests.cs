@@ -65,6 +65,10 @@ namespace koutenII_V1.Tests
                 Assert.Equal(one, Priv.Figs(f).Select(Fig));
                 Menu(f, "編集進む");
                 Assert.Equal(two, Priv.Figs(f).Select(Fig));
+                for (int i = 1; i <= 10; i++)
+                    Priv.Line(f, 0, 10 * i, 30, 10 * i);
+                Menu(f, "編集進む");
+                Assert.Equal(12, Priv.Figs(f).Count);
             }
         }
 
@@ -136,6 +140,10 @@ namespace koutenII_V1.Tests
                 Priv.FileDialog("plain.txt");
                 Menu(f, "ファイル呼出");
                 Assert.Empty(Priv.Figs(f));
+                File.WriteAllText(Path.Combine(dir, "d.txt"), "  Kouten Keisan II\r\nF, T2, X0, Y0, R5, A0, B0, Z0, G0, D7, L1\r\n");
+                Priv.FileDialog("d.txt");
+                Menu(f, "ファイル呼出");
+                Assert.Equal(7, Priv.Figs(f).Single().D);
             }
         }
 
@@ -291,10 +299,16 @@ namespace koutenII_V1.Tests
         }
 
         [Fact]
-        public void ExitAfterAutosaveClosesWithoutAsking()
+        public void ExitAfterAutosaveClosesWithoutAskingUnlessTheAutosaveFailed()
         {
             var f = Priv.Start();
             Priv.Line(f, 0, 0, 30, 40);
+            Directory.CreateDirectory(Autosave);   // a folder where the file goes: the write fails
+            Priv.Call(f, "timer4_Tick", f, EventArgs.Empty);
+            Priv.OnDialog<Form2>(d => d.CancelButton.PerformClick());
+            Menu(f, "終了");
+            Assert.True(f.Visible);
+            Directory.Delete(Autosave);
             Priv.Call(f, "timer4_Tick", f, EventArgs.Empty);
             bool asked = false;
             var watch = Priv.OnDialog<Form2>(d => { asked = true; d.CancelButton.PerformClick(); });
@@ -302,6 +316,20 @@ namespace koutenII_V1.Tests
             Application.Idle -= watch;
             Assert.False(asked);
             Assert.True(f.IsDisposed);
+        }
+
+        [Fact]
+        public void ScreenCopyCancelledSavesNothingAndShowsItsButtonsAgain()
+        {
+            using (var f = Priv.Start())
+            {
+                Priv.Settings(f, d => Priv.Get<CheckBox>(d, "chk21").Checked = true);
+                Priv.FileDialog("");
+                Priv.Call(f, "button1_Click", f, EventArgs.Empty);
+                Assert.Empty(Directory.GetFiles(".", "Image*.png"));
+                Assert.True(Priv.Get<Button>(f, "button1").Visible);
+                Assert.True(Priv.Get<Button>(f, "button2").Visible);
+            }
         }
     }
 }
