@@ -341,7 +341,7 @@ namespace koutenII_V1
                     y = plist[1].Y;
                     w = plist[1].X - plist[0].X;
                     h = plist[0].Y - plist[1].Y;
-                    b = new SolidBrush(Color.FromArgb(10, 255, 0, 0));
+                    b.Color = Color.FromArgb(10, 255, 0, 0);
                     R12 = false;
                 }
                 else if ((plist[0].X > plist[1].X) && (plist[1].Y >= plist[0].Y))
@@ -350,7 +350,7 @@ namespace koutenII_V1
                     y = plist[0].Y;
                     w = plist[0].X - plist[1].X;
                     h = plist[1].Y - plist[0].Y;
-                    b = new SolidBrush(Color.FromArgb(10, 255, 0, 0));
+                    b.Color = Color.FromArgb(10, 255, 0, 0);
                     R12 = false;
                 }
                 else if ((plist[0].X > plist[1].X) && (plist[1].Y < plist[0].Y))
@@ -359,12 +359,14 @@ namespace koutenII_V1
                     y = plist[1].Y;
                     w = plist[0].X - plist[1].X;
                     h = plist[0].Y - plist[1].Y;
-                    b = new SolidBrush(Color.FromArgb(10, 255, 0, 0));
+                    b.Color = Color.FromArgb(10, 255, 0, 0);
                     R12 = false;
                 }
                 e.Graphics.DrawRectangle(p, x, y, w, h);
                 e.Graphics.FillRectangle(b, x, y, w, h);
+                b.Dispose();
             }
+            p.Dispose();
             return R12;
         }
 

@@ -161,7 +161,8 @@ namespace koutenII_V1
                     X = f.X * Math.Cos(l0.A * PiDev180) + l0.X,
                     Y = f.X * Math.Sin(l0.A * PiDev180) + l0.Y
                 };
-                fResult.Add(P0);
+                if (IsAngInCi(GetAngPP(GetPoCCtr(c0), P0), c0))
+                    fResult.Add(P0);
 
             }
 
@@ -1224,13 +1225,13 @@ namespace koutenII_V1
                     {
                         t2 = GetPoOnCi(pMouse, figureOnMouse);
                     }
-                    PointSelectList.Clear();
+                    if (FigSelectList.Count == 1) PointSelectList.Clear();
                     PointSelectList.Add(t2);
-                    // Adding a figure with a non-zero group G also adds every figure of that
-                    // group, which can include the clicked one a second time.
+                    // Adding a figure with a non-zero group G also adds every other figure of that
+                    // group.
                     foreach (Figure f in FigureList)
                     {
-                        if (f.G == fg.G && fg.G != 0)
+                        if (f.G == fg.G && fg.G != 0 && IsFigExist(f, FigSelectList) == false)
                         {
                             FigSelectList.Add(f);
                         }

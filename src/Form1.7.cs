@@ -283,7 +283,7 @@ namespace koutenII_V1
             }
 
             //内側交点を求める
-            int deference = 0;
+            int deference = 2;
             if (tmpR != 0)
             {
                 tmpCi = new Figure { T = 3, X = c2.X, Y = c2.Y, R = tmpR, B = 360 };
@@ -818,8 +818,8 @@ namespace koutenII_V1
             Figure fc = new Figure { T = 3, X = p.X, Y = p.Y, R = cham, A = 0, B = 360 };//面取り円を作る
 
             // The chamfer circle of radius cham around the corner meets each trimmed arc once, at
-            // the chamfer end. So cham is a straight distance from the corner, not a length along
-            // the arc.
+            // the chamfer end, or there is no chamfer. So cham is a straight distance from the
+            // corner, not a length along the arc.
             Figure pcc1 = GetCiMod(C1, P1, p);//矩形を作る心配はあるが砂時計はないであろう前提
             if (pcc1.A < 0) pcc1.A += 360;
 
@@ -833,6 +833,7 @@ namespace koutenII_V1
             if (pppp.Count == 1) pcc2 = GetCiMod(C2, P2, pppp[0]);
             ans.Add(pcc2);
 
+            if (ppp.Count == 0 || pppp.Count == 0) return new List<Figure>();
             Figure fxxl = GetLiPP(ppp[0], pppp[0]);
             ans.Add(fxxl);
 
@@ -858,6 +859,7 @@ namespace koutenII_V1
 
             Figure fc = new Figure { T = 3, X = p.X, Y = p.Y, R = cham, A = 0, B = 360 };//面取り円を作る
             List<Figure> ppp = GetPoCC(C2, fc);
+            if (ppp.Count == 0 || fl.R < minValue) return new List<Figure>();
             Figure p1 = new Figure();
             // The point on C2 at straight distance cham from the corner, on the side nearer P2.
             if (ppp.Count > 1)
@@ -1051,6 +1053,7 @@ namespace koutenII_V1
                     }
                 }
             }
+            p.Dispose();
         }
 
         /// <summary>
@@ -1072,9 +1075,9 @@ namespace koutenII_V1
                 if (isSamePP(p, GetPoCEn(f))) ans = GetAngPP(GetPoCCtr(f), GetPoCEn(f)) + 90;
                 else if (isSamePP(p, GetPoCSt(f))) ans = GetAngPP(GetPoCCtr(f), GetPoCSt(f)) - 90;
                 if (ans < minValue) ans += 360;
-                if (ans > 359.99999999) ans -= 360;
+                if (ans > 359.99999999 && ans != 9999) ans -= 360;
             }
-            if (!AngleToOutside)
+            if (!AngleToOutside && ans != 9999)
             {
                 ans += 180;
                 if (ans > 359.99999999) ans -= 360;

@@ -16,9 +16,9 @@ namespace koutenII_V1
         }
 
         /// <summary>
-        /// Returns what is left of fFrom after fRemove is taken out of it. For a line, only one
-        /// leftover piece survives; when both ends remain, the end piece overwrites the start
-        /// piece.
+        /// Returns what is left of fFrom after fRemove is taken out of it. For a line or an arc,
+        /// only one leftover piece survives; when both ends remain, the end piece overwrites the
+        /// start piece.
         /// </summary>
         private Figure removePartFromFigure(Figure fFrom, Figure fRemove)
         {
@@ -83,7 +83,7 @@ namespace koutenII_V1
 
                         f1.A = (fRemove.A + fRemove.B) % 360;
                         f1.B = fFrom.B - fRemove.A + fFrom.A - fRemove.B;
-                        f3 = (f2);
+                        f3 = (f1);
                     }
                 }
             }
@@ -415,9 +415,8 @@ namespace koutenII_V1
                         }
                     }
                 }
-                // Points are sorted by Z, the distance along the line from its start. The integer
-                // scaling by 100000 overflows for values above about 21474.
-                lfcr.Sort((Figure a, Figure b) => { return (int)(a.Z * 100000) - (int)(b.Z * 100000); });
+                // Points are sorted by Z, the distance along the line from its start.
+                lfcr.Sort((Figure a, Figure b) => { return a.Z.CompareTo(b.Z); });
 
                 for (int i = 0; i < lfcr.Count; i++)
                 {

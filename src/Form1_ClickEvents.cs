@@ -160,6 +160,7 @@ namespace koutenII_V1
                                             PushFigureList();
                                             FigSelectList.Clear();
                                         }
+                                        f.Dispose();
                                     }
                                 }
                             }
@@ -226,8 +227,7 @@ namespace koutenII_V1
 
                         else
                         {
-                            // For a line that is not continued, NcLastPoint is left unchanged
-                            // here, yet it is still copied into D_1P below.
+                            NcLastPoint = GetPoLEn(FigPreviewList[0]);
                             ChkAndStoreFig(FigPreviewList[0]);
                         }
 
@@ -303,6 +303,7 @@ namespace koutenII_V1
                                     // the centre through the snapped point.
                                     Figure fLi = GetLiPP(GetPoCCtr(figureOnMouse), D_1P);
                                     D_1P.B = fLi.A;
+                                    D_1PlList.Clear();
                                     D_1PlList.Add(fLi);
                                 }
                                 D_1P.G = 0;

@@ -1542,6 +1542,7 @@ namespace koutenII_V1
                                 if (IsSameFigure(FigSel, FigOnMouse) == false && FigOnMouse.T == 2)//rev233
                                 {
                                     FigPreviewList.Clear();
+                                    noShowFigureList.Clear();
                                     Figure Li1 = FigSelectList[0];//rev191.047 operator->
                                     Figure Li1p = PointSelectList[0];
                                     Figure Li2 = figureOnMouse;
@@ -1578,6 +1579,7 @@ namespace koutenII_V1
                                     && figureOnMouse.B < 359.99999999)
                                 {
                                     FigPreviewList.Clear();
+                                    noShowFigureList.Clear();
                                     Figure Li1 = FigSelectList[0];
                                     Figure Li1p = PointSelectList[0];
                                     Figure Ci = figureOnMouse;
@@ -1604,6 +1606,7 @@ namespace koutenII_V1
                                 if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dLine && FigSelectList[0].B < 359.99999999)
                                 {
                                     FigPreviewList.Clear();
+                                    noShowFigureList.Clear();
                                     Figure Li1 = FigSelectList[0];//rev21858  Ci->Li
                                     Figure Li1p = PointSelectList[0];
                                     Figure Ci = figureOnMouse;
@@ -1620,6 +1623,7 @@ namespace koutenII_V1
                                     && figureOnMouse.B < 359.99999999)//rev234
                                 {
                                     FigPreviewList.Clear();
+                                    noShowFigureList.Clear();
                                     noShowFigureList.Add(FigSelectList[0]);
                                     noShowFigureList.Add(figureOnMouse);
                                     noShowSelectFigs = true;
@@ -1644,6 +1648,7 @@ namespace koutenII_V1
                                 if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dLine)
                                 {
                                     FigPreviewList.Clear();
+                                    noShowFigureList.Clear();
                                     Figure Li1 = FigSelectList[0];
                                     Figure Li1p = PointSelectList[0];
                                     Figure Li2 = figureOnMouse;
@@ -1657,6 +1662,7 @@ namespace koutenII_V1
                                     && figureOnMouse.B < 359.99999999)
                                 {
                                     FigPreviewList.Clear();
+                                    noShowFigureList.Clear();
                                     Figure Li1 = FigSelectList[0];
                                     Figure Li1p = PointSelectList[0];
                                     Figure Ci = figureOnMouse;
@@ -1685,6 +1691,7 @@ namespace koutenII_V1
                                 if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dLine && FigSelectList[0].B < 359.99999999)
                                 {
                                     FigPreviewList.Clear();
+                                    noShowFigureList.Clear();
                                     Figure Li1 = FigSelectList[0];
                                     Figure Li1p = PointSelectList[0];
                                     Figure Ci = figureOnMouse;
@@ -1703,6 +1710,7 @@ namespace koutenII_V1
                                     && FigSelectList[0].B < 359.99999999 && figureOnMouse.B < 359.99999999)//rev234
                                 {
                                     FigPreviewList.Clear();
+                                    noShowFigureList.Clear();
                                     Figure cA = FigSelectList[0];
                                     Figure cAp = PointSelectList[0];
                                     Figure cB = figureOnMouse;
@@ -1734,6 +1742,7 @@ namespace koutenII_V1
                                 if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == 2)
                                 {
                                     FigPreviewList.Clear();
+                                    noShowFigureList.Clear();
                                     Figure Li1 = FigSelectList[0];//rev191.047 operator->
                                     Figure Li1p = PointSelectList[0];
                                     Figure Li2 = figureOnMouse;
@@ -1757,6 +1766,7 @@ namespace koutenII_V1
                                     && figureOnMouse.B < 359.99999999)
                                 {
                                     FigPreviewList.Clear();
+                                    noShowFigureList.Clear();
                                     Figure Li1 = FigSelectList[0];
                                     Figure Li1p = PointSelectList[0];
                                     Figure Ci = figureOnMouse;
@@ -1781,6 +1791,7 @@ namespace koutenII_V1
                                 if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == 2 && FigSelectList[0].B < 359.99999999)
                                 {
                                     FigPreviewList.Clear();
+                                    noShowFigureList.Clear();
                                     Figure Li1 = FigSelectList[0];
                                     Figure Li1p = PointSelectList[0];
                                     Figure Ci = figureOnMouse;
@@ -1799,6 +1810,8 @@ namespace koutenII_V1
                                 if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dCircle
                                     && FigSelectList[0].B < 359.99999999 && figureOnMouse.B < 359.99999999)//rev273
                                 {
+                                    FigPreviewList.Clear();
+                                    noShowFigureList.Clear();
                                     noShowFigureList.Add(FigSelectList[0]);
                                     noShowFigureList.Add(figureOnMouse);
                                     noShowSelectFigs = true;

@@ -215,6 +215,25 @@ namespace koutenII_V1.Tests
         }
 
         [Fact]
+        public void ChainedLineStartsWhereATypedLineEnded()
+        {
+            using (var f = Priv.Start())
+            {
+                Priv.Settings(f, d => Priv.Get<CheckBox>(d, "chk1").Checked = true);
+                Priv.Menu(f, "panelLine");
+                Priv.ClickAt(f, 0, 0);
+                Priv.MoveTo(f, 50, 10);
+                Priv.Type(f, "tLL", "25");
+                Priv.Type(f, "tLA", "90");
+                var p = Priv.Px(f, 50, 10);
+                Priv.Click(f, "Form1_MouseClick", p.X, p.Y); // the pointer has not moved since
+                Priv.ClickAt(f, 30, 25);
+                Line(Priv.Figs(f)[0], 0, 0, 25, 90);
+                Line(Priv.Figs(f)[1], 0, 25, 30, 0);
+            }
+        }
+
+        [Fact]
         public void MeasureShowsLengthAndAngle()
         {
             using (var f = Priv.Start())

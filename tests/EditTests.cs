@@ -18,7 +18,13 @@ namespace koutenII_V1.Tests
         /// <summary>
         /// The upper half of a circle of radius 10 at the origin, cut off by the X axis line.
         /// </summary>
-        static void HalfCircle(Form1 f) { Priv.Circle(f, 0, 0, 10); Priv.Line(f, -20, 0, 20, 0); Priv.Menu(f, "panelTrim"); Priv.ClickAt(f, 7.07, -7.07); }
+        static void HalfCircle(Form1 f, double x = 0) { Priv.Circle(f, x, 0, 10); Priv.Line(f, x - 20, 0, x + 20, 0); Priv.Menu(f, "panelTrim"); Priv.ClickAt(f, x + 7.07, -7.07); }
+
+        /// <summary>
+        /// Two upper half circles of radius 10 at (-50, 0) and (-40, 0), crossing at (-45, 8.66);
+        /// the pointer then leaves them, as it does on its way to the menu.
+        /// </summary>
+        static void TwoArcs(Form1 f) { HalfCircle(f, -50); Priv.Circle(f, -40, 0, 10); Priv.Menu(f, "panelTrim"); Priv.ClickAt(f, -40, -10); Priv.MoveTo(f, -40, 40); }
 
         /// <summary>
         /// Drags a selection rectangle. Window or crossing is decided when the rectangle is
@@ -104,7 +110,7 @@ namespace koutenII_V1.Tests
         });
 
         [Fact]
-        public void ChamferLongerThanALineLeavesTheCornerAlone() => Run(f =>
+        public void ChamferLongerThanALineOrAnArcLeavesTheCornerAlone() => Run(f =>
         {
             Priv.Rect(f, 0, 0, 40, 30);
             Priv.Menu(f, "panelChamfer"); Priv.Type(f, "tCC", "35");
@@ -112,6 +118,19 @@ namespace koutenII_V1.Tests
             Assert.Equal(4, Priv.Figs(f).Count);
             Has(f, 2, 0, 0, 40, 0); Has(f, 2, 40, 0, 30, 90);
             Assert.Equal(0, Priv.Get<int>(f, "DrawStatus"));
+            // Both arcs end within 17.4 of their crossing.
+            TwoArcs(f);
+            Priv.Menu(f, "panelChamfer"); Priv.Type(f, "tCC", "20");
+            Priv.ClickAt(f, -58.66, 5); Priv.ClickAt(f, -32.93, 7.07);
+            Assert.Equal(7, Priv.Figs(f).Count);
+            Has(f, 3, -50, 0, 10, 0, 180); Has(f, 3, -40, 0, 10, 0, 180);
+            Assert.Equal(0, Priv.Get<int>(f, "DrawStatus"));
+            // A line and an arc: the picked part of the line is 10 long, the circle 20 across.
+            HalfCircle(f, 80); Priv.Line(f, 80, 0, 80, 40); Priv.MoveTo(f, 60, 40);
+            Priv.Menu(f, "panelChamfer");
+            Priv.Type(f, "tCC", "12"); Priv.ClickAt(f, 80, 5); Priv.ClickAt(f, 72.93, 7.07);
+            Priv.Type(f, "tCC", "25"); Priv.ClickAt(f, 80, 25); Priv.ClickAt(f, 72.93, 7.07);
+            Assert.Equal(10, Priv.Figs(f).Count); Has(f, 2, 80, 0, 40, 90); Has(f, 3, 80, 0, 10, 0, 180);
         });
 
         [Fact]
@@ -147,11 +166,15 @@ namespace koutenII_V1.Tests
         });
 
         [Fact]
-        public void EdgeExtendsBothLinesToTheirCorner() => Run(f =>
+        public void EdgeJoinsTwoLinesOrTwoArcsAtTheirCorner() => Run(f =>
         {
             Priv.Line(f, 0, 0, 30, 0); Priv.Line(f, 40, 10, 40, 30);
             Priv.Menu(f, "panelEdge"); Priv.ClickAt(f, 15, 0); Priv.ClickAt(f, 40, 25);
             Assert.Equal(2, Priv.Figs(f).Count); Has(f, 2, 0, 0, 40, 0); Has(f, 2, 40, 0, 30, 90);
+            // The second arc is hovered past the crossing first; only the last preview is stored.
+            TwoArcs(f);
+            Priv.Menu(f, "panelEdge"); Priv.ClickAt(f, -58.66, 5); Priv.MoveTo(f, -48.66, 5); Priv.ClickAt(f, -32.93, 7.07);
+            Assert.Equal(5, Priv.Figs(f).Count); Has(f, 3, -50, 0, 10, 60, 120); Has(f, 3, -40, 0, 10, 0, 120);
         });
 
         [Fact]
@@ -292,6 +315,10 @@ namespace koutenII_V1.Tests
             Assert.Equal(Priv.Figs(f).Take(2), Priv.Figs(f, "FigSelectList"));
             Priv.ClickAt(f, 50, 33);
             Assert.Empty(Priv.Figs(f, "FigSelectList"));
+            // A modify mode takes the picked group once too.
+            Priv.Menu(f, "panelMove"); Priv.ClickAt(f, 33, 0);
+            Assert.Equal(Priv.Figs(f).Take(2), Priv.Figs(f, "FigSelectList"));
+            Priv.Menu(f, "panelSelect");
             Priv.ClickAt(f, 50, 33);
             Priv.OnDialog<Form2>(d => d.AcceptButton.PerformClick());
             Priv.Menu(f, "panelGroup");
