@@ -627,9 +627,10 @@ namespace koutenII_V1
         {
             if (textFind1.Text.Length > 0)
             {
-                // Searching continues from FindStart, just past the previous match. On no match it
-                // shows the not-found message and wraps to the start for the next click.
-                int intCurr = richTextBox1.Text.IndexOf(textFind1.Text, FindStart);
+                // Searching continues from FindStart, just past the previous match, or from the end
+                // of a text cut short since. On no match it shows the not-found message and wraps
+                // to the start for the next click.
+                int intCurr = richTextBox1.Text.IndexOf(textFind1.Text, Math.Min(FindStart, richTextBox1.Text.Length));
                 if (intCurr == -1) { FindStart = 0; }
                 if (intCurr >= 0)
                 {
@@ -674,7 +675,7 @@ namespace koutenII_V1
         {
             if (textFind.Text.Length > 0)
             {
-                int intCurr = richTextBox1.Text.IndexOf(textFind.Text, FindStart);
+                int intCurr = richTextBox1.Text.IndexOf(textFind.Text, Math.Min(FindStart, richTextBox1.Text.Length));
                 if (intCurr == -1) { FindStart = 0; }
                 if (intCurr >= 0)
                 {

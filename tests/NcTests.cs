@@ -360,8 +360,13 @@ namespace koutenII_V1.Tests
                     Priv.Call(d, "buFoward_Click", d, EventArgs.Empty);
                     for (int i = 0; i < 2; i++) Priv.Call(d, "buReplace_Click", d, EventArgs.Empty);
                     replaced = box.Text;
+                    // A search on, after the text was cut short behind the last match, starts over.
+                    for (int i = 0; i < 3; i++) Priv.Call(d, "buFoward_Click", d, EventArgs.Empty);
+                    box.Text = "Z";
+                    for (int i = 0; i < 2; i++) Priv.Call(d, "buFoward_Click", d, EventArgs.Empty);
+                    replaced += "|" + box.SelectionStart + box.SelectionLength;
                 });
-                Assert.Equal("ZZ5 ZZ6", replaced);
+                Assert.Equal("ZZ5 ZZ6|01", replaced);
             }
         }
     }
