@@ -178,7 +178,7 @@ namespace koutenII_V1
                            string dataX = parameter.Trim();
                            // An empty field makes Substring throw. That exception, like a parse
                            // failure, is caught by the outer catch, which stops loading the rest
-                           // of the file and keeps the shapes already added.
+                           // of the file, keeps the shapes already added and reports the error.
                            string cm = dataX.Substring( 0, 1 );
                            string score = dataX.Substring( 1 );
                            switch ( cm )
@@ -203,8 +203,9 @@ namespace koutenII_V1
                   }
                }                    //  foreach
             }
-            catch
+            catch ( Exception ex )
             {
+               MessageBox.Show( ex.Message, "読込めません" );
             }
          }
       }

@@ -1094,8 +1094,9 @@ namespace koutenII_V1
 
             if (fName != "")
             {
-                // The drawing is cleared before reading, so a bad file leaves it partly loaded.
-                // Parse errors are swallowed and then end the read.
+                // The drawing is cleared before reading; a file that fails to read or parse puts
+                // it back and says so, except for an autosave file that does not exist yet.
+                Figure[] before = FigureList.ToArray();
                 FigureList.Clear();
                 try
                 {
@@ -1197,9 +1198,11 @@ namespace koutenII_V1
                     // drawing that was there before.
                     PushFigureList();
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    FigureList.Clear();
+                    FigureList.AddRange(before);
+                    if (OpenDialog || System.IO.File.Exists(fName)) MessageBox.Show(ex.Message, "読込めません");
                 }
             }
             ScaleBarS = getScaleBar();

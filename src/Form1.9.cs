@@ -564,10 +564,11 @@ namespace koutenII_V1
         //===== ﾒﾆｭｰ選択
         private void panelSelect_MouseClick(object sender, MouseEventArgs e)
         {
-            // A click on the already active mode changes nothing, except that the NC window is
-            // re-shown in NC mode. Otherwise the old mode's button is repainted in the idle colour
-            // and the new one in the active colour before Drawmode changes.
-            if (this.Drawmode != this.DrawmodeCand)
+            // A click on the already active mode, or one while DrawmodeCand holds the 0 that
+            // MouseLeave sets, changes nothing, except that the NC window is re-shown in NC mode.
+            // Otherwise the old mode's button is repainted in the idle colour and the new one in
+            // the active colour before Drawmode changes.
+            if (this.Drawmode != this.DrawmodeCand && this.DrawmodeCand != 0)
             {
                 if (this.Drawmode == dNcPGM)
                 {
@@ -857,8 +858,8 @@ namespace koutenII_V1
         private void panelNcPGM_MouseEnter(object sender, EventArgs e)
         {
             // The NC button reacts to hover only when chkBox[11] is on, matching its Paint
-            // handler, which draws the icon only then. With the option off, DrawmodeCand stays
-            // unchanged, so a click does nothing new.
+            // handler, which draws the icon only then. With the option off, DrawmodeCand keeps the
+            // 0 that the last MouseLeave set, and the click handler does nothing with it.
             if (chkBox[11])
             {
                 this.timer3.Enabled = true;
