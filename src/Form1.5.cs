@@ -783,9 +783,9 @@ namespace koutenII_V1
             return Math.Sqrt((p0.X - p1.X) * (p0.X - p1.X) + (p0.Y - p1.Y) * (p0.Y - p1.Y));
         }
         /// <summary>
-        /// Key points of a figure: a line's two ends; for an arc its centre, each of the
-        /// 0/90/180/270 degree rim points that lies on the arc, then the arc's start and end
-        /// points.
+        /// Key points of a figure: a line's two ends; for an arc each of the 0/90/180/270 degree
+        /// rim points that lies on the arc, then the arc's start and end points. The centre is
+        /// built but not listed, so window selection and the fit take only the figure's extent.
         /// </summary>
         private List<Figure> GetFigPo(Figure f1)
         {
