@@ -13,34 +13,30 @@ namespace koutenII_V1
     {
         private void pd_PrintPage(object sender, PrintPageEventArgs e)
         {
-            string[] array;
             StringBuilder stringBuilder = new StringBuilder();
-            char[] array2 = new char[] { '\r', '\n' };
-            int num3;
-            int num4;
-            DateTime now;
+            char[] lineBreaks = new char[] { '\r', '\n' };
             // Each program line longer than 40 characters is split at the last space at or before
             // index 40. The rest goes on a new line prefixed "  _ ", and the space itself is
             // dropped. A line with no space there is split at index 40 and keeps every character.
-            foreach (string st in this.NcText1.Split(array2, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string st in this.NcText1.Split(lineBreaks, StringSplitOptions.RemoveEmptyEntries))
             {
                 if (st.Length > 40)
                 {
-                    int num;
+                    int cut;
                     int skip = 1;
-                    for (num = 40; num > 0; num--)
+                    for (cut = 40; cut > 0; cut--)
                     {
-                        if (st.Substring(num, 1) == " ")
+                        if (st.Substring(cut, 1) == " ")
                         {
                             break;
                         }
                     }
-                    if (num == 0)
+                    if (cut == 0)
                     {
-                        num = 40;
+                        cut = 40;
                         skip = 0;
                     }
-                    stringBuilder.Append(st.Substring(0, num) + Environment.NewLine + "  _ " + st.Substring(num + skip) + Environment.NewLine);
+                    stringBuilder.Append(st.Substring(0, cut) + Environment.NewLine + "  _ " + st.Substring(cut + skip) + Environment.NewLine);
                 }
                 else
                 {
@@ -49,28 +45,28 @@ namespace koutenII_V1
             }
             // The wrapped text stays local and NcText1 stays as the program built it, so every
             // page of the same print run wraps the same program the same way.
-            array = stringBuilder.ToString().Split(array2, StringSplitOptions.RemoveEmptyEntries);
-            num3 = array.Length;
+            string[] lines = stringBuilder.ToString().Split(lineBreaks, StringSplitOptions.RemoveEmptyEntries);
+            int lineCount = lines.Length;
             // Page count is the number of blocks of 86 lines, begun ones included. For example, 200
             // lines give 3 pages, exactly 86 lines give 1, and no lines still give 1.
-            num4 = (num3 - 1) / 86 + 1;
-            now = System.DateTime.Now;
+            int pageCount = (lineCount - 1) / 86 + 1;
+            DateTime now = System.DateTime.Now;
             this.g = e.Graphics;
             System.Drawing.Font font = new System.Drawing.Font("ＭＳ　明朝", 11f);
             System.Drawing.Font headFont = new System.Drawing.Font("ＭＳ　Ｐ明朝", 12f);
             try
             {
-                if (num4 == 0)
+                if (pageCount == 0)
                 {
-                    // num4 is never 0 here, so the header with "page / total" is the one that
+                    // pageCount is never 0 here, so the header with "page / total" is the one that
                     // prints.
                     e.Graphics.DrawString("Ko.print 　" + now.ToString("yyyy.MM.dd HH:mm"), headFont, Brushes.Black, 500f, 40f);
                 }
                 else
                 {
-                    e.Graphics.DrawString("Ko.print 　" + now.ToString("yyyy.MM.dd HH:mm") + "     " + this.PrintPage.ToString() + " / " + num4.ToString(), headFont, Brushes.Black, 500f, 40f);
+                    e.Graphics.DrawString("Ko.print 　" + now.ToString("yyyy.MM.dd HH:mm") + "     " + this.PrintPage.ToString() + " / " + pageCount.ToString(), headFont, Brushes.Black, 500f, 40f);
                 }
-                if (this.PrintPage != num4)
+                if (this.PrintPage != pageCount)
                 {
                     // Each page shows 86 lines starting at (PrintPage - 1) * 86. The first 43 go
                     // in the left column at x 90 and the next 43 in the right column at x 460,
@@ -78,29 +74,29 @@ namespace koutenII_V1
                     // offset 44, so it lands in the right column at row 1, y 113.
                     for (int i = (this.PrintPage - 1) * 86; i < (this.PrintPage - 1) * 86 + 86; i++)
                     {
-                        if (i - (this.PrintPage - 1) * 86 < 43 && i < num3)
+                        if (i - (this.PrintPage - 1) * 86 < 43 && i < lineCount)
                         {
-                            this.g.DrawString(array[i], font, Brushes.Black, 90f, (float)(90 + (i - (this.PrintPage - 1) * 86) * 23));
+                            this.g.DrawString(lines[i], font, Brushes.Black, 90f, 90 + (i - (this.PrintPage - 1) * 86) * 23);
                         }
-                        else if (i < num3)
+                        else if (i < lineCount)
                         {
-                            this.g.DrawString(array[i], font, Brushes.Black, 460f, (float)(90 + (i - (this.PrintPage - 1) * 86 - 43) * 23));
+                            this.g.DrawString(lines[i], font, Brushes.Black, 460f, 90 + (i - (this.PrintPage - 1) * 86 - 43) * 23);
                         }
                     }
                 }
                 else
                 {
                     // The cutter path preview is drawn only on the last page and only when
-                    // chkBox[16] is set. It goes down before the program text, so the text prints
-                    // over it.
-                    if (this.chkBox[16])
+                    // chkBox[cNoFigureonPrint] is set. It goes down before the program text, so
+                    // the text prints over it.
+                    if (this.chkBox[cNoFigureonPrint])
                     {
-                        float num7 = -45f;
-                        float num5 = 540f;
+                        float shiftX = -45f;
+                        float shiftY = 540f;
                         // All three preview lists share the same offset (-45, 540). The trace and
                         // the layer 1 and 2 figures use a 0.1 width, and the selected figures use
                         // 1.5 so they stand out.
-                        this.PrintFigList(this.CutterTrace, this.colors[8], 0.1f, num7, num5, e);
+                        this.PrintFigList(this.CutterTrace, this.colors[cCutterPath], 0.1f, shiftX, shiftY, e);
                         // FigPreviewList is filled only for this call and emptied right after, so
                         // it holds nothing between pages.
                         this.FigPreviewList.Clear();
@@ -111,29 +107,29 @@ namespace koutenII_V1
                                 this.FigPreviewList.Add(figure);
                             }
                         }
-                        this.PrintFigList(this.FigPreviewList, this.colors[1], 0.1f, num7, num5, e);
+                        this.PrintFigList(this.FigPreviewList, this.colors[cFigure], 0.1f, shiftX, shiftY, e);
                         this.FigPreviewList.Clear();
-                        this.PrintFigList(this.FigSelectList, this.colors[9], 1.5f, num7, num5, e);
+                        this.PrintFigList(this.FigSelectList, this.colors[cSelect], 1.5f, shiftX, shiftY, e);
                     }
                     for (int i = (this.PrintPage - 1) * 86; i < (this.PrintPage - 1) * 86 + 86; i++)
                     {
-                        if (i - (this.PrintPage - 1) * 86 < 43 && i < num3)
+                        if (i - (this.PrintPage - 1) * 86 < 43 && i < lineCount)
                         {
-                            this.g.DrawString(array[i], font, Brushes.Black, 90f, (float)(90 + (i - (this.PrintPage - 1) * 86) * 23));
+                            this.g.DrawString(lines[i], font, Brushes.Black, 90f, 90 + (i - (this.PrintPage - 1) * 86) * 23);
                         }
-                        else if (i < num3)
+                        else if (i < lineCount)
                         {
-                            this.g.DrawString(array[i], font, Brushes.Black, 460f, (float)(90 + (i - (this.PrintPage - 1) * 86 - 43) * 23));
+                            this.g.DrawString(lines[i], font, Brushes.Black, 460f, 90 + (i - (this.PrintPage - 1) * 86 - 43) * 23);
                         }
                     }
                 }
                 // PrintPage is reset to 0 on the last page. The increment below then leaves it at
                 // 1, ready for the next print run.
-                if (this.PrintPage != num4)
+                if (this.PrintPage != pageCount)
                 {
                     e.HasMorePages = true;
                 }
-                else if (this.PrintPage == num4)
+                else if (this.PrintPage == pageCount)
                 {
                     e.HasMorePages = false;
                     this.PrintPage = 0;
