@@ -199,123 +199,123 @@ namespace koutenII_V1
         private string Calc(string s, out string Errstr)
         {
             Errstr = "";
-            bool flag = false;
+            bool failed = false;
             // Two slots past the 20 operators let the shift loops below read beyond the last one.
-            int[] array = new int[22];
-            int[] array2 = new int[22];
-            double[] array3 = new double[23];
-            string text = "p+-*/";
-            int num = 0;
+            int[] ops = new int[22];
+            int[] opPos = new int[22];
+            double[] values = new double[23];
+            string operators = "p+-*/";
+            int opCount = 0;
             for (int i = 0; i < s.Length; i++)
             {
-                // array holds operator codes, array2 their positions in s, and array3 the operand
-                // that comes before each operator. The trailing operand is stored at index num.
-                if (text.IndexOf(s[i]) > 0)
+                // ops holds operator codes, opPos their positions in s, and values the operand
+                // that comes before each operator. The trailing operand is stored at index opCount.
+                if (operators.IndexOf(s[i]) > 0)
                 {
-                    if (num == 20)
+                    if (opCount == 20)
                     {
-                        flag = true;
+                        failed = true;
                         Errstr += "*not numeric expression ";
                         break;
                     }
-                    array[num] = text.IndexOf(s[i]);
-                    array2[num] = i;
-                    if (num == 0)
+                    ops[opCount] = operators.IndexOf(s[i]);
+                    opPos[opCount] = i;
+                    if (opCount == 0)
                     {
                         // An empty operand before the first operator counts as 0, so "-5"
                         // evaluates as 0 - 5.
-                        if (s.Substring(0, array2[0]).Length == 0)
+                        if (s.Substring(0, opPos[0]).Length == 0)
                         {
-                            array3[0] = 0.0;
+                            values[0] = 0.0;
                         }
-                        else if (!double.TryParse(s.Substring(0, array2[0]), out array3[num]))
+                        else if (!double.TryParse(s.Substring(0, opPos[0]), out values[opCount]))
                         {
-                            flag = true;
+                            failed = true;
                             Errstr += "*not numeric expression ";
                         }
                     }
-                    else if (!double.TryParse(s.Substring(array2[num - 1] + 1, i - array2[num - 1] - 1), out array3[num]))
+                    else if (!double.TryParse(s.Substring(opPos[opCount - 1] + 1, i - opPos[opCount - 1] - 1), out values[opCount]))
                     {
-                        flag = true;
+                        failed = true;
                         Errstr += "*not numeric expression ";
                     }
-                    num++;
+                    opCount++;
                 }
             }
-            if (num > 0)
+            if (opCount > 0)
             {
-                if (!double.TryParse(s.Substring(array2[num - 1] + 1), out array3[num]))
+                if (!double.TryParse(s.Substring(opPos[opCount - 1] + 1), out values[opCount]))
                 {
-                    flag = true;
+                    failed = true;
                     Errstr += "*not numeric expression ";
                 }
             }
-            else if (!double.TryParse(s, out array3[0]))
+            else if (!double.TryParse(s, out values[0]))
             {
-                flag = true;
+                failed = true;
                 Errstr += "not numeric expression ";
             }
             // Each pass applies the leftmost '*' or '/' to its two neighbours, shifts the later
             // operators and operands down one place, and starts over. This gives '*' and '/'
             // precedence over '+' and '-', evaluated left to right. For example, "2+3*4" has ops
             // [+,*] and values [2,3,4], which becomes [+] and [2,12].
-            bool flag2 = true;
-            while (flag2)
+            bool reduced = true;
+            while (reduced)
             {
-                flag2 = false;
-                for (int j = 0; j < num; j++)
+                reduced = false;
+                for (int j = 0; j < opCount; j++)
                 {
-                    if (array[j] == 3 | array[j] == 4)
+                    if (ops[j] == 3 | ops[j] == 4)
                     {
-                        flag2 = true;
-                        if (array[j] == 3)
+                        reduced = true;
+                        if (ops[j] == 3)
                         {
-                            array3[j] *= array3[j + 1];
+                            values[j] *= values[j + 1];
                         }
-                        else if (array3[j + 1] == 0.0)
+                        else if (values[j + 1] == 0.0)
                         {
-                            flag = true;
+                            failed = true;
                             Errstr += "devided by zero ";
                         }
                         else
                         {
-                            array3[j] /= array3[j + 1];
+                            values[j] /= values[j + 1];
                         }
-                        for (int k = j; k < num + 1; k++)
+                        for (int k = j; k < opCount + 1; k++)
                         {
-                            array[k] = array[k + 1];
-                            array3[k + 1] = array3[k + 2];
+                            ops[k] = ops[k + 1];
+                            values[k + 1] = values[k + 2];
                         }
-                        num--;
+                        opCount--;
                         break;
                     }
                 }
             }
-            // What remains are '+' and '-', folded into array3[0] from left to right. For example,
+            // What remains are '+' and '-', folded into values[0] from left to right. For example,
             // [2,12] with '+' gives 14.
-            while (num > 0)
+            while (opCount > 0)
             {
-                if (array[0] == 1)
+                if (ops[0] == 1)
                 {
-                    array3[0] += array3[1];
+                    values[0] += values[1];
                 }
                 else
                 {
-                    array3[0] -= array3[1];
+                    values[0] -= values[1];
                 }
-                for (int l = 0; l < num; l++)
+                for (int l = 0; l < opCount; l++)
                 {
-                    array[l] = array[l + 1];
-                    array3[l + 1] = array3[l + 2];
+                    ops[l] = ops[l + 1];
+                    values[l + 1] = values[l + 2];
                 }
-                num--;
+                opCount--;
             }
-            string text2 = array3[0].ToString();
-            if (flag)
+            string result = values[0].ToString();
+            if (failed)
             {
-                text2 = "";
+                result = "";
             }
-            return text2;
+            return result;
         }
 
         /// <summary>
@@ -326,15 +326,14 @@ namespace koutenII_V1
         private string CalcFormula(string f, out string Errstr)
         {
             Errstr = "";
-            string[] array = f.Split(new char[] { ' ' });
             string text = "";
-            foreach (string text2 in array)
+            foreach (string part in f.Split(new char[] { ' ' }))
             {
-                text += text2;
+                text += part;
             }
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int open = 0;
+            int close = 0;
+            int depth = 0;
             if (text.Length > 0 && text[text.Length - 1] == '=')
             {
                 text = text.Substring(0, text.Length - 1);
@@ -355,42 +354,42 @@ namespace koutenII_V1
             }
             while (text.IndexOf('(') >= 0)
             {
-                // num3 tracks bracket depth. num marks the first '(' at depth 0 and num2 the ')'
-                // that brings the depth back to 0.
+                // depth counts the open brackets. open marks the first '(' at depth 0 and close
+                // the ')' that brings the depth back to 0.
                 for (int i = 0; i < text.Length; i++)
                 {
                     if (text[i] == '(')
                     {
-                        if (num3 == 0)
+                        if (depth == 0)
                         {
-                            num = i;
+                            open = i;
                         }
-                        num3++;
+                        depth++;
                     }
                     else if (text[i] == ')')
                     {
-                        num3--;
-                        if (num3 == 0)
+                        depth--;
+                        if (depth == 0)
                         {
-                            num2 = i;
+                            close = i;
                             break;
                         }
                     }
                 }
                 // If the scan ends with depth above 0 or below 0, the brackets do not balance. The
                 // loop stops, and the empty result is returned because Errstr is set.
-                if (num3 > 0)
+                if (depth > 0)
                 {
                     Errstr += "*'(' too much";
                     break;
                 }
-                if (num3 < 0)
+                if (depth < 0)
                 {
                     Errstr += "*')' too much";
                     break;
                 }
-                text = text.Substring(0, num) + this.CalcFormula(text.Substring(num + 1, num2 - num - 1), out string text3) + text.Substring(num2 + 1);
-                Errstr += text3;
+                text = text.Substring(0, open) + this.CalcFormula(text.Substring(open + 1, close - open - 1), out string innerErr) + text.Substring(close + 1);
+                Errstr += innerErr;
             }
             if (Errstr == "")
             {
@@ -410,18 +409,17 @@ namespace koutenII_V1
         private string pStr(string str)
         {
             StringBuilder stringBuilder = new StringBuilder();
-            string text;
-            string[] array = str.Split(new char[] { ',' });
-            if (array.Length == 1)
+            string errors;
+            string[] parts = str.Split(new char[] { ',' });
+            if (parts.Length == 1)
             {
-                stringBuilder.Append(this.CalcFormula(array[0], out text));
+                stringBuilder.Append(this.CalcFormula(parts[0], out errors));
             }
             else
             {
-                string[] array2 = array;
-                foreach (string text2 in array2)
+                foreach (string part in parts)
                 {
-                    stringBuilder.Append(this.CalcFormula(text2, out text) + ", ");
+                    stringBuilder.Append(this.CalcFormula(part, out errors) + ", ");
                 }
                 // Removes the ", " added after the last part.
                 stringBuilder.Remove(stringBuilder.Length - 2, 2);
