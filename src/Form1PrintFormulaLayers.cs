@@ -673,8 +673,7 @@ namespace koutenII_V1
             {
                 case 1:
                     {
-                        bool flag = this.layer[LayNum];
-                        if (flag)
+                        if (this.layer[LayNum])
                         {
                             this.p1.BackColor = this.colors[1];
                         }
@@ -686,8 +685,7 @@ namespace koutenII_V1
                     }
                 case 2:
                     {
-                        bool flag2 = this.layer[LayNum];
-                        if (flag2)
+                        if (this.layer[LayNum])
                         {
                             this.p2.BackColor = this.colors[3];
                         }
@@ -699,8 +697,7 @@ namespace koutenII_V1
                     }
                 case 3:
                     {
-                        bool flag3 = this.layer[LayNum];
-                        if (flag3)
+                        if (this.layer[LayNum])
                         {
                             this.p3.BackColor = this.colors[4];
                         }
@@ -712,8 +709,7 @@ namespace koutenII_V1
                     }
                 case 4:
                     {
-                        bool flag4 = this.layer[LayNum];
-                        if (flag4)
+                        if (this.layer[LayNum])
                         {
                             this.p4.BackColor = this.colors[2];
                         }
@@ -725,8 +721,7 @@ namespace koutenII_V1
                     }
                 case 5:
                     {
-                        bool flag5 = this.layer[LayNum];
-                        if (flag5)
+                        if (this.layer[LayNum])
                         {
                             this.p11.BackColor = this.colors[1];
                         }
@@ -738,8 +733,7 @@ namespace koutenII_V1
                     }
                 case 6:
                     {
-                        bool flag6 = this.layer[LayNum];
-                        if (flag6)
+                        if (this.layer[LayNum])
                         {
                             this.p12.BackColor = this.colors[3];
                         }
@@ -751,8 +745,7 @@ namespace koutenII_V1
                     }
                 case 7:
                     {
-                        bool flag7 = this.layer[LayNum];
-                        if (flag7)
+                        if (this.layer[LayNum])
                         {
                             this.p13.BackColor = this.colors[4];
                         }
@@ -764,8 +757,7 @@ namespace koutenII_V1
                     }
                 case 8:
                     {
-                        bool flag8 = this.layer[LayNum];
-                        if (flag8)
+                        if (this.layer[LayNum])
                         {
                             this.p14.BackColor = this.colors[2];
                         }
@@ -777,8 +769,7 @@ namespace koutenII_V1
                     }
                 case 9:
                     {
-                        bool flag9 = this.layer[LayNum];
-                        if (flag9)
+                        if (this.layer[LayNum])
                         {
                             this.p21.BackColor = this.colors[1];
                         }
@@ -790,8 +781,7 @@ namespace koutenII_V1
                     }
                 case 10:
                     {
-                        bool flag10 = this.layer[LayNum];
-                        if (flag10)
+                        if (this.layer[LayNum])
                         {
                             this.p22.BackColor = this.colors[3];
                         }
@@ -803,8 +793,7 @@ namespace koutenII_V1
                     }
                 case 11:
                     {
-                        bool flag11 = this.layer[LayNum];
-                        if (flag11)
+                        if (this.layer[LayNum])
                         {
                             this.p23.BackColor = this.colors[4];
                         }
@@ -816,8 +805,7 @@ namespace koutenII_V1
                     }
                 case 12:
                     {
-                        bool flag12 = this.layer[LayNum];
-                        if (flag12)
+                        if (this.layer[LayNum])
                         {
                             this.p24.BackColor = this.colors[2];
                         }
