@@ -665,7 +665,7 @@ namespace koutenII_V1
         /// <summary>
         /// Paints each layer button: the active colour when its flag is set, otherwise the dimmed
         /// colour. Buttons in the same group use the same colour pair, for example p1, p11 and p21
-        /// use colors[1] and colors[5]. Numbers outside 1-12 change nothing.
+        /// use colors[cFigure] and colors[cFigure11]. Numbers outside 1-12 change nothing.
         /// </summary>
         private void showLayerBox(int LayNum)
         {
@@ -675,11 +675,11 @@ namespace koutenII_V1
                     {
                         if (this.layer[LayNum])
                         {
-                            this.p1.BackColor = this.colors[1];
+                            this.p1.BackColor = this.colors[cFigure];
                         }
                         else
                         {
-                            this.p1.BackColor = this.colors[5];
+                            this.p1.BackColor = this.colors[cFigure11];
                         }
                         break;
                     }
@@ -687,11 +687,11 @@ namespace koutenII_V1
                     {
                         if (this.layer[LayNum])
                         {
-                            this.p2.BackColor = this.colors[3];
+                            this.p2.BackColor = this.colors[cFigure2];
                         }
                         else
                         {
-                            this.p2.BackColor = this.colors[7];
+                            this.p2.BackColor = this.colors[cFigure21];
                         }
                         break;
                     }
@@ -699,11 +699,11 @@ namespace koutenII_V1
                     {
                         if (this.layer[LayNum])
                         {
-                            this.p3.BackColor = this.colors[4];
+                            this.p3.BackColor = this.colors[cFigure3];
                         }
                         else
                         {
-                            this.p3.BackColor = this.colors[16];
+                            this.p3.BackColor = this.colors[cFigure31];
                         }
                         break;
                     }
@@ -711,11 +711,11 @@ namespace koutenII_V1
                     {
                         if (this.layer[LayNum])
                         {
-                            this.p4.BackColor = this.colors[2];
+                            this.p4.BackColor = this.colors[cMaterial];
                         }
                         else
                         {
-                            this.p4.BackColor = this.colors[6];
+                            this.p4.BackColor = this.colors[cMaterial21];
                         }
                         break;
                     }
@@ -723,11 +723,11 @@ namespace koutenII_V1
                     {
                         if (this.layer[LayNum])
                         {
-                            this.p11.BackColor = this.colors[1];
+                            this.p11.BackColor = this.colors[cFigure];
                         }
                         else
                         {
-                            this.p11.BackColor = this.colors[5];
+                            this.p11.BackColor = this.colors[cFigure11];
                         }
                         break;
                     }
@@ -735,11 +735,11 @@ namespace koutenII_V1
                     {
                         if (this.layer[LayNum])
                         {
-                            this.p12.BackColor = this.colors[3];
+                            this.p12.BackColor = this.colors[cFigure2];
                         }
                         else
                         {
-                            this.p12.BackColor = this.colors[7];
+                            this.p12.BackColor = this.colors[cFigure21];
                         }
                         break;
                     }
@@ -747,11 +747,11 @@ namespace koutenII_V1
                     {
                         if (this.layer[LayNum])
                         {
-                            this.p13.BackColor = this.colors[4];
+                            this.p13.BackColor = this.colors[cFigure3];
                         }
                         else
                         {
-                            this.p13.BackColor = this.colors[16];
+                            this.p13.BackColor = this.colors[cFigure31];
                         }
                         break;
                     }
@@ -759,11 +759,11 @@ namespace koutenII_V1
                     {
                         if (this.layer[LayNum])
                         {
-                            this.p14.BackColor = this.colors[2];
+                            this.p14.BackColor = this.colors[cMaterial];
                         }
                         else
                         {
-                            this.p14.BackColor = this.colors[6];
+                            this.p14.BackColor = this.colors[cMaterial21];
                         }
                         break;
                     }
@@ -771,11 +771,11 @@ namespace koutenII_V1
                     {
                         if (this.layer[LayNum])
                         {
-                            this.p21.BackColor = this.colors[1];
+                            this.p21.BackColor = this.colors[cFigure];
                         }
                         else
                         {
-                            this.p21.BackColor = this.colors[5];
+                            this.p21.BackColor = this.colors[cFigure11];
                         }
                         break;
                     }
@@ -783,11 +783,11 @@ namespace koutenII_V1
                     {
                         if (this.layer[LayNum])
                         {
-                            this.p22.BackColor = this.colors[3];
+                            this.p22.BackColor = this.colors[cFigure2];
                         }
                         else
                         {
-                            this.p22.BackColor = this.colors[7];
+                            this.p22.BackColor = this.colors[cFigure21];
                         }
                         break;
                     }
@@ -795,11 +795,11 @@ namespace koutenII_V1
                     {
                         if (this.layer[LayNum])
                         {
-                            this.p23.BackColor = this.colors[4];
+                            this.p23.BackColor = this.colors[cFigure3];
                         }
                         else
                         {
-                            this.p23.BackColor = this.colors[16];
+                            this.p23.BackColor = this.colors[cFigure31];
                         }
                         break;
                     }
@@ -807,11 +807,11 @@ namespace koutenII_V1
                     {
                         if (this.layer[LayNum])
                         {
-                            this.p24.BackColor = this.colors[2];
+                            this.p24.BackColor = this.colors[cMaterial];
                         }
                         else
                         {
-                            this.p24.BackColor = this.colors[6];
+                            this.p24.BackColor = this.colors[cMaterial21];
                         }
                         break;
                     }
