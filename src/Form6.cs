@@ -18,7 +18,7 @@ namespace koutenII_V1
 
         private string saveFileName = "";
         private bool TapeLdisp = false;
-        private bool chflag = false;
+        private bool undoing = false;
 
         public int topv
         {
@@ -183,7 +183,7 @@ namespace koutenII_V1
         {
             // Every edit reaches this branch, which pushes a snapshot and refreshes the title; the
             // undo path reaches the else branch instead and only clears the flag.
-            if (chflag == false)
+            if (undoing == false)
             {
                 int st = richTextBox1.SelectionStart;
 
@@ -201,15 +201,15 @@ namespace koutenII_V1
             }
             else
             {
-                chflag = false;
+                undoing = false;
             }
         }
 
         private void 元に戻すToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Setting chflag first makes the TextChanged fired by popString skip its push, so the
+            // Setting undoing first makes the TextChanged fired by popString skip its push, so the
             // restored text is not recorded as a new edit.
-            chflag = true;
+            undoing = true;
             popString();
         }
 
@@ -220,43 +220,43 @@ namespace koutenII_V1
         {
             // Substring uses the current selection; an empty selection yields "", and then the
             // clipboard is left unchanged.
-            int p1 = richTextBox1.SelectionStart;
-            int p2 = richTextBox1.SelectionLength;
+            int sp = richTextBox1.SelectionStart;
+            int sl = richTextBox1.SelectionLength;
             if (UseClipboard)
             {
-                if (richTextBox1.Text.Substring(p1, p2) != "")
+                if (richTextBox1.Text.Substring(sp, sl) != "")
                 {
-                    Clipboard.SetText(richTextBox1.Text.Substring(p1, p2));
+                    Clipboard.SetText(richTextBox1.Text.Substring(sp, sl));
                 }
             }
             else
             {
-                copyTemp = richTextBox1.Text.Substring(p1, p2);
+                copyTemp = richTextBox1.Text.Substring(sp, sl);
             }
         }
 
         private void 切り取りToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int p1 = richTextBox1.SelectionStart;
-            int p2 = richTextBox1.SelectionLength;
+            int sp = richTextBox1.SelectionStart;
+            int sl = richTextBox1.SelectionLength;
             if (UseClipboard)
             {
-                if (richTextBox1.Text.Substring(p1, p2) != "")
+                if (richTextBox1.Text.Substring(sp, sl) != "")
                 {
-                    Clipboard.SetText(richTextBox1.Text.Substring(p1, p2));
+                    Clipboard.SetText(richTextBox1.Text.Substring(sp, sl));
                 }
             }
             else
             {
-                copyTemp = richTextBox1.Text.Substring(p1, p2);
+                copyTemp = richTextBox1.Text.Substring(sp, sl);
             }
             SBT.Clear();
             SBT.Append(richTextBox1.Text);
             // The cut text is removed from a copy of the editor text, and the caret is put back
             // where the selection began.
-            SBT.Remove(p1, p2);
+            SBT.Remove(sp, sl);
             richTextBox1.Text = SBT.ToString();
-            richTextBox1.SelectionStart = p1;
+            richTextBox1.SelectionStart = sp;
         }
 
         private void 張り付けToolStripMenuItem_Click(object sender, EventArgs e)
@@ -266,8 +266,7 @@ namespace koutenII_V1
             {
                 if (UseClipboard)
                 {
-                    string a = Clipboard.GetText();
-                    this.textFind.Text = a;
+                    this.textFind.Text = Clipboard.GetText();
                 }
                 else
                 {
@@ -283,18 +282,18 @@ namespace koutenII_V1
                 SBT.Clear();
                 this.SBT.Append(richTextBox1.Text);
                 SBT.Remove(sp, sl);
-                string a;
+                string pasted;
                 if (UseClipboard)
                 {
-                    a = Clipboard.GetText();
+                    pasted = Clipboard.GetText();
                 }
                 else
                 {
-                    a = copyTemp;
+                    pasted = copyTemp;
                 }
-                SBT.Insert(sp, a);
+                SBT.Insert(sp, pasted);
                 richTextBox1.Text = SBT.ToString();
-                sp = sp + a.Length;
+                sp = sp + pasted.Length;
                 richTextBox1.SelectionStart = sp;
             }
         }
@@ -668,10 +667,10 @@ namespace koutenII_V1
 
         private void buFoward_Click(object sender, EventArgs e)
         {
-            FindRepraseText();
+            FindReplaceText();
         }
 
-        private void FindRepraseText()
+        private void FindReplaceText()
         {
             if (textFind.Text.Length > 0)
             {
@@ -711,7 +710,7 @@ namespace koutenII_V1
                 richTextBox1.SelectionStart = sp;
                 richTextBox1.SelectionLength = textReplace.Text.Length;
                 FindStart = sp + textReplace.Text.Length;
-                FindRepraseText();
+                FindReplaceText();
                 richTextBox1.Focus();
             }
         }
