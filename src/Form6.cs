@@ -307,7 +307,7 @@ namespace koutenII_V1
 
         private void 保存ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string mypath = Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);;
+            string mypath = Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
             System.IO.File.WriteAllText(mypath + @"\kouten\NcProgram\" + @"saveFile.txt", richTextBox1.Text);
             System.IO.File.WriteAllText(saveFileName, richTextBox1.Text);
         }
@@ -316,20 +316,20 @@ namespace koutenII_V1
         private string GetFileName()
         {
             string defext = Form1.Form1Instance.NcProgramEXT;
-            string m_defname = "";
+            string defname = "";
             DateTime dt = System.DateTime.Now;
             for (int i = 0; i < 10000; i++)
             {
                 // Names follow NC + month without a leading zero + two-digit day + "-" + counter,
                 // e.g. NC315-00.ext on 15 March. The counter goes from two digits to more past 99,
                 // and the first name that does not exist in NcSaveDirectory is used.
-                m_defname = @"NC" + dt.ToString("Mdd-") + i.ToString("00") + @"." + defext;
-                if (System.IO.File.Exists(NcSaveDirectory + m_defname) == false)
+                defname = @"NC" + dt.ToString("Mdd-") + i.ToString("00") + @"." + defext;
+                if (System.IO.File.Exists(NcSaveDirectory + defname) == false)
                 {
                     break;
                 }
             }
-            return m_defname;
+            return defname;
         }
 
         private string NcSaveDirectory = "";                           //保存場所取得
@@ -349,7 +349,7 @@ namespace koutenII_V1
                 }
             }
 
-            SaveFileDialog saveFileDialog1 =
+            SaveFileDialog dialog =
             new SaveFileDialog
             {
                 Filter = defext + @" files (*." + defext + @")|*." + defext + @"|All files (*.*)|*.*",
@@ -360,17 +360,15 @@ namespace koutenII_V1
                 DefaultExt = defext
             };
 
-            SaveFileDialog f = saveFileDialog1;
-            f.RestoreDirectory = true;
-            if (f.ShowDialog() == DialogResult.OK)
+            dialog.RestoreDirectory = true;
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
-                    string nfilename = (string)f.FileName;
-                    System.IO.File.WriteAllText(nfilename, richTextBox1.Text);
+                    System.IO.File.WriteAllText(dialog.FileName, richTextBox1.Text);
                     // saveFileName is updated only after the write has finished, so a failed write
                     // leaves the old name in the title.
-                    saveFileName = f.FileName;
+                    saveFileName = dialog.FileName;
                 }
                 catch (Exception ex)
                 {
@@ -385,19 +383,18 @@ namespace koutenII_V1
         private void 開くToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string defext = Form1.Form1Instance.NcProgramEXT;
-            OpenFileDialog openFileDialog1 = new OpenFileDialog
+            OpenFileDialog dialog = new OpenFileDialog
             {
                 Filter = defext + @" files (*." + defext + @")|*." + defext + @"|All files (*.*)|*.*",
                 FilterIndex = 1,
                 Title = @"読込むファイルを選択してください",
                 InitialDirectory = NcSaveDirectory
             };
-            OpenFileDialog f2 = openFileDialog1;
-            f2.RestoreDirectory = true;
+            dialog.RestoreDirectory = true;
             string filepath;
-            if (f2.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                filepath = f2.FileName;
+                filepath = dialog.FileName;
             }
             else
             {
@@ -409,9 +406,7 @@ namespace koutenII_V1
             {
                 try
                 {
-                    string line = System.IO.File.ReadAllText(filepath);
-
-                    richTextBox1.Text = line;
+                    richTextBox1.Text = System.IO.File.ReadAllText(filepath);
                     richTextBox1.Focus();
                     // Setting Text above has already pushed a snapshot through TextChanged, so
                     // this push adds a second copy of the same state.
