@@ -429,34 +429,33 @@ namespace koutenII_V1
             System.Drawing.Font myFont = new System.Drawing.Font(@"ＭＳ ゴシック", 14);
 
             // NCプログラムを40列で折り返し
-            string[] splitlines = richTextBox1.Text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
-            foreach (string linex2 in splitlines)
+            foreach (string line in richTextBox1.Text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                if (linex2.Length > 40)
+                if (line.Length > 40)
                 {
                     // Lines longer than 40 characters are split at the last space at or before
                     // column 40, scanning backward, or at column 40 keeping every character where
                     // there is none. The rest of the line goes on a continuation line starting
                     // with "  _ " and is not wrapped again.
-                    int ip2 = 40;
+                    int cut = 40;
                     int skip = 1;
-                    for (; ip2 > 0; ip2--)
+                    for (; cut > 0; cut--)
                     {
-                        if (linex2.Substring(ip2, 1) == " ")
+                        if (line.Substring(cut, 1) == " ")
                         {
                             break;
                         }
                     }
-                    if (ip2 == 0)
+                    if (cut == 0)
                     {
-                        ip2 = 40;
+                        cut = 40;
                         skip = 0;
                     }
-                    sb.Append(linex2.Substring(0, ip2) + Environment.NewLine + "  _ " + linex2.Substring(ip2 + skip) + Environment.NewLine);
+                    sb.Append(line.Substring(0, cut) + Environment.NewLine + "  _ " + line.Substring(cut + skip) + Environment.NewLine);
                 }
                 else
                 {
-                    sb.Append(linex2 + Environment.NewLine);
+                    sb.Append(line + Environment.NewLine);
                 }
             }
             NcText1 = sb.ToString();
@@ -731,8 +730,7 @@ namespace koutenII_V1
         {
             StringBuilder sb1=new StringBuilder();
             SBT.Clear();
-            string tA = richTextBox1.Text;
-            foreach (string alinetemp in tA.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string alinetemp in richTextBox1.Text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 // Lines containing "(" are kept unchanged; these strip and insert transforms apply
                 // only to lines without a parenthesis.
@@ -758,14 +756,12 @@ namespace koutenII_V1
         {
             StringBuilder sb1 =new StringBuilder();
             SBT.Clear();
-            string tA = richTextBox1.Text;
-            foreach (string alinetemp in tA.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string alinetemp in richTextBox1.Text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 if (alinetemp.IndexOf("(") == -1)
                 {
-                    int st, ed;
-                    st = 1;
-                    bool flag = true;
+                    int st = 1;
+                    bool afterLetter = true;
                     // point holds the start of each word and one entry past the last, so a line
                     // with more than 98 words would go past the end of the array. The first word
                     // starts the line, so leading digits and signs stay with it.
@@ -779,18 +775,17 @@ namespace koutenII_V1
                         // "X10.5" and "Y-2", which become "G01 X10.5 Y-2".
                         if ("1234567890-+.".IndexOf(alinetemp.Substring(i, 1)) == -1)
                         {
-                            if (flag == false)
+                            if (afterLetter == false)
                             {
                                 point[st] = i;
-                                ed = alinetemp.Length;
-                                point[st + 1] = ed;
+                                point[st + 1] = alinetemp.Length;
                                 st++;
                             }
-                            flag = true;
+                            afterLetter = true;
                         }
                         else
                         {
-                            flag = false;
+                            afterLetter = false;
                         }
                     }
 
