@@ -98,7 +98,7 @@ namespace koutenII_V1.Tests
             }
         }
 
-        // Glyph "L" (src/Form1.11.cs, D76) at height 10: the advance marker X0.3 Z6.76 puts the
+        // Glyph "L" (src/Form1Font.cs, D76) at height 10: the advance marker X0.3 Z6.76 puts the
         // strokes (-2,0) R9 A90 and (-2,0) R4 A0 at x = -2 + 6.76 / 2 + 0.3 = 1.68.
         static void GlyphL(List<Form1.Figure> s, int i, double x, double y, double height)
         {
