@@ -228,7 +228,7 @@ namespace koutenII_V1
                 this.Invalidate();
                 e.Handled = true;
             }
-            else if (e.KeyChar == dComment)
+            else if (e.KeyChar == (char)Keys.Escape)
             {   //コメント記号が数値フィールドに入力されたので値を初期化
                 tLL.Text = "0.00";
                  FtLL.V = 0;
@@ -276,7 +276,7 @@ namespace koutenII_V1
                 e.Handled = true;
                 this.Invalidate();
             }
-            else if ((e.KeyChar == '\r') || (e.KeyChar == dComment))
+            else if ((e.KeyChar == '\r') || (e.KeyChar == (char)Keys.Escape))
             {   //コメント記号が数値フィールドに入力されたので値を初期化
                 tLA.Text = "0.00";
                 FtLA.V = 0;
@@ -409,7 +409,7 @@ namespace koutenII_V1
                 this.Invalidate();
                 e.Handled = true;
             }
-            else if (e.KeyChar == dComment)
+            else if (e.KeyChar == (char)Keys.Escape)
             {   //コメント記号が数値フィールドに入力されたので値を初期化
                 tCR.Text = "0.00";
                 FtCR.V = 0;
@@ -434,7 +434,7 @@ namespace koutenII_V1
                 this.Invalidate();
                 e.Handled = true;
             }
-            else if ((e.KeyChar == '\r') || (e.KeyChar == dComment))
+            else if ((e.KeyChar == '\r') || (e.KeyChar == (char)Keys.Escape))
             {   //コメント記号が数値フィールドに入力されたので値を初期化
                 tRH.Text = "0.00";
                 FtRH.V = 0;
@@ -457,7 +457,7 @@ namespace koutenII_V1
                 this.Invalidate();
                 e.Handled = true;
             }
-            else if ((e.KeyChar == '\r') || (e.KeyChar == dComment))
+            else if ((e.KeyChar == '\r') || (e.KeyChar == (char)Keys.Escape))
             {   //コメント記号が数値フィールドに入力されたので値を初期化
                 tRW.Text = "0.00";
                 FtRW.V = 0;
@@ -478,7 +478,7 @@ namespace koutenII_V1
                 tCC.SelectAll();
                 e.Handled = true;
             }
-            else if (e.KeyChar == dComment)
+            else if (e.KeyChar == (char)Keys.Escape)
             {   //コメント記号が数値フィールドに入力されたので値を初期化
                 FtCC.V = 0;
                 FtCC.S = false;
@@ -499,7 +499,7 @@ namespace koutenII_V1
                 tRF.SelectAll();
                 e.Handled = true;
             }
-            else if ((e.KeyChar == '\r') || (e.KeyChar == dComment))
+            else if ((e.KeyChar == '\r') || (e.KeyChar == (char)Keys.Escape))
             {   //コメント記号が数値フィールドに入力されたので値を初期化
                 // This reset text carries an " mm" suffix, unlike the other boxes.
                 tRF.Text = "0.00 mm";
@@ -521,7 +521,7 @@ namespace koutenII_V1
                 tOff.SelectAll();
                 e.Handled = true;
             }
-            else if ((e.KeyChar == '\r') || (e.KeyChar == dComment))
+            else if ((e.KeyChar == '\r') || (e.KeyChar == (char)Keys.Escape))
             {   //コメント記号が数値フィールドに入力されたので値を初期化
                 tOff.Text = "0.00";
                 FtOff.V = 0;
@@ -556,7 +556,7 @@ namespace koutenII_V1
                 this.Invalidate();
                 e.Handled = true;
             }
-            else if ((e.KeyChar == dComment))
+            else if ((e.KeyChar == (char)Keys.Escape))
             {
                 tXMulti.Text = FtXMulti.V.ToString("0");
                 e.Handled = true;
@@ -582,7 +582,7 @@ namespace koutenII_V1
                 e.Handled = true;
 
             }
-            else if ((e.KeyChar == dComment))
+            else if ((e.KeyChar == (char)Keys.Escape))
             {
                 tXPitch.Text = FtXPitch.V.ToString("0.000");
                 e.Handled = true;
@@ -609,7 +609,7 @@ namespace koutenII_V1
                 this.Invalidate();
                 e.Handled = true;
             }
-            else if ((e.KeyChar == dComment))
+            else if ((e.KeyChar == (char)Keys.Escape))
             {
                 tYMulti.Text = FtYMulti.V.ToString("0");
                 e.Handled = true;
@@ -636,7 +636,7 @@ namespace koutenII_V1
                 e.Handled = true;
 
             }
-            else if ((e.KeyChar == dComment))
+            else if ((e.KeyChar == (char)Keys.Escape))
             {
                 tYPitch.Text = FtYPitch.V.ToString("0.000");
                 e.Handled = true;
@@ -659,7 +659,7 @@ namespace koutenII_V1
                 tRPitch.SelectAll();
                 e.Handled = true;
             }
-            else if ((e.KeyChar == dComment))
+            else if ((e.KeyChar == (char)Keys.Escape))
             {
                 tRMulti.Text = FtRMulti.V.ToString("0");
                 e.Handled = true;
@@ -681,7 +681,7 @@ namespace koutenII_V1
                 tRMulti.SelectAll();
                 e.Handled = true;
             }
-            else if ((e.KeyChar == dComment))
+            else if ((e.KeyChar == (char)Keys.Escape))
             {
                 tRPitch.Text = FtRPitch.V.ToString("0.000");
                 e.Handled = true;
@@ -704,7 +704,7 @@ namespace koutenII_V1
                 e.Handled = true;
 
             }
-            else if ((e.KeyChar == dComment))
+            else if ((e.KeyChar == (char)Keys.Escape))
             {
                 tRot.Text = FtRotate.V.ToString("0.000");
                 e.Handled = true;
@@ -727,7 +727,7 @@ namespace koutenII_V1
                 e.Handled = true;
 
             }
-            else if ((e.KeyChar == dComment))
+            else if ((e.KeyChar == (char)Keys.Escape))
             {
                 tMag.Text = FtMag.V.ToString("0.000");
                 e.Handled = true;
@@ -757,7 +757,7 @@ namespace koutenII_V1
                 e.Handled = true;
 
             }
-            else if ((e.KeyChar == dComment))
+            else if ((e.KeyChar == (char)Keys.Escape))
             {
                 tChar.Text = moji;
                 e.Handled = true;
@@ -783,7 +783,7 @@ namespace koutenII_V1
                 e.Handled = true;
 
             }
-            else if ((e.KeyChar == dComment))
+            else if ((e.KeyChar == (char)Keys.Escape))
             {
                 tCH.Text = FtCH.V.ToString("0.0");
                 e.Handled = true;
