@@ -802,14 +802,14 @@ namespace koutenII_V1
 
         private void 編集戻るToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PopFigure();
+            UndoFigureList();
         }
 
         /// <summary>
         /// Undo. FListMem1 is the current state. The twelve slots are rotated, not discarded, so
         /// the state being undone moves to slot 12 where redo can bring it back.
         /// </summary>
-        private void PopFigure()
+        private void UndoFigureList()
         {
             // Index 1 is the oldest reachable state, so undo stops there.
             if (FigureListIndex > 1)
@@ -882,14 +882,14 @@ namespace koutenII_V1
 
         private void 編集進むToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PushFigure();
+            RedoFigureList();
         }
 
         /// <summary>
         /// Redo rotates the other way, bringing slot 12 back to slot 1. It runs only while undo has
         /// taken the index below the one the last recorded step left.
         /// </summary>
-        private void PushFigure()
+        private void RedoFigureList()
         {
             if (FigureListIndex < FigureListIndexMem)
             {
@@ -1253,8 +1253,8 @@ namespace koutenII_V1
             }
 
             DrawParameter wPara = DrawPara;
-            // The same text format as the saved "D" line, so PopFigure and PushFigure can parse it
-            // back.
+            // The same text format as the saved "D" line, so UndoFigureList and RedoFigureList can
+            // parse it back.
             string wC = "D, X" + wPara.CenterX.ToString() + ", Y"
                     + wPara.CenterY.ToString() + ", C" + wPara.Magnitude.ToString() + ", F" + wPara.MagIndex.ToString();
 
