@@ -19,21 +19,21 @@ public partial class Form1 : Form
     button2.Visible = false;
     panelArrow.Visible = false;
     panelComment.Visible = false;
-    var str = "";
+    var fileName = "";
     var now = DateTime.Now;
     // Tries numbers 0 to 998 and stops at the first name not yet in the save directory; with ten
     // files for today, index 10 gives a name like Image412-10.png.
     for (int index = 0; index < 999; ++index)
     {
-      str = "Image" + now.ToString("Mdd") + "-" + index.ToString("00") + ".png";
-      if (!File.Exists(CopySaveDirectory + str))
+      fileName = "Image" + now.ToString("Mdd") + "-" + index.ToString("00") + ".png";
+      if (!File.Exists(CopySaveDirectory + fileName))
         break;
     }
     var saveFileDialog = new SaveFileDialog();
     saveFileDialog.Title = "　　画面コピーを保存します　ファイル名を指定してください";
     saveFileDialog.Filter = "png files (*.png)|*.png|All files (*.*)|*.*";
     saveFileDialog.FilterIndex = 1;
-    saveFileDialog.FileName = str;
+    saveFileDialog.FileName = fileName;
     saveFileDialog.InitialDirectory = CopySaveDirectory;
     saveFileDialog.RestoreDirectory = true;
     // On cancel nothing is saved; the hidden controls come back whether or not the save works.
@@ -41,11 +41,11 @@ public partial class Form1 : Form
     {
       if (saveFileDialog.ShowDialog() != DialogResult.OK)
         return;
-      str = saveFileDialog.FileName;
+      fileName = saveFileDialog.FileName;
       // PrintWindow draws the window as it is now, so the controls hidden above stay out of the
       // picture only because they are still hidden at this point.
       using (var bitmap = CaptureControl(this))
-        bitmap.Save(str);
+        bitmap.Save(fileName);
     }
     finally
     {
@@ -62,9 +62,9 @@ public partial class Form1 : Form
   {
     // The bitmap takes the control's full outer size; the caller owns it and must dispose it.
     Bitmap bitmap = new Bitmap(ctrl.Width, ctrl.Height);
-    Graphics g = Graphics.FromImage((Image) bitmap);
+    Graphics g = Graphics.FromImage(bitmap);
     IntPtr hdc = g.GetHdc();
-    koutenII_V1.Form1.PrintWindow(ctrl.Handle, hdc, 0U);
+    PrintWindow(ctrl.Handle, hdc, 0U);
     g.ReleaseHdc(hdc);
     g.Dispose();
     return bitmap;
@@ -76,7 +76,6 @@ public partial class Form1 : Form
 
   private void button2_Click(object sender, EventArgs e)
   {
-    Form6 form6 = new Form6();
     Edit.ShowDialog();
   }
 
