@@ -39,7 +39,7 @@ namespace koutenII_V1
 
             switch (Drawmode)
             {   //（ﾗﾍﾞﾙ<=>ﾌﾟﾛﾝﾌﾟﾄ表示のMAP) '214.09.15Add
-                case 2: //直
+                case dLine: //直
                     this.panelL.Location = p1;
                     this.panelL.Visible = true;
                     // Fields show the last stored values with three decimals. They are tinted with
@@ -55,7 +55,7 @@ namespace koutenII_V1
                     this.tLL.SelectAll();
                     break;
 
-                case 3: //円
+                case dCircle: //円
                     this.panelC.Location = p2;
                     this.panelC.Visible = true;
                     this.tCR.Text = this.FtCR.V.ToString("0.000");
@@ -63,7 +63,7 @@ namespace koutenII_V1
                     this.tCR.Focus();
                     this.tCR.SelectAll();
                     break;
-                case 21: //円３点
+                case dCircle3P: //円３点
                     this.panelC.Location = p2;
                     this.panelC.Visible = true;
                     this.tCR.Text = this.FtCR.V.ToString("0.000");
@@ -84,7 +84,7 @@ namespace koutenII_V1
                     this.tChar.SelectAll();
                     break;
 
-                case 4: //四
+                case dRectangle: //四
 
                     this.panelR.Location = p2;
                     this.panelR.Visible = true;
@@ -98,7 +98,7 @@ namespace koutenII_V1
                     this.tRH.SelectAll();
                     break;
 
-                case 6: //Ｃ面取り
+                case dChamfer: //Ｃ面取り
                     this.panelCMen.Location = p2;
                     this.panelCMen.Visible = true;
                     this.tCC.Text = this.FtCC.V.ToString("0.000");
@@ -107,7 +107,7 @@ namespace koutenII_V1
                     this.tCC.SelectAll();
                     break;
 
-                case 7: //Ｒ面取り
+                case dFillet: //Ｒ面取り
                     this.panelRMen.Location = p2;
                     this.panelRMen.Visible = true;
                     this.tRF.Text = this.FtRF.V.ToString("0.000");
@@ -116,7 +116,7 @@ namespace koutenII_V1
                     this.tRF.SelectAll();
                     break;
 
-                case 10: //ｵﾌｾｯﾄ
+                case dOffset: //ｵﾌｾｯﾄ
                     this.panelOff.Location = p2;
                     this.panelOff.Visible = true;
                     this.tOff.Text = this.FtOff.V.ToString("0.000");
@@ -125,7 +125,7 @@ namespace koutenII_V1
                     this.tOff.SelectAll();
                     break;
 
-                case 17: //平行複写
+                case dPcopy: //平行複写
                     this.panelPcopy.Location = p1;
                     this.panelPcopy.Visible = true;
                     // Repeat counts are shown as integers ("0") and pitches with three decimals.
@@ -143,7 +143,7 @@ namespace koutenII_V1
                     this.tXMulti.SelectAll();
                     break;
 
-                case 18:    //回転複写
+                case dRcopy:    //回転複写
                     this.panelRcopi.Location = p1;
                     this.panelRcopi.Visible = true;
                     this.tRMulti.Text = this.FtRMulti.V.ToString("0");
@@ -155,7 +155,7 @@ namespace koutenII_V1
                     this.tRMulti.SelectAll();
                     break;
 
-                case 19:    //拡大縮小
+                case dMagnify:    //拡大縮小
                     this.panelMag.Location = p2;
                     this.panelMag.Visible = true;
                     this.tMag.Text = this.FtMag.V.ToString("0.000");
@@ -164,7 +164,7 @@ namespace koutenII_V1
                     this.tMag.SelectAll();
                     break;
 
-                case 14:    //回転
+                case dRotate:    //回転
                     this.panelRot.Location = p2;
                     this.panelRot.Visible = true;
                     this.tRot.Text = this.FtRotate.V.ToString("0.000");
@@ -175,7 +175,7 @@ namespace koutenII_V1
 
                 // Measure reuses the line panel to show length and angle, but does not take focus,
                 // because these fields are output rather than input.
-                case 24: //測定
+                case dMeasure: //測定
                     this.panelL.Location = p1;
                     this.panelL.Visible = true;
                     this.tLL.Text = this.FtLL.V.ToString("0.000");
@@ -185,7 +185,7 @@ namespace koutenII_V1
                     this.tLA.BackColor = this.colors[0];
                     break;
 
-                case 27:    // comment(予備）
+                case dComment:    // comment(予備）
                     this.panelChar.Location = p2;
                     this.panelChar.Visible = true;
                     this.tChar.Text = "";
@@ -313,25 +313,25 @@ namespace koutenII_V1
             switch (DrawmodeCand)
             {
 
-                case 25:
+                case dSelect:
                     s = "図形選択";
                     p = this.panelSelect.Location;
                     break;
-                case 2:
+                case dLine:
                     s = "直線";
                     p = this.panelLine.Location;
                     break;
-                case 4:
+                case dRectangle:
                     s = "四角形";
                     p = this.panelRectangle.Location;
                     p.X -= (int)(5.714285714285714 * dScale);
                     break;
-                case 3:
+                case dCircle:
                     s = "円";
                     p = this.panelCircle.Location;
                     p.X += (int)(5.714285714285714 * dScale);
                     break;
-                case 21:
+                case dCircle3P:
                     s = "円３点";
                     p = this.panelCircle3P.Location;
                     break;
@@ -340,104 +340,104 @@ namespace koutenII_V1
                     s = "文字";
                     p = this.panelArc.Location;
                     break;
-                case 6:
+                case dChamfer:
                     s = "Ｃ面取";
                     p = this.panelChamfer.Location;
                     p.X -= (int)(5.714285714285714 * dScale);
                     break;
-                case 7:
+                case dFillet:
                     s = "Ｒ面取";
                     p = this.panelFillet.Location;
                     break;
-                case 8:
+                case dEdge:
                     s = "エッジ";
                     p = this.panelEdge.Location;
                     p.X -= (int)(5.714285714285714 * dScale);
                     break;
-                case 9:
+                case dTrim:
                     s = "部分消去";
                     p = this.panelTrim.Location;
                     break;
-                case 10:
+                case dOffset:
                     s = "ｵﾌｾｯﾄ";
                     p = this.panelOffset.Location;
                     break;
-                case 20:
+                case dFCopy:
                     s = "図形ｺﾋﾟｰ";
                     p = this.panelFCopy.Location;
                     p.X -= (int)(11.428571428571429 * dScale);
                     break;
-                case 11:
+                case dMove:
                     s = "図形移動";
                     p = this.panelMove.Location;
                     p.X -= (int)(11.428571428571429 * dScale);
                     break;
-                case 12:
+                case dOrigin:
                     s = "原点設定";
                     p = this.panelOrigin.Location;
                     p.X -= (int)(11.428571428571429 * dScale);
                     break;
-                case 13:
+                case dFit:
                     s = "表示ﾌｨｯﾄ";
                     p = this.panelFit.Location;
                     break;
-                case 14:
+                case dRotate:
                     s = "図形回転";
                     p = this.panelRotate.Location;
                     p.X -= (int)(11.428571428571429 * dScale);
                     break;
 
-                case 15:
+                case dMillor:
                     s = "ﾐﾗｰｲﾒｰｼ";
                     p = this.panelMillor.Location;
                     break;
-                case 16:
+                case dGroup:
                     s = "ｸﾞﾙｰﾌﾟ化";
                     p = this.panelGroup.Location;
                     p.X -= (int)(11.428571428571429 * dScale);
                     break;
 
-                case 17:
+                case dPcopy:
                     s = "平行ｺﾋﾟｰ";
                     p = this.panelCopy.Location;
                     break;
 
-                case 18:
+                case dRcopy:
                     s = "回転ｺﾋﾟｰ";
                     p = this.panelRcopy.Location;
                     p.X -= (int)(11.428571428571429 * dScale);
                     break;
 
-                case 19:
+                case dMagnify:
                     s = "拡大縮小";
                     p = this.panelMagnify.Location;
                     p.X -= (int)(11.428571428571429 * dScale);
                     break;
-                case 22:
+                case dSetting:
                     s = "設定";
                     p = this.panelSetting.Location;
                     break;
-                case 24:
+                case dMeasure:
                     s = "測定";
                     p = this.panelMeasure.Location;
                     break;
-                case 23:
+                case dNcPGM:
                     s = "NCプロ";
                     p = this.panelNcPGM.Location;
                     break;
-                case 26:
+                case dArrow:
                     s = "矢印";
                     p = this.panelArrow.Location;
                     break;
-                case 27:
+                case dComment:
                     s = "コメント";
                     p = this.panelComment.Location;
                     break;
-                case 28:
+                case dAux1:
                     s = "Aux1";
                     p = this.panelAux1.Location;
                     break;
-                case 29:
+                case dAux2:
                     s = "Aux2";
                     p = this.panelAux2.Location;
                     break;
@@ -473,88 +473,88 @@ namespace koutenII_V1
             // including 0, paints nothing.
             switch (menuMode)
             {
-                case 25:
+                case dSelect:
                     this.panelSelect.BackColor = color;
                     break;
-                case 2:
+                case dLine:
                     this.panelLine.BackColor = color;
                     break;
-                case 4:
+                case dRectangle:
                     this.panelRectangle.BackColor = color;
                     break;
-                case 3:
+                case dCircle:
                     this.panelCircle.BackColor = color;
                     break;
-                case 21:
+                case dCircle3P:
                     this.panelCircle3P.BackColor = color;
                     break;
                 case 5:
                     this.panelArc.BackColor = color;
                     break;
-                case 6:
+                case dChamfer:
                     this.panelChamfer.BackColor = color;
                     break;
-                case 7:
+                case dFillet:
                     this.panelFillet.BackColor = color;
                     break;
-                case 8:
+                case dEdge:
                     this.panelEdge.BackColor = color;
                     break;
-                case 9:
+                case dTrim:
                     this.panelTrim.BackColor = color;
                     break;
-                case 10:
+                case dOffset:
                     this.panelOffset.BackColor = color;
                     break;
-                case 20:
+                case dFCopy:
                     this.panelFCopy.BackColor = color;
                     break;
-                case 11:
+                case dMove:
                     this.panelMove.BackColor = color;
                     break;
-                case 12:
+                case dOrigin:
                     this.panelOrigin.BackColor = color;
                     break;
-                case 13:
+                case dFit:
                     this.panelFit.BackColor = color;
                     break;
-                case 14:
+                case dRotate:
                     this.panelRotate.BackColor = color;
                     break;
-                case 15:
+                case dMillor:
                     this.panelMillor.BackColor = color;
                     break;
-                case 16:
+                case dGroup:
                     this.panelGroup.BackColor = color;
                     break;
-                case 17:
+                case dPcopy:
                     this.panelCopy.BackColor = color;
                     break;
-                case 18:
+                case dRcopy:
                     this.panelRcopy.BackColor = color;
                     break;
-                case 19:
+                case dMagnify:
                     this.panelMagnify.BackColor = color;
                     break;
-                case 22:
+                case dSetting:
                     this.panelSetting.BackColor = color;
                     break;
-                case 23:
+                case dNcPGM:
                     this.panelNcPGM.BackColor = color;
                     break;
-                case 24:
+                case dMeasure:
                     this.panelMeasure.BackColor = color;
                     break;
-                case 26:
+                case dArrow:
                     this.panelArrow.BackColor = color;
                     break;
-                case 27:
+                case dComment:
                     this.panelComment.BackColor = color;
                     break;
-                case 28:
+                case dAux1:
                     this.panelAux1.BackColor = color;
                     break;
-                case 29:
+                case dAux2:
                     this.panelAux2.BackColor = color;
                     break;
 
@@ -586,10 +586,10 @@ namespace koutenII_V1
                 {
                     // Fit runs once and then restores the previous mode and its highlight. The
                     // selection is cleared because the view changed.
-                    case 13:
+                    case dFit:
                         FitFigArea();
                         this.Drawmode = this.DrawmodeMem;
-                        PaintMenu(13, colors[15]);
+                        PaintMenu(dFit, colors[15]);
                         this.PaintMenu(Drawmode, this.colors[13]);
                         FigSelectList.Clear();
                         FigCandList.Clear();
@@ -597,21 +597,21 @@ namespace koutenII_V1
                     // Grouping acts on the current selection and then returns to the previous
                     // mode. The selection must still be intact here, so it is cleared only after
                     // GroupTreat.
-                    case 16:
+                    case dGroup:
                         GroupTreat();
                         this.Drawmode = this.DrawmodeMem;
-                        PaintMenu(16, colors[15]);
+                        PaintMenu(dGroup, colors[15]);
                         this.PaintMenu(Drawmode, this.colors[13]);
                         FigSelectList.Clear();
                         FigCandList.Clear();
                         break;
-                    case 17:
+                    case dPcopy:
                         PcopyPreview();
                         break;
                     // The settings dialog is shown and the previous mode restored. If that was NC
                     // mode, the NC window is shown again; in that case DrawStatus is also left
                     // untouched below.
-                    case 22:
+                    case dSetting:
                         PRMSettingShow();
                         this.Drawmode = this.DrawmodeMem;
                         PaintMenu(dSetting, colors[15]);
@@ -621,7 +621,7 @@ namespace koutenII_V1
                             this.fNC.Show();
                         }
                         break;
-                    case 23:
+                    case dNcPGM:
                         this.fNC.Show();
                         FigSelectList.Clear();
                         FigCandList.Clear();
@@ -629,7 +629,7 @@ namespace koutenII_V1
                         break;
                     // The comment mode presets a character height of 6 and marks it as set. Note
                     // that ShowPromptIput then writes "6.0" into tCH.
-                    case 27: //2020.02.05
+                    case dComment: //2020.02.05
                         FtCH.V = 6; FtCH.S = true;
                         this.tCH.Text = "6";
                         break;
@@ -637,17 +637,17 @@ namespace koutenII_V1
                     // keep the current selection. That lets figures picked in select mode be
                     // operated on directly. Every other mode clears both the selection and the NC
                     // data.
-                    case 10:
+                    case dOffset:
                         break;
-                    case 11:
+                    case dMove:
                         break;
-                    case 14:
+                    case dRotate:
                         break;
-                    case 15:
+                    case dMillor:
                         break;
-                    case 18:
+                    case dRcopy:
                         break;
-                    case 20:
+                    case dFCopy:
                         break;
                     default:
                         this.NcDataClear();
@@ -709,28 +709,28 @@ namespace koutenII_V1
         private void panelLine_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
-            this.DrawmodeCand = 2;
+            this.DrawmodeCand = dLine;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelRectangle_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
-            this.DrawmodeCand = 4;
+            this.DrawmodeCand = dRectangle;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelCircle_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
-            this.DrawmodeCand = 3;
+            this.DrawmodeCand = dCircle;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelCircle3P_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
-            this.DrawmodeCand = 21;
+            this.DrawmodeCand = dCircle3P;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
@@ -745,14 +745,14 @@ namespace koutenII_V1
         private void panelChamfer_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
-            this.DrawmodeCand = 6;
+            this.DrawmodeCand = dChamfer;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelFillet_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
-            this.DrawmodeCand = 7;
+            this.DrawmodeCand = dFillet;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
 
         }
@@ -760,90 +760,90 @@ namespace koutenII_V1
         private void panelEdge_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
-            this.DrawmodeCand = 8;
+            this.DrawmodeCand = dEdge;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelTrim_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
-            this.DrawmodeCand = 9;
+            this.DrawmodeCand = dTrim;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelOffset_MouseEnter(object sender, EventArgs e)
         {
-            this.DrawmodeCand = 10;
+            this.DrawmodeCand = dOffset;
             this.timer3.Enabled = true;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelFCopy_MouseEnter(object sender, EventArgs e)
         {
-            this.DrawmodeCand = 20;
+            this.DrawmodeCand = dFCopy;
             this.timer3.Enabled = true;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelMove_MouseEnter(object sender, EventArgs e)
         {
-            this.DrawmodeCand = 11;
+            this.DrawmodeCand = dMove;
             this.timer3.Enabled = true;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelOrigin_MouseEnter(object sender, EventArgs e)
         {
-            this.DrawmodeCand = 12;
+            this.DrawmodeCand = dOrigin;
             this.timer3.Enabled = true;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelFit_MouseEnter(object sender, EventArgs e)
         {
-            this.DrawmodeCand = 13;
+            this.DrawmodeCand = dFit;
             this.timer3.Enabled = true;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelRotate_MouseEnter(object sender, EventArgs e)
         {
-            this.DrawmodeCand = 14;
+            this.DrawmodeCand = dRotate;
             this.timer3.Enabled = true;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelMillor_MouseEnter(object sender, EventArgs e)
         {
-            this.DrawmodeCand = 15;
+            this.DrawmodeCand = dMillor;
             this.timer3.Enabled = true;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelGroup_MouseEnter(object sender, EventArgs e)
         {
-            this.DrawmodeCand = 16;
+            this.DrawmodeCand = dGroup;
             this.timer3.Enabled = true;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelCopy_MouseEnter(object sender, EventArgs e)
         {
-            this.DrawmodeCand = 17;
+            this.DrawmodeCand = dPcopy;
             this.timer3.Enabled = true;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelRcopy_MouseEnter(object sender, EventArgs e)
         {
-            this.DrawmodeCand = 18;
+            this.DrawmodeCand = dRcopy;
             this.timer3.Enabled = true;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
 
         private void panelMagnify_MouseEnter(object sender, EventArgs e)
         {
-            this.DrawmodeCand = 19;
+            this.DrawmodeCand = dMagnify;
             this.timer3.Enabled = true;
             this.PaintMenu(DrawmodeCand, this.colors[14]);
         }
@@ -1143,7 +1143,7 @@ namespace koutenII_V1
             // again on every KeyDown. Without a preview yet (ShowPromptIput clears the list on a
             // mode switch) there is nothing to move.
             if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) == System.Windows.Forms.Keys.Shift &&
-                this.Drawmode == 3 & this.DrawStatus == 0 && FtCR.S  && !ShiftMem && FigPreviewList.Count > 0)
+                this.Drawmode == dCircle & this.DrawStatus == 0 && FtCR.S  && !ShiftMem && FigPreviewList.Count > 0)
             {
                 ShiftMem = true;
                 Figure fig = new Figure();
@@ -1161,7 +1161,7 @@ namespace koutenII_V1
             // while ShiftMem is set, so the preview returns to centre placement. It must use the
             // same FtCR.V as the press did, or the preview drifts.
             if (ShiftMem &&
-                this.Drawmode == 3 & this.DrawStatus == 0 && FtCR.S == true)
+                this.Drawmode == dCircle & this.DrawStatus == 0 && FtCR.S == true)
             {
                 ShiftMem = false;
                 Figure fig = new Figure();
