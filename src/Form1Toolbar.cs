@@ -446,7 +446,7 @@ namespace koutenII_V1
                     p = new Point();
                     break;
             }
-            if (this.chkBox[3])
+            if (this.chkBox[cShowMenu])
             {
                 p.X -= (int)(11.428571428571429 * dScale);
                 p.Y -= (int)(22.857142857142858 * dScale);
@@ -575,8 +575,8 @@ namespace koutenII_V1
                     this.fNC.Hide();
                     NcText1 = "";
                 }
-                this.PaintMenu(Drawmode, this.colors[15]);
-                this.PaintMenu(DrawmodeCand, this.colors[13]);
+                this.PaintMenu(Drawmode, this.colors[cMenuFloor]);
+                this.PaintMenu(DrawmodeCand, this.colors[cMenuSel]);
                 // The previous mode is kept so that the one-shot actions below (fit, group,
                 // setting) can run and then return to it. This makes them buttons rather than
                 // lasting modes.
@@ -589,8 +589,8 @@ namespace koutenII_V1
                     case dFit:
                         FitFigArea();
                         this.Drawmode = this.DrawmodeMem;
-                        PaintMenu(dFit, colors[15]);
-                        this.PaintMenu(Drawmode, this.colors[13]);
+                        PaintMenu(dFit, colors[cMenuFloor]);
+                        this.PaintMenu(Drawmode, this.colors[cMenuSel]);
                         FigSelectList.Clear();
                         FigCandList.Clear();
                         break;
@@ -600,8 +600,8 @@ namespace koutenII_V1
                     case dGroup:
                         GroupTreat();
                         this.Drawmode = this.DrawmodeMem;
-                        PaintMenu(dGroup, colors[15]);
-                        this.PaintMenu(Drawmode, this.colors[13]);
+                        PaintMenu(dGroup, colors[cMenuFloor]);
+                        this.PaintMenu(Drawmode, this.colors[cMenuSel]);
                         FigSelectList.Clear();
                         FigCandList.Clear();
                         break;
@@ -614,8 +614,8 @@ namespace koutenII_V1
                     case dSetting:
                         PRMSettingShow();
                         this.Drawmode = this.DrawmodeMem;
-                        PaintMenu(dSetting, colors[15]);
-                        this.PaintMenu(Drawmode, this.colors[13]);
+                        PaintMenu(dSetting, colors[cMenuFloor]);
+                        this.PaintMenu(Drawmode, this.colors[cMenuSel]);
                         if (Drawmode == dNcPGM)
                         {
                             this.fNC.Show();
@@ -686,11 +686,11 @@ namespace koutenII_V1
         {
             if (this.Drawmode == this.DrawmodeCand)
             {
-                this.PaintMenu(DrawmodeCand, this.colors[13]);
+                this.PaintMenu(DrawmodeCand, this.colors[cMenuSel]);
             }
             else
             {
-                this.PaintMenu(DrawmodeCand, this.colors[15]);
+                this.PaintMenu(DrawmodeCand, this.colors[cMenuFloor]);
             }
             this.DrawmodeCand = 0;
             this.timer3.Enabled = false;
@@ -703,35 +703,35 @@ namespace koutenII_V1
             // DrawmodeCand holds at that moment.
             this.timer3.Enabled = true;
             this.DrawmodeCand = dSelect;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelLine_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
             this.DrawmodeCand = dLine;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelRectangle_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
             this.DrawmodeCand = dRectangle;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelCircle_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
             this.DrawmodeCand = dCircle;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelCircle3P_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
             this.DrawmodeCand = dCircle3P;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
 
@@ -739,21 +739,21 @@ namespace koutenII_V1
         {
             this.timer3.Enabled = true;
             this.DrawmodeCand = 5;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelChamfer_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
             this.DrawmodeCand = dChamfer;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelFillet_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
             this.DrawmodeCand = dFillet;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
 
         }
 
@@ -761,98 +761,98 @@ namespace koutenII_V1
         {
             this.timer3.Enabled = true;
             this.DrawmodeCand = dEdge;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelTrim_MouseEnter(object sender, EventArgs e)
         {
             this.timer3.Enabled = true;
             this.DrawmodeCand = dTrim;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelOffset_MouseEnter(object sender, EventArgs e)
         {
             this.DrawmodeCand = dOffset;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelFCopy_MouseEnter(object sender, EventArgs e)
         {
             this.DrawmodeCand = dFCopy;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelMove_MouseEnter(object sender, EventArgs e)
         {
             this.DrawmodeCand = dMove;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelOrigin_MouseEnter(object sender, EventArgs e)
         {
             this.DrawmodeCand = dOrigin;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelFit_MouseEnter(object sender, EventArgs e)
         {
             this.DrawmodeCand = dFit;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelRotate_MouseEnter(object sender, EventArgs e)
         {
             this.DrawmodeCand = dRotate;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelMillor_MouseEnter(object sender, EventArgs e)
         {
             this.DrawmodeCand = dMillor;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelGroup_MouseEnter(object sender, EventArgs e)
         {
             this.DrawmodeCand = dGroup;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelCopy_MouseEnter(object sender, EventArgs e)
         {
             this.DrawmodeCand = dPcopy;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelRcopy_MouseEnter(object sender, EventArgs e)
         {
             this.DrawmodeCand = dRcopy;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelMagnify_MouseEnter(object sender, EventArgs e)
         {
             this.DrawmodeCand = dMagnify;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelSetting_MouseEnter(object sender, EventArgs e)
         {
             this.DrawmodeCand = dSetting;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelNcPGM_MouseEnter(object sender, EventArgs e)
@@ -860,11 +860,11 @@ namespace koutenII_V1
             // The NC button reacts to hover only when chkBox[11] is on, matching its Paint
             // handler, which draws the icon only then. With the option off, DrawmodeCand keeps the
             // 0 that the last MouseLeave set, and the click handler does nothing with it.
-            if (chkBox[11])
+            if (chkBox[cNcPGM])
             {
                 this.timer3.Enabled = true;
                 this.DrawmodeCand = dNcPGM;
-                this.PaintMenu(DrawmodeCand, this.colors[14]);
+                this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
             }
         }
 
@@ -872,48 +872,48 @@ namespace koutenII_V1
         {
             this.DrawmodeCand = dMeasure;
             this.timer3.Enabled = true;
-            this.PaintMenu(DrawmodeCand, this.colors[14]);
+            this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
         }
 
         private void panelArrow_MouseEnter(object sender, EventArgs e)
         {
             // The arrow, comment and aux buttons are enabled together by chkBox[21], and both
             // hover and painting check it.
-            if (chkBox[21])
+            if (chkBox[cArrowComment])
             {
                 this.timer3.Enabled = true;
                 this.DrawmodeCand = dArrow;
-                this.PaintMenu(DrawmodeCand, this.colors[14]);
+                this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
             }
         }
 
         private void panelComment_MouseEnter(object sender, EventArgs e)
         {
-            if (chkBox[21])
+            if (chkBox[cArrowComment])
             {
                 this.timer3.Enabled = true;
                 this.DrawmodeCand = dComment;
-                this.PaintMenu(DrawmodeCand, this.colors[14]);
+                this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
             }
         }
 
         private void panelAux1_MouseEnter(object sender, EventArgs e)
         {
-            if (chkBox[21])
+            if (chkBox[cArrowComment])
             {
                 this.timer3.Enabled = true;
                 this.DrawmodeCand = dAux1;
-                this.PaintMenu(DrawmodeCand, this.colors[14]);
+                this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
             }
         }
 
         private void panelAux2_MouseEnter(object sender, EventArgs e)
         {
-            if (chkBox[21])
+            if (chkBox[cArrowComment])
             {
                 this.timer3.Enabled = true;
                 this.DrawmodeCand = dAux2;
-                this.PaintMenu(DrawmodeCand, this.colors[14]);
+                this.PaintMenu(DrawmodeCand, this.colors[cMenuCand]);
             }
         }
 
@@ -1052,7 +1052,7 @@ namespace koutenII_V1
 
         private void panelNcPGM_Paint(object sender, PaintEventArgs e)
         {
-            if (chkBox[11])
+            if (chkBox[cNcPGM])
             {
                 g = e.Graphics;
                 g.DrawImage(global::koutenII_V1.Properties.Resources.NCPGM3, destPara1, srcRect2, units, imageAttr);
@@ -1067,7 +1067,7 @@ namespace koutenII_V1
 
         private void panelArrow_Paint(object sender, PaintEventArgs e)
         {
-            if (chkBox[21])
+            if (chkBox[cArrowComment])
             {
                 this.g = e.Graphics;
                 this.g.DrawImage(global::koutenII_V1.Properties.Resources.Arrow, destPara1, srcRect2, units, imageAttr);
@@ -1076,7 +1076,7 @@ namespace koutenII_V1
 
         private void panelComment_Paint(object sender, PaintEventArgs e)
         {
-            if (chkBox[21])
+            if (chkBox[cArrowComment])
             {
                 this.g = e.Graphics;
                 this.g.DrawImage(global::koutenII_V1.Properties.Resources.Comment, destPara1, srcRect2, units, imageAttr);
@@ -1085,7 +1085,7 @@ namespace koutenII_V1
 
         private void panelAux1_Paint(object sender, PaintEventArgs e)
         {
-            if (chkBox[21])
+            if (chkBox[cArrowComment])
             {
                 this.g = e.Graphics;
                 this.g.DrawImage(global::koutenII_V1.Properties.Resources.AUX1, destPara1, srcRect2, units, imageAttr);
@@ -1094,7 +1094,7 @@ namespace koutenII_V1
 
         private void panelAux2_Paint(object sender, PaintEventArgs e)
         {
-            if (chkBox[21])
+            if (chkBox[cArrowComment])
             {
                 this.g = e.Graphics;
                 this.g.DrawImage(global::koutenII_V1.Properties.Resources.AUX2, destPara1, srcRect2, units, imageAttr);
