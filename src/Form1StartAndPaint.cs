@@ -443,38 +443,38 @@ namespace koutenII_V1
          //  注釈
          if ( comment1.sComment != "" )
          {
-            using ( Font font = new Font( "MSゴシック", (float)comment1.Point ) )
+            using ( Font font = new Font( "MSゴシック", comment1.Point ) )
                g.DrawString( comment1.sComment, font, Brushes.Red,
-                  (float)comment1.X, (float)( comment1.Y - (int)( FtCH.V * 2.8345 * 1.33 / 2.0 ) ) );
+                  comment1.X, comment1.Y - (int)( FtCH.V * 2.8345 * 1.33 / 2.0 ) );
          }
          foreach ( Comment cm in Lcom )
          {
             if ( cm.sComment == "" ) continue;
             // Comments marked as candidates for deletion are drawn in blue, the rest in red.
             Brush commentBrush = cm.delCand ? Brushes.Blue : Brushes.Red;     // 削除候補は青
-            using ( Font font = new Font( "MSゴシック", (float)cm.Point ) )
+            using ( Font font = new Font( "MSゴシック", cm.Point ) )
                g.DrawString( cm.sComment, font, commentBrush,
-                  (float)cm.X, (float)( cm.Y - (int)( FtCH.V * 2.8345 * 1.33 / 2.0 ) ) );
+                  cm.X, cm.Y - (int)( FtCH.V * 2.8345 * 1.33 / 2.0 ) );
          }
 
          //  マウス位置
-         if ( chkBox[9] )
+         if ( chkBox[cShowMousePos] )
          {
             using ( Font font = new Font( "MSゴシック", 12f ) )
             {
                g.DrawString( " X " + pMouse.X.ToString( "0.000" ), font, Brushes.DimGray,
-                  (float)(int)( 4.571428571428571 * dScale ), (float)(int)( 4.571428571428571 * dScale ) );
+                  (int)( 4.571428571428571 * dScale ), (int)( 4.571428571428571 * dScale ) );
                g.DrawString( " Y " + pMouse.Y.ToString( "0.000" ), font, Brushes.DimGray,
-                  (float)(int)( 91.42857142857143 * dScale ), (float)(int)( 4.571428571428571 * dScale ) );
+                  (int)( 91.42857142857143 * dScale ), (int)( 4.571428571428571 * dScale ) );
             }
          }
 
          //  図形
-         DrawFigList( CrossLine, APen[11].LPen, e );
+         DrawFigList( CrossLine, APen[cCrossL].LPen, e );
          DrawFigList( AuxLine, PenBlackDot, e );
          if ( Drawmode == dNcPGM || Drawmode == dMeasure )
          {
-            DrawFigList( CutterTrace, APen[8].LPen, e );
+            DrawFigList( CutterTrace, APen[cCutterPath].LPen, e );
          }
 
          // When selected shapes are hidden, the selection, candidate and point-candidate overlays
@@ -486,11 +486,11 @@ namespace koutenII_V1
          else
          {
             DrawFigListLayer( FigureList, APen, e );
-            DrawFigList( FigSelectList, APen[9].LPen, e );
-            DrawFigList( FigCandList, APen[10].LPen, e );
-            if ( PointCandItem.Count > 0 ) DrawFigList( PointCandItem, APen[12].LPen, e );
+            DrawFigList( FigSelectList, APen[cSelect].LPen, e );
+            DrawFigList( FigCandList, APen[cCandCol].LPen, e );
+            if ( PointCandItem.Count > 0 ) DrawFigList( PointCandItem, APen[cPreview].LPen, e );
          }
-         DrawFigList( FigPreviewList, APen[12].LPen, e );
+         DrawFigList( FigPreviewList, APen[cPreview].LPen, e );
 
          //  矢印
          Pen arrowPen = new Pen( Brushes.Red );
@@ -499,14 +499,14 @@ namespace koutenII_V1
          arrowPen.Dispose();
 
          //  縮尺バー
-         if ( chkBox[12] )
+         if ( chkBox[cScaleDisp] )
          {
-            DrawFigList( ScaleBar, APen[1].LPen, e );
+            DrawFigList( ScaleBar, APen[cFigure].LPen, e );
             try
             {
                using ( Font font = new Font( "MSゴシック", 10f ) )
                   g.DrawString( ScaleBarS, font, Brushes.DimGray,
-                     (float)(int)( this.Width - 211.42857142857142 * dScale ), (float)(int)( this.Height - 85.71428571428571 * dScale ) );
+                     (int)( this.Width - 211.42857142857142 * dScale ), (int)( this.Height - 85.71428571428571 * dScale ) );
             }
             catch
             {
@@ -520,7 +520,7 @@ namespace koutenII_V1
          if ( Drawmode != dNcPGM )
          {
             KoutenII = "\u3000 交点計算 II    ver " + ver[0];
-            if ( chkBox[10] )
+            if ( chkBox[cShowMousePixel] )
             {
                KoutenII += "          Xp = " + PoMouse.X.ToString() + "  Yp = " + PoMouse.Y.ToString();
             }
@@ -544,14 +544,14 @@ namespace koutenII_V1
             PointF pf = ConvRealToFormf( selectPoint[0] );
             try
             {
-               g.DrawArc( APen[1].LPen, pf.X - r, pf.Y - r, 2f * r, 2f * r, 0f, 360f );
+               g.DrawArc( APen[cFigure].LPen, pf.X - r, pf.Y - r, 2f * r, 2f * r, 0f, 360f );
                g.FillRectangle( Brushes.Red, pf.X - r + 2f, pf.Y - r + 2f, 2f * r - 3f, 2f * r - 3f );
             }
             catch
             {
             }
 
-            if ( chkBox[8] )
+            if ( chkBox[cShowFigureInfo] )
             {
                try
                {
@@ -559,30 +559,30 @@ namespace koutenII_V1
                   string info = "点  ( " + NCStringDegit4( sp.X ) + ",  " + NCStringDegit4( sp.Y ) + " )";
                   using ( Font font = new Font( "MSゴシック", 10f ) )
                      g.DrawString( info, font, Brushes.DimGray,
-                        (float)(int)( 182.85714285714286 * dScale ), (float)(int)( 6.857142857142857 * dScale ) );
+                        (int)( 182.85714285714286 * dScale ), (int)( 6.857142857142857 * dScale ) );
                }
                catch
                {
                }
             }
          }
-         else if ( ( FigCandList.Count > 0 || FigPreviewList.Count > 0 ) && chkBox[8] )
+         else if ( ( FigCandList.Count > 0 || FigPreviewList.Count > 0 ) && chkBox[cShowFigureInfo] )
          {
             // A preview shape takes precedence over a candidate shape for the info text.
             Figure fig = FigPreviewList.Count > 0 ? FigPreviewList[0] : FigCandList[0];
             Figure endP = GetPoLEn( fig );
             string info;
-            if ( fig.T == 2 )
+            if ( fig.T == tLine )
             {
                info = "線 ( " + NCStringDegit4( fig.X ) + ", " + NCStringDegit4( fig.Y ) + " ), ( "
                   + NCStringDegit4( endP.X ) + ",  " + NCStringDegit4( endP.Y ) + " ) L " + NCStringDegit4( fig.R )
                   + "  A " + NCStringDegit4( fig.A );
             }
-            else if ( fig.T == 3 && fig.B == 360.0 )
+            else if ( fig.T == tCircle && fig.B == 360.0 )
             {
                info = "円 ( " + NCStringDegit4( fig.X ) + ",  " + NCStringDegit4( fig.Y ) + " )  R " + NCStringDegit4( fig.R );
             }
-            else if ( fig.T == 3 )
+            else if ( fig.T == tCircle )
             {
                info = "円弧 ( " + NCStringDegit4( fig.X ) + ",  " + NCStringDegit4( fig.Y ) + " ) R " + NCStringDegit4( fig.R )
                   + "  A " + NCStringDegit4( fig.A ) + "  B " + NCStringDegit4( fig.B );
@@ -596,7 +596,7 @@ namespace koutenII_V1
             {
                using ( Font font = new Font( "MSゴシック", 10f ) )
                   g.DrawString( info, font, Brushes.DimGray,
-                     (float)(int)( 194.28571428571428 * dScale ), (float)(int)( 8.0 * dScale ) );
+                     (int)( 194.28571428571428 * dScale ), (int)( 8.0 * dScale ) );
             }
             catch
             {
