@@ -782,16 +782,13 @@ namespace koutenII_V1
 
             // This flag turns true once, at the header. Every later line is then treated as font
             // data, and lines before the header are ignored.
-            bool bFirstSkip = false;
-            int iLineNo = 0;
+            bool headerFound = false;
             // Lines are processed strictly in text order. A figure line placed before the header
             // line is never read.
             foreach (string font_line in split)
             {
-                iLineNo++;
-
                 // 最初の行をスキップする
-                if (!bFirstSkip)
+                if (!headerFound)
                 {
                     // IndexOf must return a value greater than zero, so the header is only
                     // recognised when the marker text does not start at position 0. The stored
@@ -800,14 +797,11 @@ namespace koutenII_V1
                     // return an empty list.
                     if (font_line.IndexOf("Kouten Keisan II") > 0 )
                     {
-                        bFirstSkip = true;
+                        headerFound = true;
                     }
                 }
                 else
                 {
-                    // 先頭の文字
-                    string key = font_line.Substring(0, 1);
-
                     // 行をコンマで分解してFigureのインスタンスを作る
                     var split2 = font_line.Split(',');
 

@@ -1104,16 +1104,16 @@ namespace koutenII_V1
                     char[] delimiterChars = { '\r', '\n' };
                     string[] words = rText.Split(delimiterChars, System.StringSplitOptions.RemoveEmptyEntries);
 
-                    bool Krec = false;
+                    bool headerFound = false;
                     foreach (string S in words)
                     {
                         // Lines are skipped until the header is found, so a file without it loads
                         // nothing.
-                        if (Krec != true)
+                        if (headerFound != true)
                         {   //ヘッダ行
                             if (S.IndexOf("Kouten Keisan II") > 0)
                             {
-                                Krec = true;
+                                headerFound = true;
                             }
                             continue;
                         }

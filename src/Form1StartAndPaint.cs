@@ -149,19 +149,17 @@ namespace koutenII_V1
 
                string[] Lcmd = sPrg.Split( separator, StringSplitOptions.RemoveEmptyEntries );
 
-               bool flag = false;
-               int lineNumber = 0;
+               bool headerFound = false;
                foreach ( string LineX in Lcmd )
                {
-                  lineNumber++;
                   // Every line up to and including the first one containing the marker is skipped.
                   // IndexOf must be greater than 0, so a marker at the very start of a line does
                   // not count.
-                  if ( !flag )
+                  if ( !headerFound )
                   {
                      if ( LineX.IndexOf( "Kouten Keisan II" ) > 0 )
                      {
-                        flag = true;
+                        headerFound = true;
                      }
                   }
                   else
