@@ -107,7 +107,7 @@ namespace koutenII_V1
             APen[i].LPen.Color = colors[i];
             APen[i].LPen.Width = PenSize[i];
          }
-         if ( chkBox[11] )
+         if ( chkBox[cNcPGM] )
          {
             panelNcPGM.Visible = true;
          }
@@ -116,7 +116,7 @@ namespace koutenII_V1
             panelNcPGM.Visible = false;
          }
 
-         if ( chkBox[21] )             // 矢印 2023.11.03
+         if ( chkBox[cArrowComment] )             // 矢印 2023.11.03
          {
             panelArrow.Visible = true;
             panelComment.Visible = true;
@@ -240,7 +240,7 @@ namespace koutenII_V1
          if ( File.Exists( PRMSaveFilePath ) ) LoadPRM();
          // An all-zero background colour is taken to mean the loaded parameter file left the
          // colours unset, so the defaults are applied again over it.
-         if ( colors[0] == Color.FromArgb( 0 ) ) initialSetPRM();
+         if ( colors[cFormBack] == Color.FromArgb( 0 ) ) initialSetPRM();
 
          groupMem = chkBox[13];
          if ( chkBox[13] )
@@ -275,20 +275,18 @@ namespace koutenII_V1
          {
             // Each pen takes the colour and width stored at the same index, so slot i of colors,
             // PenSize and APen always describe one pen.
-            Pen a1 = new Pen( colors[i], PenSize[i] );            //  描画用ペン作成
-            LayerPen b1 = new LayerPen()
+            APen[i] = new LayerPen()
             {
-               LPen = a1,
+               LPen = new Pen( colors[i], PenSize[i] ),            //  描画用ペン作成
                active = false,
                draw = false,
             };
-            APen[i] = b1;
          }
          PenSet();
          setAPenLayer();
 
          #region  小点表示
-         this.BackColor = colors[0];
+         this.BackColor = colors[cFormBack];
          SetUpPointShow();
          #endregion
 
@@ -298,7 +296,7 @@ namespace koutenII_V1
          Drawmode = dSelect;
          DrawmodeMem = Drawmode;
          setMenuColor();
-         PaintMenu( Drawmode, colors[13] );
+         PaintMenu( Drawmode, colors[cMenuSel] );
 
          PenBlackDot.DashPattern = new float[] { 4f, 16f, 4f, 16f };                   // 細破線
 
