@@ -49,7 +49,7 @@ namespace koutenII_V1
             // rebuilt after every resize, zoom or pan.
             Figure PP = ConvFormToRealf(this.Width - (int)(217.14285714285714 * dScale), this.Height - (int)(68.57142857142857 * dScale), false);
             //スケールバーをセット
-            Figure FigLat = new Figure { T = 2, X = PP.X, Y = PP.Y, R = TTate, A = 0 };   //文字目盛水平線
+            Figure FigLat = new Figure { T = tLine, X = PP.X, Y = PP.Y, R = TTate, A = 0 };   //文字目盛水平線
             Figure FigLati = new Figure();
             // FigLati starts as a copy of the horizontal bar and then becomes a short vertical
             // tick at the start point, one eighth of the text pitch tall.
@@ -175,7 +175,7 @@ namespace koutenII_V1
                     {
                         Figure b = new Figure
                         {
-                            T = 2,
+                            T = tLine,
                             X = LpX.V,
                             Y = LpY.V,
                             R = LpR.V,
@@ -345,7 +345,7 @@ namespace koutenII_V1
                     {
                         Figure b = new Figure
                         {
-                            T = 3,
+                            T = tCircle,
                             X = CPX.V,
                             Y = CPY.V,
                             R = CPR.V,
@@ -367,13 +367,13 @@ namespace koutenII_V1
                     tCR.Text = FtCR.V.ToString("0.000");
                     // The radius preview applies only in circle mode (Drawmode 3). Once a centre
                     // has been picked, the preview is centred on D_1P instead of the mouse.
-                    if ((FtCR.S == true) && (Drawmode == 3))
+                    if ((FtCR.S == true) && (Drawmode == dCircle))
                     {
                         if (DrawStatus == 0)
                         {
                             Figure b = new Figure
                             {
-                                T = 3,
+                                T = tCircle,
                                 X = pMouse.X,
                                 Y = pMouse.Y,
                                 R = FtCR.V,
@@ -388,7 +388,7 @@ namespace koutenII_V1
                         {
                             Figure b = new Figure
                             {
-                                T = 3,
+                                T = tCircle,
                                 X = D_1P.X,
                                 Y = D_1P.Y,
                                 R = FtCR.V,
