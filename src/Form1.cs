@@ -721,15 +721,15 @@ namespace koutenII_V1
             // Two long lines through the origin, from -9999 to 9999 on each axis, form the
             // CrossLine pair. CrossLine is cleared first so repeated calls never stack extra
             // copies.
-            var tmp1 = new Figure { X = -9999.0, Y = 0.0 };
-            var tmp2 = new Figure { X = 9999.0, Y = 0.0 };
-            var tmp3 = GetLiPP(tmp1, tmp2);
+            var xStart = new Figure { X = -9999.0, Y = 0.0 };
+            var xEnd = new Figure { X = 9999.0, Y = 0.0 };
+            var xAxis = GetLiPP(xStart, xEnd);
             CrossLine.Clear();
-            CrossLine.Add(tmp3);
-            var tmp4 = new Figure { X = 0.0, Y = 9999.0 };
-            var tmp5 = new Figure { X = 0.0, Y = -9999.0 };
-            var tmp6 = GetLiPP(tmp4, tmp5);
-            CrossLine.Add(tmp6);
+            CrossLine.Add(xAxis);
+            var yStart = new Figure { X = 0.0, Y = 9999.0 };
+            var yEnd = new Figure { X = 0.0, Y = -9999.0 };
+            var yAxis = GetLiPP(yStart, yEnd);
+            CrossLine.Add(yAxis);
         }
 
 	}
