@@ -364,7 +364,7 @@ namespace koutenII_V1
         private const double PiDev180 = 0.017453292519943295;
 
         public bool useTapeLength;
-        private bool groupMem;
+        private bool layerBoxShown;
         private System.Drawing.Point PoMem;
 
         private double minD;

@@ -242,7 +242,7 @@ namespace koutenII_V1
          // colours unset, so the defaults are applied again over it.
          if ( colors[cFormBack] == Color.FromArgb( 0 ) ) initialSetPRM();
 
-         groupMem = chkBox[13];
+         layerBoxShown = chkBox[13];
          if ( chkBox[13] )
          {
             groupBox1.Visible = true;
@@ -426,10 +426,10 @@ namespace koutenII_V1
       {
          // When the layer setting has changed since the last paint, the panel's visibility is
          // synced before drawing.
-         if ( groupMem != chkBox[13] )
+         if ( layerBoxShown != chkBox[13] )
          {
-            groupMem = chkBox[13];
-            groupBox1.Visible = groupMem;
+            layerBoxShown = chkBox[13];
+            groupBox1.Visible = layerBoxShown;
          }
          // This is recomputed on every paint because the zoom or numSet[1] may have changed since
          // the form was loaded.
