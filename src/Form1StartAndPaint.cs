@@ -63,27 +63,27 @@ namespace koutenII_V1
          CopySaveDirectory     = System.Environment.GetFolderPath( System.Environment.SpecialFolder.Personal ) + "\\kouten\\ScreenCopy\\";
          FigureSaveDirectory   = System.Environment.GetFolderPath( System.Environment.SpecialFolder.Personal ) + "\\kouten\\Drawdata\\";
 
-         chkBox[1] = false ;
-         chkBox[2] = true ;
-         chkBox[3] = true ;
-         chkBox[4] = false ;
-         chkBox[5] =  true ;
-         chkBox[6] = false ;
-         chkBox[7] = false ;
+         chkBox[cLineConOpe] = false ;
+         chkBox[cCopyConOpe] = true ;
+         chkBox[cShowMenu] = true ;
+         chkBox[cToolChange] = false ;
+         chkBox[cConectLine] =  true ;
+         chkBox[cAutoConect] = false ;
+         chkBox[cAllowDupFigure] = false ;
 
-         chkBox[ 8] = true ;
-         chkBox[9] = true ;
-         chkBox[10] = false;       // マウスポインター座標
-         chkBox[11] = true ;
-         chkBox[12] = true ;       // 縮尺バー
+         chkBox[cShowFigureInfo] = true ;
+         chkBox[cShowMousePos] = true ;
+         chkBox[cShowMousePixel] = false;       // マウスポインター座標
+         chkBox[cNcPGM] = true ;
+         chkBox[cScaleDisp] = true ;       // 縮尺バー
          chkBox[13] = false;       // layer
-         chkBox[14] = false;
-         chkBox[15] = true;
+         chkBox[cMouseWheelReverse] = false;
+         chkBox[cNcDataAllClear] = true;
 
          chkBox[16] = true;
-         chkBox[17] = false ;
-         chkBox[18] = true;
-         chkBox[21] = false;      // 矢印と注釈 2023.11.03
+         chkBox[cCopyClipBoard] = false ;
+         chkBox[cAutoComment] = true;
+         chkBox[cArrowComment] = false;      // 矢印と注釈 2023.11.03
 
          // Clears layers 0 to 12 one at a time and updates each layer box as it goes, before the
          // default visible layers 1, 5 and 9 are turned back on.
