@@ -1292,9 +1292,9 @@ namespace koutenII_V1
                 Form2 Fm2 = new Form2
                 {
                     //引数を代入
-                    value1 = "アプリの終了",
-                    value2 = "未保存の図形があります",
-                    value3 = "終了しますか？",
+                    caption = "アプリの終了",
+                    message = "未保存の図形があります",
+                    question = "終了しますか？",
                     StartPosition = FormStartPosition.CenterParent
                 };
 

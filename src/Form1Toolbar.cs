@@ -268,8 +268,8 @@ namespace koutenII_V1
             if (solo && this.FigSelectList.Count > 1)
             {
                 Form2 f = new Form2();
-                f.value1 = "図形のグループ化";
-                f.value2 = this.FigSelectList.Count.ToString("0")+ " 図形をグループ化します";
+                f.caption = "図形のグループ化";
+                f.message = this.FigSelectList.Count.ToString("0")+ " 図形をグループ化します";
                 f.StartPosition = FormStartPosition.CenterParent;
                 if (f.ShowDialog() == DialogResult.OK)
                 {
@@ -287,8 +287,8 @@ namespace koutenII_V1
             if (gFig && this.FigSelectList.Count > 1)
             {
                 Form2 f = new Form2();
-                f.value1 = "図形のグループ解除";
-                f.value2 = this.FigSelectList.Count.ToString("0") + " 図形のグループを解除";
+                f.caption = "図形のグループ解除";
+                f.message = this.FigSelectList.Count.ToString("0") + " 図形のグループを解除";
                 f.StartPosition = FormStartPosition.CenterParent;
                 if (f.ShowDialog() == DialogResult.OK)
                 {

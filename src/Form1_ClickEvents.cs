@@ -143,9 +143,9 @@ namespace koutenII_V1
                                     {
                                         Form2 f = new Form2()
                                         {
-                                            value1 = "直線の接続",
-                                            value2 = "２直線を接続できます",
-                                            value3 = "1本の直線にしますか？",
+                                            caption = "直線の接続",
+                                            message = "２直線を接続できます",
+                                            question = "1本の直線にしますか？",
                                             StartPosition = FormStartPosition.CenterParent //親フォームの中央
                                         };
                                         f.ShowDialog();

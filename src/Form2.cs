@@ -4,14 +4,14 @@ using System.Windows.Forms;
 namespace koutenII_V1
 {
     /// <summary>
-    /// The yes/no confirmation dialog: value1 is its title, value2 the message and value3 the
-    /// question line (null leaves it empty). OK and Cancel close it with their DialogResult.
+    /// The yes/no confirmation dialog: caption is its title, message its first line and question
+    /// the question line (null leaves it empty). OK and Cancel close it with their DialogResult.
     /// </summary>
     public partial class Form2 : Form
     {
-        public string value1;
-        public string value2;
-        public string value3;
+        public string caption;
+        public string message;
+        public string question;
 
         public Form2()
         {
@@ -20,9 +20,9 @@ namespace koutenII_V1
 
         private void Form2_Load(object sender, EventArgs e)
         {
-            this.Text = value1;
-            label1.Text = value2;
-            label2.Text = value3;
+            this.Text = caption;
+            label1.Text = message;
+            label2.Text = question;
         }
     }
 }
