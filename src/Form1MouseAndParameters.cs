@@ -19,7 +19,7 @@ namespace koutenII_V1
         // The first click in normal mode sets the program start point. It uses the first cutter
         // trace point if one exists, else the mouse, and the start is a rapid G00 with
         // compensation cancelled by G40.
-        if ((NcData.Count == 0) && (cutOperation != (int)CutOperation.apCod) && (cutOperation != (int)CutOperation.apCut))
+        if ((NcData.Count == 0) && (cutOperation != (int)CutOperation.HoleCut) && (cutOperation != (int)CutOperation.MojiCut))
         {
           Figure fPineEnd = Fcopy(pMouse);
 
@@ -42,11 +42,11 @@ namespace koutenII_V1
           NcData.Clear(); NcData.Add(nd);
           NCConvert();
         }
-        else if ((NcData.Count != 0) && (cutOperation == (int)CutOperation.apCod))
+        else if ((NcData.Count != 0) && (cutOperation == (int)CutOperation.HoleCut))
         {
           DrawStatus = 300;
         }
-        else if ((FigPreviewList.Count != 0) && (cutOperation == (int)CutOperation.apCut))
+        else if ((FigPreviewList.Count != 0) && (cutOperation == (int)CutOperation.MojiCut))
         {
           DrawStatus = 300;
         }
@@ -56,7 +56,7 @@ namespace koutenII_V1
         // In contour modes, pending segments in NcDataTmp are committed and NcLastPoint moves to
         // the end of the last one. With nothing pending, a zero-length G01 block is added at the
         // last point.
-        if ((DrawStatus == 100) && ((cutOperation == (int)CutOperation.Cont) | (cutOperation == (int)CutOperation.DrawModi)))//切削加工時
+        if ((DrawStatus == 100) && ((cutOperation == (int)CutOperation.SideSingle) | (cutOperation == (int)CutOperation.FlatCut)))//切削加工時
         {
           if (NcDataTmp.Count > 0)
           {
@@ -85,7 +85,7 @@ namespace koutenII_V1
 
           }
         }
-        if ((DrawStatus == 100) && (cutOperation == (int)CutOperation.apCod))//コード編集時
+        if ((DrawStatus == 100) && (cutOperation == (int)CutOperation.HoleCut))//コード編集時
         {
           // SelFig.R > 0 means the last block has length. Only then is an end block added and the
           // state moved to 111 for end-point selection.

@@ -11,10 +11,10 @@ namespace koutenII_V1
         public enum CutOperation
         {
             SideCont = 0,
-            Cont = 1,
-            DrawModi = 2,
-            apCod = 3,
-            apCut = 4
+            SideSingle = 1,
+            FlatCut = 2,
+            HoleCut = 3,
+            MojiCut = 4
         }
 
         /// <summary>
