@@ -95,7 +95,7 @@ namespace koutenII_V1
                     {
                         // For side milling (operations 1 and 2), the escape ends the single
                         // in-operation state.
-                        if (cutOperation == 1 | cutOperation == 2)
+                        if (cutOperation == SideSingle | cutOperation == flatCut)
                             SideSingleInOpe = false;
 
                         NcText = NcText + GetEscapeString(aMem);
@@ -188,8 +188,8 @@ namespace koutenII_V1
             NcText1 = NcText;
 
             // The program goes to the clipboard only when there is text and option 17 is checked.
-            if(NcText1!=""&chkBox[17]) Clipboard.Clear();
-            if(NcText1 != "" & chkBox[17]) Clipboard.SetText(NcText1);
+            if(NcText1!=""&chkBox[cCopyClipBoard]) Clipboard.Clear();
+            if(NcText1 != "" & chkBox[cCopyClipBoard]) Clipboard.SetText(NcText1);
 
             NcTrace();
 
@@ -313,8 +313,8 @@ namespace koutenII_V1
 
             NcText1 = sb.ToString();
 
-            if (NcText1 != "" & chkBox[17]) Clipboard.Clear();
-            if (NcText1 != "" & chkBox[17]) Clipboard.SetText(NcText1);
+            if (NcText1 != "" & chkBox[cCopyClipBoard]) Clipboard.Clear();
+            if (NcText1 != "" & chkBox[cCopyClipBoard]) Clipboard.SetText(NcText1);
 
             this.Invalidate();
         }
@@ -467,8 +467,8 @@ namespace koutenII_V1
             NcText1 = sb.ToString();
 
 
-            if (NcText1 != "" & chkBox[17]) Clipboard.Clear();
-            if (NcText1 != "" & chkBox[17]) Clipboard.SetText(NcText1);
+            if (NcText1 != "" & chkBox[cCopyClipBoard]) Clipboard.Clear();
+            if (NcText1 != "" & chkBox[cCopyClipBoard]) Clipboard.SetText(NcText1);
 
             this.Invalidate();
         }

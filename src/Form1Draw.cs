@@ -256,11 +256,11 @@ namespace koutenII_V1
             {
                 ret = ret + " D" + NCString(ToolD);
             }
-            if (cutOperation == 0) ret += " SIDE MILLING";
-            else if (cutOperation == 1) ret += " SIDE MILLING";
-            else if (cutOperation == 2) ret += " FACE MILLING";
-            else if (cutOperation == 4) ret += " ENGRAVING";
-            else if (cutOperation == 3)
+            if (cutOperation == SideCont) ret += " SIDE MILLING";
+            else if (cutOperation == SideSingle) ret += " SIDE MILLING";
+            else if (cutOperation == flatCut) ret += " FACE MILLING";
+            else if (cutOperation == MojiCut) ret += " ENGRAVING";
+            else if (cutOperation == HoleCut)
             {
                 if (fNC.cG80 == 81 | fNC.cG80 == 83) ret += " DRILLING";
                 else if (fNC.cG80 == 84) ret += " TAPPING";

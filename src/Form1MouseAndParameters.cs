@@ -26,7 +26,7 @@ namespace koutenII_V1
           if (CutterTrace.Count > 0)
           { fPineEnd = CutterTrace[0]; }
           D_1P.X = fPineEnd.X; D_1P.Y = fPineEnd.Y;
-          DrawStatus = 100;
+          DrawStatus = PLC100;
           FigSelectList.Add(D_1P);
           NcLastPoint = D_1P;
           ToolPath nd = new ToolPath
@@ -44,11 +44,11 @@ namespace koutenII_V1
         }
         else if ((NcData.Count != 0) && (cutOperation == (int)CutOperation.HoleCut))
         {
-          DrawStatus = 300;
+          DrawStatus = PLC300;
         }
         else if ((FigPreviewList.Count != 0) && (cutOperation == (int)CutOperation.MojiCut))
         {
-          DrawStatus = 300;
+          DrawStatus = PLC300;
         }
       }
       else
@@ -56,7 +56,7 @@ namespace koutenII_V1
         // In contour modes, pending segments in NcDataTmp are committed and NcLastPoint moves to
         // the end of the last one. With nothing pending, a zero-length G01 block is added at the
         // last point.
-        if ((DrawStatus == 100) && ((cutOperation == (int)CutOperation.SideSingle) | (cutOperation == (int)CutOperation.FlatCut)))//切削加工時
+        if ((DrawStatus == PLC100) && ((cutOperation == (int)CutOperation.SideSingle) | (cutOperation == (int)CutOperation.FlatCut)))//切削加工時
         {
           if (NcDataTmp.Count > 0)
           {
@@ -85,7 +85,7 @@ namespace koutenII_V1
 
           }
         }
-        if ((DrawStatus == 100) && (cutOperation == (int)CutOperation.HoleCut))//コード編集時
+        if ((DrawStatus == PLC100) && (cutOperation == (int)CutOperation.HoleCut))//コード編集時
         {
           // SelFig.R > 0 means the last block has length. Only then is an end block added and the
           // state moved to 111 for end-point selection.
@@ -107,14 +107,14 @@ namespace koutenII_V1
             };
             NcData.Add(nd);
             NCConvert();
-            DrawStatus = 111;
+            DrawStatus = PLC111;
           }
         }
-        else if ((DrawStatus == 100) && (cutOperation == (int)CutOperation.SideCont))
+        else if ((DrawStatus == PLC100) && (cutOperation == (int)CutOperation.SideCont))
         {
-          DrawStatus = 111;
+          DrawStatus = PLC111;
         }
-        else if ((DrawStatus == 111) && (cutOperation == (int)CutOperation.SideCont) && (NcData.Count > 0))//始点と終点決定時
+        else if ((DrawStatus == PLC111) && (cutOperation == (int)CutOperation.SideCont) && (NcData.Count > 0))//始点と終点決定時
         {
           // Two blocks are added: a line from D_2P to the mouse, then a zero-length block at the
           // mouse that marks the new end.
@@ -169,7 +169,7 @@ namespace koutenII_V1
           // Only the sign is used below.
           int Cont = e.Delta * SystemInformation.MouseWheelScrollLines;
           // This setting flips the wheel direction.
-          if (chkBox[14]) { Cont *= -1; }
+          if (chkBox[cMouseWheelReverse]) { Cont *= -1; }
           if (Cont > 0)
           {
             if (MagCountMin < DrawPara.MagIndex) DrawPara.MagIndex -= 1;
@@ -538,7 +538,7 @@ namespace koutenII_V1
       formSetupPRM.StartPosition = FormStartPosition.CenterParent;
       formSetupPRM.ShowDialog();
       CustomC = formSetupPRM.excolors;
-      this.BackColor = colors[0];
+      this.BackColor = colors[cFormBack];
       PenSet();
       setMenuColor();
     }
@@ -650,7 +650,7 @@ namespace koutenII_V1
         Ocomment = Ocomment.ToUpper();
       }
       else
-        if (chkBox[18]) Ocomment = this.GetToolComment();
+        if (chkBox[cAutoComment]) Ocomment = this.GetToolComment();
       if (Ocomment != "") Ocomment = "( " + Ocomment + " )";
       int j = fNC.cO0001;
       if (j != 0)
@@ -659,7 +659,7 @@ namespace koutenII_V1
         s = s + Ocomment + Environment.NewLine;
       // A tool change is only written when a tool number is set and the option is checked. It
       // first returns Z and then XY to the reference point.
-      if ((fNC.cT01 != 0) & (chkBox[4]))
+      if ((fNC.cT01 != 0) & (chkBox[cToolChange]))
       {
         s = s + "G91 G28 Z0 M19" + Environment.NewLine;
         s = s + "G28 X0 Y0" + Environment.NewLine;

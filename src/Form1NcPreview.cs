@@ -28,7 +28,7 @@ namespace koutenII_V1
             }
 
             //  描画停止(プレビュー)
-            if (DrawStatus == 0 & cutOperation != 3 & cutOperation != 4)
+            if (DrawStatus == 0 & cutOperation != HoleCut & cutOperation != MojiCut)
             {
 
                 //  辺モードON
@@ -48,7 +48,7 @@ namespace koutenII_V1
             }
 
             //  半自動切削
-            else if (DrawStatus == 0 && cutOperation == 4)
+            else if (DrawStatus == 0 && cutOperation == MojiCut)
             {
 
                 // Semi-automatic mode reacts only to figures whose group number is above 9900. All
@@ -98,7 +98,7 @@ namespace koutenII_V1
             }
 
             //  全自動切削
-            else if (DrawStatus == 0 & cutOperation == 3)
+            else if (DrawStatus == 0 & cutOperation == HoleCut)
             {
 
                 //  マウスに近い図形の輪郭情報を取得(自動切削用)
@@ -281,7 +281,7 @@ namespace koutenII_V1
             }
 
             //  Ｘ - Ｙ(絶対値指令) モード
-            else if (DrawStatus == PLC111 && cutOperation == 0)
+            else if (DrawStatus == PLC111 && cutOperation == SideCont)
             {
 
                 //  マウスの現在地
@@ -305,7 +305,7 @@ namespace koutenII_V1
                 }
 
             }
-            else if (DrawStatus == PLC111 && cutOperation == 3)
+            else if (DrawStatus == PLC111 && cutOperation == HoleCut)
             {
 
                 //  マウスの現在地
@@ -322,7 +322,7 @@ namespace koutenII_V1
             }
 
             //  Ｘ - Ｙ(絶対値指令) モード
-            else if (DrawStatus == PLC100 && ((cutOperation == 1) | cutOperation == 2))
+            else if (DrawStatus == PLC100 && ((cutOperation == SideSingle) | cutOperation == flatCut))
             {
                 //  描画情報を初期化
                 CutterTrace.Clear();
@@ -339,7 +339,7 @@ namespace koutenII_V1
 
 
     			//  点と線：線への垂線
-                if (NearFig > 0 & cutOperation == 1)
+                if (NearFig > 0 & cutOperation == SideSingle)
                 {
 
                     FigCandList.Clear();
@@ -566,7 +566,7 @@ namespace koutenII_V1
             }
 
             //  図形選択モード
-            else if (DrawStatus == PLC100 && cutOperation == 0)
+            else if (DrawStatus == PLC100 && cutOperation == SideCont)
             {
 
                 Figure cFig = new Figure ();
