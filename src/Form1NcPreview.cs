@@ -118,7 +118,7 @@ namespace koutenII_V1
                     int gNum = figureOnMouse.G;
 
                     List<Figure> FigCandSameR = new List<Figure>();
-                    List<Figure> FigCandAro = new List<Figure>();
+                    List<Figure> FigCandOrdered = new List<Figure>();
 
                     //  基準図形と同じ輪郭のグループ番号を検索
                     double rFig = figureOnMouse.R;
@@ -167,7 +167,7 @@ namespace koutenII_V1
                         // circle, so the remaining candidates are re-ranked from the new position.
                         fFig = Fcopy(candFig);
 
-                        FigCandAro.Add(candFig);
+                        FigCandOrdered.Add(candFig);
 
                         // Removal is by reference, so only the chosen instance leaves the list
                         // even if another circle has equal fields.
@@ -183,7 +183,7 @@ namespace koutenII_V1
                     // Count is 0 or 1 here. It is 0 only when no circle matched at all.
                     if (FigCandSameR.Count > 0)
                     {
-                        FigCandAro.Add(FigCandSameR[0]);
+                        FigCandOrdered.Add(FigCandSameR[0]);
                     }
 
                     //  工具移動
@@ -212,7 +212,7 @@ namespace koutenII_V1
                     NcLastPoint = toolPoint;
 
                     //  輪郭に沿ってデータを作成 
-                    foreach (Figure Fig in FigCandAro)
+                    foreach (Figure Fig in FigCandOrdered)
                     {
 
                         ToolPath pPath = new ToolPath();
@@ -349,15 +349,15 @@ namespace koutenII_V1
             		Figure fFig = GetPartFigOnMouse ();
             		Figure stPo = new Figure() ;
             		Figure enPo = new Figure() ;
-            		bool isSet = false ;
+            		bool lastIsCut = false ;
             		// When the last command is already a cut, the direction of the next figure is
             		// chosen from the tool's last point. Otherwise it is chosen from the mouse
             		// position.
             		if (NcData.Count > 0 && NcData [NcData.Count - 1].CutPath) {
-            			isSet = true ;
+            			lastIsCut = true ;
             		}
 
-            		if (!isSet) {
+            		if (!lastIsCut) {
             			//  指令がなければ選択図形から出発点と終了点を求める
             			if (fFig.T == 2) {
             				//  直線
@@ -444,13 +444,13 @@ namespace koutenII_V1
             		}
 
             		//  座標値決定▲↓
-            		bool setliF = false;     // start path flug
+            		bool hasLeadIn = false;     // start path flug
             		// Defaults to the last point. It changes to stPo only when a lead-in move is
             		// inserted because the tool is not already at the start.
             		Figure CutStartPath = NcLastPoint ;
             		if (!isSamePP (NcLastPoint, stPo)) {
             			//  始点指令の挿入
-            			setliF = true;      // start path exist
+            			hasLeadIn = true;      // start path exist
             			ToolPath InData = new ToolPath();
             			InData.CutPath = false;
             			InData.StartPo = NcLastPoint;
@@ -463,18 +463,18 @@ namespace koutenII_V1
 
             			CutStartPath = stPo;
             			// This arrow list is replaced by the offset path below. The lead-in arrow
-            			// is drawn separately from NcDataTmp[0] when setliF is set.
+            			// is drawn separately from NcDataTmp[0] when hasLeadIn is set.
             			PoFigTemp = GetArrowFigure(InData.SelFig,"G01",false) ;
             		}
-                    ToolPath InData2 = new ToolPath();
-            		InData2.CutPath = true;   // 切削か否か？
-            		InData2.StartPo = CutStartPath ;
-            		InData2.SelFig = fFig;
-            		InData2.LastPo = enPo;
-            		InData2.sG01 = CutDir;
-            		InData2.sG41 = sG41;
-            		InData2.toolDia = cToolDiameter;
-            		NcDataTmp.Add(InData2);
+                    ToolPath CutData = new ToolPath();
+            		CutData.CutPath = true;   // 切削か否か？
+            		CutData.StartPo = CutStartPath ;
+            		CutData.SelFig = fFig;
+            		CutData.LastPo = enPo;
+            		CutData.sG01 = CutDir;
+            		CutData.sG41 = sG41;
+            		CutData.toolDia = cToolDiameter;
+            		NcDataTmp.Add(CutData);
 
                     // 仮想形状
             	    PoFigTemp = GetOffsetPath(fFig, CutStartPath, CutDir, sG41, cToolDiameter);
@@ -486,19 +486,19 @@ namespace koutenII_V1
                     }
 
                     // マーカー表示追加   
-                    List<Figure> MappChen = new List<Figure>();
+                    List<Figure> arrowFigs = new List<Figure>();
                     Figure spFig = new Figure();
                     if (PoFigTemp.Count > 0)
                     {
-                        if (setliF)
+                        if (hasLeadIn)
                         {
                             //  引出し線あり
-                            if (InData2.SelFig.T==2)
+                            if (CutData.SelFig.T==2)
                             {
                                 // The arrow runs from the lead-in start to the first point of the
                                 // offset path, and a tool-sized circle marks where cutting begins
                                 // on that path.
-                                MappChen = GetArrowFigure(GetLiPP(NcDataTmp[0].StartPo, GetPoLSt(PoFigTemp[0])), "G01", false);
+                                arrowFigs = GetArrowFigure(GetLiPP(NcDataTmp[0].StartPo, GetPoLSt(PoFigTemp[0])), "G01", false);
                                 spFig = new Figure() { T = 3, X = GetPoLSt(PoFigTemp[0]).X, Y = GetPoLSt(PoFigTemp[0]).Y, R = fNC.cToolD / 2.0, A = 0.0, B = 360.0 };
                             }
                             else
@@ -507,18 +507,18 @@ namespace koutenII_V1
                                 // offset path begins at its end rather than its start.
                                 if (CutDir == "G02")
                                 {
-                                    MappChen = GetArrowFigure(GetLiPP(NcDataTmp[0].StartPo, GetPoCEn(PoFigTemp[0])), CutDir, false);
+                                    arrowFigs = GetArrowFigure(GetLiPP(NcDataTmp[0].StartPo, GetPoCEn(PoFigTemp[0])), CutDir, false);
                                     spFig = new Figure() { T = 3, X = GetPoCEn(PoFigTemp[0]).X, Y = GetPoCEn(PoFigTemp[0]).Y, R = fNC.cToolD / 2.0, A = 0.0, B = 360.0 };
 
                                 }
                                 else
                                 {
-                                    MappChen = GetArrowFigure(GetLiPP(NcDataTmp[0].StartPo, GetPoCSt(PoFigTemp[0])), CutDir, false);
+                                    arrowFigs = GetArrowFigure(GetLiPP(NcDataTmp[0].StartPo, GetPoCSt(PoFigTemp[0])), CutDir, false);
                                     spFig = new Figure() { T = 3, X = GetPoCSt(PoFigTemp[0]).X, Y = GetPoCSt(PoFigTemp[0]).Y, R = fNC.cToolD / 2.0, A = 0.0, B = 360.0 };
 
                                 }
                             }
-                            foreach (Figure f in MappChen)
+                            foreach (Figure f in arrowFigs)
                             {
                                 CutterTrace.Add(f);
                             }
@@ -599,7 +599,7 @@ namespace koutenII_V1
                         Figure enPo2 = new Figure () ;
                         Figure cFPo = new Figure () ;
 
-                        string tG41 = "" ;
+                        string motionG = "" ;
                         bool isLinking = true ;
 
                         //  図形情報初期化
@@ -618,14 +618,14 @@ namespace koutenII_V1
                                 //  終点から使う(始点終点を反鋺E
                                 startFig = GetPoLEn(figureOnMouse);
                                 enPo = GetPoLSt(figureOnMouse);
-                                tG41 = " G01" ;
+                                motionG = " G01" ;
                             }
                             else
                             {
                                 //  始点から使う
                                 startFig = GetPoLSt(figureOnMouse);
                                 enPo = GetPoLEn(figureOnMouse);
-                                tG41 = " G01" ;
+                                motionG = " G01" ;
 
                             }
 
@@ -639,14 +639,14 @@ namespace koutenII_V1
                                 //  終点から使う(始点終点を反鋺E
                                 startFig = GetPoCEn(figureOnMouse);
                                 enPo = GetPoCSt(figureOnMouse);
-                                tG41 = "G02";
+                                motionG = "G02";
                             }
                             else
                             {
                                 //  始点から使う
                                 startFig = GetPoCSt(figureOnMouse);
                                 enPo = GetPoCEn(figureOnMouse);
-                                tG41 = "G03";
+                                motionG = "G03";
 
                             }
                         }
@@ -686,21 +686,19 @@ namespace koutenII_V1
 
 
                         //  切削開始
-                        int cG0 = fNC.cG41;
-
-                        string sG = "G" + cG0.ToString("00");
+                        string sG41 = "G" + cG41.ToString("00");
                         ToolPath fPath = new ToolPath ();
                         fPath.SelFig = figureOnMouse;
                         fPath.StartPo = startFig;
                         fPath.LastPo = enPo;
                         fPath.CutPath = true;
-                        fPath.sG01 = tG41;
-                        fPath.sG41 = sG;
+                        fPath.sG01 = motionG;
+                        fPath.sG41 = sG41;
                         fPath.toolDia = fNC.cToolD;
                         NcDataAuto.Add(fPath);
 
                         // 仮想図形表示
-                        oFigL = GetOffsetPath(fPath.SelFig,fPath.StartPo, tG41, "G" + cG41.ToString("00"), cToolD);
+                        oFigL = GetOffsetPath(fPath.SelFig,fPath.StartPo, motionG, "G" + cG41.ToString("00"), cToolD);
                         
                         foreach(Figure f in oFigL)
                         {
@@ -711,12 +709,12 @@ namespace koutenII_V1
                         {
                             // A tool-sized circle is drawn at the first point of the first offset
                             // segment to show where cutting starts.
-                            Figure startFig2 = GetPoFigSt(oFigL[0], tG41, true );
+                            Figure startFig2 = GetPoFigSt(oFigL[0], motionG, true );
                             cFPo = new Figure(){ T=3, X = startFig2.X, Y = startFig2.Y, R=fNC.cToolD/2.0,A=0.0,B=360.0} ;
                             Figure cutpoint = GetLiPP(D_1P, startFig2);
                             ShowInfo.Add(cutpoint);
                             ShowInfo.Add(cFPo);
-                            CutterLastPoint = GetPoFigSt(oFigL[0], tG41,false);   // 軌跡の始点に仮想工具を表示
+                            CutterLastPoint = GetPoFigSt(oFigL[0], motionG,false);   // 軌跡の始点に仮想工具を表示
                         }
 
                         // (Loop バック)------------連動処理表示プレビュー---
@@ -730,7 +728,7 @@ namespace koutenII_V1
                 					// Connections are searched only while fewer than two
                 					// candidates are held. More than two would make the branch
                 					// choice ambiguous.
-                					tG41 = "G00" ;
+                					motionG = "G00" ;
                 					if (src.T == 2) {		//  直線を調べる
                 						// The figure just cut is excluded by reference. Its own
                 						// end point would otherwise match and the chain would turn
@@ -776,7 +774,7 @@ namespace koutenII_V1
                 				gPath.LastPo = enPo2;
                 				gPath.CutPath = true;
                 				gPath.sG01 = nextG[1];
-                				gPath.sG41 = sG;
+                				gPath.sG41 = sG41;
                 				gPath.toolDia = fNC.cToolD;
                 				NcDataAuto.Add(gPath);
 
@@ -828,18 +826,18 @@ namespace koutenII_V1
                 					gPath.SelFig = choPoints [0];
                 					cFig = choPoints [0];
                 					enPo2 = nextPoint[1];
-                					tG41 = nextG [1];
+                					motionG = nextG [1];
                 				} else {
                 					gPath.SelFig = choPoints [1];
                 					cFig = choPoints [1];
                 					enPo2 = nextPoint[2];
-                					tG41 = nextG [2];
+                					motionG = nextG [2];
                 				}
                 				gPath.StartPo = enPo;
                 				gPath.LastPo = enPo2;
                 				gPath.CutPath = true;
-                				gPath.sG01 = tG41;
-                				gPath.sG41 = sG;
+                				gPath.sG01 = motionG;
+                				gPath.sG41 = sG41;
                 				gPath.toolDia = fNC.cToolD;
                 				
             					isLinking = true ;
@@ -847,7 +845,7 @@ namespace koutenII_V1
                                 NcDataAuto.Add(gPath);
 
                                 // 仮想表示
-                                oFigL = GetOffsetPath(gPath.SelFig, gPath.StartPo, tG41, "G" + cG41.ToString("00"), cToolD);
+                                oFigL = GetOffsetPath(gPath.SelFig, gPath.StartPo, motionG, "G" + cG41.ToString("00"), cToolD);
 
                                 foreach (Figure f in oFigL)
                                 {
@@ -856,7 +854,7 @@ namespace koutenII_V1
                                 //  軌跡の始点に仮想工具を表示
                                 if (oFigL.Count > 0)
                                 {
-                                    CutterLastPoint = GetPoFigSt(oFigL[0], tG41, false);   // 軌跡の始点に仮想工具を表示
+                                    CutterLastPoint = GetPoFigSt(oFigL[0], motionG, false);   // 軌跡の始点に仮想工具を表示
                                 }
 
                                 // Candidates are cleared every round. Otherwise Count would stay
