@@ -21,11 +21,11 @@ namespace koutenII_V1
         // compensation cancelled by G40.
         if ((NcData.Count == 0) && (cutOperation != (int)CutOperation.HoleCut) && (cutOperation != (int)CutOperation.MojiCut))
         {
-          Figure fPineEnd = Fcopy(pMouse);
+          Figure startPoint = Fcopy(pMouse);
 
           if (CutterTrace.Count > 0)
-          { fPineEnd = CutterTrace[0]; }
-          D_1P.X = fPineEnd.X; D_1P.Y = fPineEnd.Y;
+          { startPoint = CutterTrace[0]; }
+          D_1P.X = startPoint.X; D_1P.Y = startPoint.Y;
           DrawStatus = PLC100;
           FigSelectList.Add(D_1P);
           NcLastPoint = D_1P;
@@ -62,8 +62,7 @@ namespace koutenII_V1
           {
             foreach (ToolPath nd in NcDataTmp)
             { NcData.Add(nd); }
-            ToolPath ndT = NcData[NcData.Count - 1];
-            NcLastPoint = ndT.LastPo;
+            NcLastPoint = NcData[NcData.Count - 1].LastPo;
             NCConvert();
             NcDataTmp.Clear();
           }
@@ -160,17 +159,17 @@ namespace koutenII_V1
         // scrolls the printed NC listing one line per event.
         if ((e.X > PLC200) | (NcText1 == ""))
         {
-          double Magn2 = DrawPara.Magnitude; // 縮率保存
+          double oldMagnitude = DrawPara.Magnitude; // 縮率保存
                                              //e.X e.Y は画面スクリ−ン上の位置を示す　マウスの位置を基準にして拡大縮小する
                                              //今の中心ポインタ(x,y)にすると　(e.X - DrawPara.CenterX) からの差分を拡大することになる。
                                              //そのため今の中心ポイントにマウス位置を代入する。
-          Figure Fig1 = ConvFormToRealf(e.X, e.Y, true);
+          Figure cursorPoint = ConvFormToRealf(e.X, e.Y, true);
           // Delta arrives in multiples of 120 per notch, or in smaller steps from a fine wheel.
           // Only the sign is used below.
-          int Cont = e.Delta * SystemInformation.MouseWheelScrollLines;
+          int wheelDelta = e.Delta * SystemInformation.MouseWheelScrollLines;
           // This setting flips the wheel direction.
-          if (chkBox[cMouseWheelReverse]) { Cont *= -1; }
-          if (Cont > 0)
+          if (chkBox[cMouseWheelReverse]) { wheelDelta *= -1; }
+          if (wheelDelta > 0)
           {
             if (MagCountMin < DrawPara.MagIndex) DrawPara.MagIndex -= 1;
           }
@@ -185,8 +184,8 @@ namespace koutenII_V1
           // This keeps the real point under the cursor fixed on screen. The center moves toward it
           // by the fraction (1 - old/new) of the distance; zooming from 1.0 to 1.2 moves the
           // center 1/6 of the way to the cursor.
-          DrawPara.CenterX += (Fig1.X - DrawPara.CenterX) * (1 - Magn2 / DrawPara.Magnitude);
-          DrawPara.CenterY += (Fig1.Y - DrawPara.CenterY) * (1 - Magn2 / DrawPara.Magnitude);
+          DrawPara.CenterX += (cursorPoint.X - DrawPara.CenterX) * (1 - oldMagnitude / DrawPara.Magnitude);
+          DrawPara.CenterY += (cursorPoint.Y - DrawPara.CenterY) * (1 - oldMagnitude / DrawPara.Magnitude);
 
           // Past MagIndex 10 the view is zoomed out, so shorter axis lines of ±99 are used. Closer
           // in, ±99999 keeps the cross lines reaching past the visible area.
@@ -249,7 +248,7 @@ namespace koutenII_V1
     {
       // This is a reference comparison. It skips redrawing while pMouse is still the same object
       // that was last shown.
-      if ((object)pMouseEx == (object)pMouse) return;
+      if (pMouseEx == pMouse) return;
 
       pMouseEx = pMouse;
       // The icon is only drawn while timer2 is stopped.
@@ -260,50 +259,50 @@ namespace koutenII_V1
         panelMEx.Visible = true;
         // The destination is a parallelogram given by three corners, scaled by dScale, while the
         // source rectangle is 19×19 pixels of the icon.
-        Point[] Mp1 = { new Point(0, 0), new Point((int)(17.142857142857142 * dScale), 0), new Point(0, (int)(17.142857142857142 * dScale)) };
+        Point[] destPoints = { new Point(0, 0), new Point((int)(17.142857142857142 * dScale), 0), new Point(0, (int)(17.142857142857142 * dScale)) };
         // White pixels of the icons are drawn transparent.
         imageAttr.SetColorKey(Color.White, Color.White);
-        Rectangle destRect = new Rectangle(0, 0, 19, 19) ;
+        Rectangle srcRect = new Rectangle(0, 0, 19, 19) ;
         GraphicsUnit units = GraphicsUnit.Pixel;
         g = panelMEx.CreateGraphics();
         g.Clear(this.BackColor);
         switch (fi.G)
         {
           case (int)Fig_Type.Endpoint:
-            g.DrawImage(Resources.EndPoint, Mp1, destRect, units, imageAttr);
+            g.DrawImage(Resources.EndPoint, destPoints, srcRect, units, imageAttr);
             break;
           case (int)Fig_Type.Centerpoint:
-            g.DrawImage(Resources.MiddlePoint, Mp1, destRect, units, imageAttr);
+            g.DrawImage(Resources.MiddlePoint, destPoints, srcRect, units, imageAttr);
             break;
           case (int)Fig_Type.CenterPoint1:
-            g.DrawImage(Resources.CenterPoint, Mp1, destRect, units, imageAttr);
+            g.DrawImage(Resources.CenterPoint, destPoints, srcRect, units, imageAttr);
             break;
           case (int)Fig_Type.CrossPoint:
-            g.DrawImage(Resources.CrossPoint, Mp1, destRect, units, imageAttr);
+            g.DrawImage(Resources.CrossPoint, destPoints, srcRect, units, imageAttr);
             break;
           case (int)Fig_Type.Circular90:
-            g.DrawImage(Resources.Circle90, Mp1, destRect, units, imageAttr);
+            g.DrawImage(Resources.Circle90, destPoints, srcRect, units, imageAttr);
             break;
           case (int)Fig_Type.RightAngle:
-            g.DrawImage(Resources.RightAngle, Mp1, destRect, units, imageAttr);
+            g.DrawImage(Resources.RightAngle, destPoints, srcRect, units, imageAttr);
             break;
           case (int)Fig_Type.Parallel:
-            g.DrawImage(Resources.Parallel1, Mp1, destRect, units, imageAttr);
+            g.DrawImage(Resources.Parallel1, destPoints, srcRect, units, imageAttr);
             break;
           case (int)Fig_Type.TansTo:
-            g.DrawImage(Resources.TanTo, Mp1, destRect, units, imageAttr);
+            g.DrawImage(Resources.TanTo, destPoints, srcRect, units, imageAttr);
             break;
           case (int)Fig_Type.DevPoint:
-            g.DrawImage(Resources.dev2, Mp1, destRect, units, imageAttr);
+            g.DrawImage(Resources.dev2, destPoints, srcRect, units, imageAttr);
             break;
           case (int)Fig_Type.VertLine:
-            g.DrawImage(Resources.Vertical1, Mp1, destRect, units, imageAttr);
+            g.DrawImage(Resources.Vertical1, destPoints, srcRect, units, imageAttr);
             break;
           case (int)Fig_Type.HoriLine:
-            g.DrawImage(Resources.Horizon1, Mp1, destRect, units, imageAttr);
+            g.DrawImage(Resources.Horizon1, destPoints, srcRect, units, imageAttr);
             break;
           case (int)Fig_Type.XAngLine:
-            g.DrawImage(Resources.Angle1, Mp1, destRect, units, imageAttr);
+            g.DrawImage(Resources.Angle1, destPoints, srcRect, units, imageAttr);
             break;
           default:
             break;
@@ -317,7 +316,7 @@ namespace koutenII_V1
     /// </summary>
     private Figure MouseGridTreatment(Figure f)
     {
-      Figure Fcut = new Figure { T = 1, X = f.X, Y = f.Y };
+      Figure snapped = new Figure { T = 1, X = f.X, Y = f.Y };
       // Grid is refreshed from the settings on every call. A value of 0 or less turns grid
       // snapping off and returns the point unchanged.
       Grid = numSet[4];
@@ -325,7 +324,7 @@ namespace koutenII_V1
       {
         // The capture distance is a fixed screen size turned into drawing units, so the grid pull
         // feels the same at every zoom level.
-        double RedF = (numSet[5] / 1.75) * dScale / DrawPara.Magnitude;
+        double snapDistance = (numSet[5] / 1.75) * dScale / DrawPara.Magnitude;
         double XP = f.X;
         double YP = f.Y;
         // Rounds to the nearest grid line on both sides of zero. With Grid 5 and X = -7.4,
@@ -333,10 +332,10 @@ namespace koutenII_V1
         double XP2 = Math.Floor(XP / Grid + 0.5) * Grid;
         double YP2 = Math.Floor(YP / Grid + 0.5) * Grid;
         // Each axis snaps on its own. A point can lock to a grid X while Y stays free.
-        if (Math.Abs(XP - XP2) < RedF) Fcut.X = XP2;
-        if (Math.Abs(YP - YP2) < RedF) Fcut.Y = YP2;
+        if (Math.Abs(XP - XP2) < snapDistance) snapped.X = XP2;
+        if (Math.Abs(YP - YP2) < snapDistance) snapped.Y = YP2;
       }
-      return Fcut;
+      return snapped;
     }
 
     private void MouseLastPointTreatment()
@@ -349,11 +348,11 @@ namespace koutenII_V1
         double x = pMouse.X; double y = pMouse.Y;
         double d11 = Math.Abs(x - PointOnMouse[0].X); double d12 = Math.Abs(y - PointOnMouse[0].Y);
         double d21 = Math.Abs(x - PointOnMouse[1].X); double d22 = Math.Abs(y - PointOnMouse[1].Y);
-        bool x4 = (d11 < minD || d21 < minD); Figure Pm1;
+        bool alignX = (d11 < minD || d21 < minD); Figure Pm1;
         if (d11 < d21) Pm1 = PointOnMouse[0]; else Pm1 = PointOnMouse[1];
-        bool y4 = (d12 < minD || d22 < minD); Figure Pm2;
+        bool alignY = (d12 < minD || d22 < minD); Figure Pm2;
         if (d12 < d22) Pm2 = PointOnMouse[0]; else Pm2 = PointOnMouse[1];
-        if (x4 && y4)
+        if (alignX && alignY)
         {
           // X is taken from the point nearest in X and Y from the point nearest in Y, which may be
           // two different points, giving a corner aligned to both.
@@ -361,13 +360,13 @@ namespace koutenII_V1
           fmL.Clear(); fmL.Add(GetLiPP(Pm1, pMouse)); fmL.Add(GetLiPP(Pm2, pMouse));
           this.Invalidate();
         }
-        else if (x4)
+        else if (alignX)
         {
           pMouse.X = Pm1.X;
           fmL.Clear(); fmL.Add(GetLiPP(Pm1, pMouse));
           this.Invalidate();
         }
-        else if (y4)
+        else if (alignY)
         {
           pMouse.Y = Pm2.Y;
           fmL.Clear(); fmL.Add(GetLiPP(Pm2, pMouse));
@@ -452,7 +451,7 @@ namespace koutenII_V1
     }
     private bool LoadPRM()
     {
-      bool InRighrFile = false;
+      bool inRightFile = false;
       try
       {
         string s = File.ReadAllText(PRMSaveFilePath);
@@ -460,9 +459,9 @@ namespace koutenII_V1
         // Blank lines are dropped. Lines before the header line are skipped.
         foreach (string ss in s.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries))
         {//1行ずつ読込
-          if (!InRighrFile)
+          if (!inRightFile)
           {
-            if (ss.IndexOf("Kouten Keisan II Paramrter File") > 0) InRighrFile = true;
+            if (ss.IndexOf("Kouten Keisan II Paramrter File") > 0) inRightFile = true;
           }
           else
           {
@@ -526,9 +525,9 @@ namespace koutenII_V1
           }
         }
       }
-      catch { InRighrFile = false; }
+      catch { inRightFile = false; }
       // This returns true once the header is seen, and false if a line fails to parse.
-      return InRighrFile;
+      return inRightFile;
     }
     #endregion
 
@@ -550,8 +549,7 @@ namespace koutenII_V1
     /// </summary>
     private string NCString(double v)
     {
-      string s = "";
-      s = v.ToString("0.000");
+      string s = v.ToString("0.000");
       int length = s.Length;
       for (int i = length; i > (length - 2); i--)
       {
