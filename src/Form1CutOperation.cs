@@ -22,7 +22,7 @@ namespace koutenII_V1
                 NcDataMem.Add(item);
             }
 
-            ncPRM aMem = getNcParameter();
+            ncPRM prm = getNcParameter();
 
             int ip = 0;
 
@@ -37,7 +37,7 @@ namespace koutenII_V1
             // The YET flags make the G41, D and F words appear only on the first block that uses
             // them; later blocks leave them out because they stay modal.
             bool G41YET = false;
-            bool G49YET = false;
+            bool D01YET = false;
             bool FCodeYET = false;
             foreach (ToolPath tp in NcData)
             {
@@ -51,16 +51,16 @@ namespace koutenII_V1
                 g01Last = tp.sG01.Trim();
 
                 string G41str = "";
-                if(G41YET == false) G41str = aMem.sG41;
+                if(G41YET == false) G41str = prm.sG41;
 
-                string G49Str = "";
-                if (G49YET == false) G49Str = aMem.sD01;
+                string D01Str = "";
+                if (D01YET == false) D01Str = prm.sD01;
                 // The D offset word is written only together with G41, so once G41 has been
                 // emitted the D word is dropped as well.
-                if (G41str == "") G49Str = "";
+                if (G41str == "") D01Str = "";
 
                 string FCodeStr = "";
-                if (FCodeYET == false) FCodeStr = aMem.sFCode;
+                if (FCodeYET == false) FCodeStr = prm.sFCode;
 
                 ip++;
                 //アプローチ
@@ -81,7 +81,7 @@ namespace koutenII_V1
                     c1.B = 360;
                     FigSelectList.Add(c1);
 
-                    NcText = GetAproachString(p1, aMem, true); //一番最初のアプローチ
+                    NcText = GetAproachString(p1, prm, true); //一番最初のアプローチ
                 }
                 else
                 {
@@ -98,7 +98,7 @@ namespace koutenII_V1
                         if (cutOperation == SideSingle | cutOperation == flatCut)
                             SideSingleInOpe = false;
 
-                        NcText = NcText + GetEscapeString(aMem);
+                        NcText = NcText + GetEscapeString(prm);
 
                         Figure c3 = new Figure();
                         c3.T = 3;//C
@@ -135,7 +135,7 @@ namespace koutenII_V1
 
                         // Trim removes the leading space when the block begins with an omitted
                         // word; every block ends in a newline.
-                        NcText = NcText + (G41str+g01 + " X" + NCString(tp.LastPo.X) + " Y" + NCString(tp.LastPo.Y) + RIJstr + G49Str + FCodeStr).Trim() + Environment.NewLine;
+                        NcText = NcText + (G41str+g01 + " X" + NCString(tp.LastPo.X) + " Y" + NCString(tp.LastPo.Y) + RIJstr + D01Str + FCodeStr).Trim() + Environment.NewLine;
                         
 
                         FCodeYET = true;
@@ -147,11 +147,11 @@ namespace koutenII_V1
                         // path cuts, the move carries G41/D so compensation is active before
                         // cutting begins. The lookahead happens only when no G80 cycle text is
                         // set.
-                        if (NcData.Count > ip & aMem.sG80 == "")
+                        if (NcData.Count > ip & prm.sG80 == "")
                         {
                             if (NcData[ip].CutPath)
                             {
-                                NcText = NcText + (G41str+g01 + " X" + NCString(tp.LastPo.X) + " Y" + NCString(tp.LastPo.Y) + G49Str + FCodeStr).Trim() + Environment.NewLine;
+                                NcText = NcText + (G41str+g01 + " X" + NCString(tp.LastPo.X) + " Y" + NCString(tp.LastPo.Y) + D01Str + FCodeStr).Trim() + Environment.NewLine;
                                 FCodeYET = true;
                                 G41YET = true;
                             }
@@ -205,7 +205,7 @@ namespace koutenII_V1
                         //NCをクリア
             sb.Clear();
 
-            ncPRM aMem = getNcParameter();
+            ncPRM prm = getNcParameter();
 
             int ip = 0;
 
@@ -222,22 +222,22 @@ namespace koutenII_V1
             {
 
                 string G98str = "";
-                if (G98YET == false) G98str = aMem.sG98.Trim();
+                if (G98YET == false) G98str = prm.sG98.Trim();
 
                 string G80Str = "";
-                if (G80YET == false) G80Str = aMem.sG80;
+                if (G80YET == false) G80Str = prm.sG80;
 
                 string P200Str = "";
-                if (P200YET == false) P200Str = aMem.sP200;
+                if (P200YET == false) P200Str = prm.sP200;
 
                 string Q20Str = "";
-                if (Q20YET == false) Q20Str = aMem.sQ20;
+                if (Q20YET == false) Q20Str = prm.sQ20;
 
                 ip++;
                 //アプローチ
                 if (ip == 1)
                 {
-                    NcText = GetAproachString(tp.StartPo, aMem, false); //一番最初のアプローチ
+                    NcText = GetAproachString(tp.StartPo, prm, false); //一番最初のアプローチ
                     sb.Append(NcText);
                     NcText = "";
                 }
@@ -250,13 +250,13 @@ namespace koutenII_V1
                     // reference and M30 or M01.
                     if (GetDistPP(tp.LastPo, tp.StartPo) < minTrace & NcData[ip - 1].CutPath == false & ip > 2)
                     {
-                        double zSafe = aMem.sZSafe;
+                        double zSafe = prm.sZSafe;
                         // A safe height of 9999 stands for "not set", and 100 is used instead.
                         if (zSafe == 9999)
                             zSafe = 100;
 
-                        NcText = NcText + "G80 Z" + NCString(zSafe) + aMem.sM09 + Environment.NewLine;
-                        NcText = NcText + "G91 G28 G49 Z0.0" + aMem.sM05 + Environment.NewLine;
+                        NcText = NcText + "G80 Z" + NCString(zSafe) + prm.sM09 + Environment.NewLine;
+                        NcText = NcText + "G91 G28 G49 Z0.0" + prm.sM05 + Environment.NewLine;
                         if (fNC.cO0001 != 0)
                             NcText = NcText + "M30"  + Environment.NewLine + Environment.NewLine + Environment.NewLine;
                         else
@@ -274,7 +274,7 @@ namespace koutenII_V1
 
                         if (G80YET == false)
                         {
-                            NcText = NcText + (G98str + G80Str).Trim() + " X" + NCString(tp.LastPo.X) + " Y" + NCString(tp.LastPo.Y) + " R" + NCString(aMem.sZAproach1) + " Z" + NCString(aMem.sZAproach2) +  aMem.sZApFeed2 + Q20Str + P200Str + Environment.NewLine;
+                            NcText = NcText + (G98str + G80Str).Trim() + " X" + NCString(tp.LastPo.X) + " Y" + NCString(tp.LastPo.Y) + " R" + NCString(prm.sZAproach1) + " Z" + NCString(prm.sZAproach2) +  prm.sZApFeed2 + Q20Str + P200Str + Environment.NewLine;
                         }
                         else
                         {
@@ -320,13 +320,13 @@ namespace koutenII_V1
         }
 
         /// <summary>
-        /// Returns the motion word only when it differs from the previous call, or when Forsed is
+        /// Returns the motion word only when it differs from the previous call, or when forced is
         /// set. G01Mem is updated on every call, including forced ones.
         /// </summary>
-        private string getG01(string G01, bool Forsed)
+        private string getG01(string G01, bool forced)
         {
             string ret = "";
-            if (Forsed) ret = G01;
+            if (forced) ret = G01;
             else
                 if (G01 != G01Mem) ret = G01;
                 G01Mem = G01;
@@ -343,7 +343,7 @@ namespace koutenII_V1
             //NCをクリア
             sb.Clear();
 
-            ncPRM aMem = getNcParameter();
+            ncPRM prm = getNcParameter();
 
             int ip = 0;
 
@@ -391,7 +391,7 @@ namespace koutenII_V1
             F2 = Fcopy(F0);
             Flast = Fcopy(F2);
 
-            NcText = GetAproachString(F2, aMem, true); //一番最初のアプローチ
+            NcText = GetAproachString(F2, prm, true); //一番最初のアプローチ
 
             sb.Append(NcText);
 
@@ -441,9 +441,9 @@ namespace koutenII_V1
                 //切削店への移動
                 if (GetDistPP(Flast, F1) > 0.01)
                 {
-                    NcText = NcText + (getG01(" G01", false) + " Z" + NCString(aMem.sZAproach1) + aMem.sZApFeed1).Trim() + Environment.NewLine;
+                    NcText = NcText + (getG01(" G01", false) + " Z" + NCString(prm.sZAproach1) + prm.sZApFeed1).Trim() + Environment.NewLine;
                     NcText = NcText + (getG01(" G01", false) + " X" + NCString(F1.X) + " Y" + NCString(F1.Y)).Trim() + Environment.NewLine;
-                    NcText = NcText + (getG01(" G01", false) + " Z" + NCString(aMem.sZAproach2) + aMem.sZApFeed2).Trim() + Environment.NewLine;
+                    NcText = NcText + (getG01(" G01", false) + " Z" + NCString(prm.sZAproach2) + prm.sZApFeed2).Trim() + Environment.NewLine;
                 }
 
                 //切削移動
@@ -460,7 +460,7 @@ namespace koutenII_V1
             }
             
 
-            NcText = GetEscapeString(aMem);
+            NcText = GetEscapeString(prm);
             sb.Append(NcText);
 
 
