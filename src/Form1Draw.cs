@@ -64,12 +64,12 @@ namespace koutenII_V1
                 {
                     //移送表示
 
-                    Figure StatePo = new Figure();
+                    Figure StartPo = new Figure();
                     Figure EndPo = new Figure();
                     if (TPMem.CutPath)
-                        StatePo = TPMem.LastPo;
+                        StartPo = TPMem.LastPo;
                     else 
-                        StatePo = TPMem.LastPo;
+                        StartPo = TPMem.LastPo;
 
                     // A traversal heads to the offset start of the next cutting path, so the drawn
                     // line meets the cutter trace instead of the raw contour.
@@ -96,10 +96,10 @@ namespace koutenII_V1
 
 
                     
-                    if (!isSamePP(StatePo, EndPo))
+                    if (!isSamePP(StartPo, EndPo))
                     {
                         // A traversal is drawn with a tool diameter of 0, so no offset is applied.
-                        List<Figure> lg3 = GetOffsetPath(GetLiPP(StatePo, EndPo), StatePo, tp.sG01, tp.sG41, 0);
+                        List<Figure> lg3 = GetOffsetPath(GetLiPP(StartPo, EndPo), StartPo, tp.sG01, tp.sG41, 0);
                         if (lg3.Count > 0)
                         {
                             LastPath = lg3[0];
@@ -201,37 +201,37 @@ namespace koutenII_V1
             g = e.Graphics;
             Font font1 = new Font("ＭＳ ゴシック", 14f);
             char[] spliter = { '\r', '\n' };
-            string[] csvArray;
+            string[] lines;
 
-            csvArray = Text.Split(spliter, StringSplitOptions.RemoveEmptyEntries);
+            lines = Text.Split(spliter, StringSplitOptions.RemoveEmptyEntries);
 
-            int fignum = csvArray.Length;
-            int pstart = 0;
+            int lineCount = lines.Length;
+            int firstLine = 0;
 
 
             // ShowL 0 shows the last n2 lines. A positive ShowL scrolls back by that many lines;
             // indices outside the array are skipped.
             if (ShowL == 0)
             {
-                if (fignum >= n2)
+                if (lineCount >= n2)
                 {
-                    pstart = fignum - n2;
+                    firstLine = lineCount - n2;
                 }
                 else
                 {
-                    pstart = 0;
+                    firstLine = 0;
                 }
             }
             else
             {
-                pstart = (fignum - n2) - ShowL;
+                firstLine = (lineCount - n2) - ShowL;
             }
 
             for (int i = 0; i < n2; i++)
             {
-                if (i + pstart < fignum & i + pstart >= 0)
+                if (i + firstLine < lineCount & i + firstLine >= 0)
                 {
-                    g.DrawString(csvArray[i + pstart], font1, Brushes.DimGray, (int)(17.142857142857142 * dScale), (int)((PLC200 + 40 * i) / 1.75 * dScale));
+                    g.DrawString(lines[i + firstLine], font1, Brushes.DimGray, (int)(17.142857142857142 * dScale), (int)((PLC200 + 40 * i) / 1.75 * dScale));
                 }
             }
             font1.Dispose();
