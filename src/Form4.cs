@@ -48,22 +48,22 @@ namespace koutenII_V1
 
             switch (num)
             {
-                case SideCutContinue:
+                case G80:
                     comG80.Text = " G " + cG80.ToString("00");
                     break;
-                case SideCutSingle:
+                case G54:
                     comG54.Text = " G " + cG54.ToString("00");
                     break;
-                case flatCut:
+                case G41:
                     comG41.Text = " G " + cG41.ToString("00");
                     break;
-                case HoleCut:
+                case G43:
                     comG43.Text = " G " + cG43.ToString("00");
                     break;
                 // Spindle text is padded so the number stays roughly aligned. Five digits get no
                 // spaces, four digits get one, fewer get a leading and a trailing space. Example:
                 // 100 gives " S 100" and 12000 gives "S12000".
-                case 4:                   // 4
+                case S100:
                     if (cS100 > 9999)
                         comS100.Text = "S" + cS100.ToString();
                     else if (cS100 > 999)
@@ -71,7 +71,7 @@ namespace koutenII_V1
                     else
                         comS100.Text = " S " + cS100.ToString();
                     break;
-                case 5:                   // 5
+                case F100:
                     if (cF100 > 9999)
                         comF100.Text = "F" + cF100.ToString();    
                     else if (cF100 > 999)
@@ -79,28 +79,28 @@ namespace koutenII_V1
                     else
                         comF100.Text = " F " + cF100.ToString();
                     break;
-                case 6:                   // 6
+                case D01:
                     comD01.Text = " D " + cD01.ToString("00");
                     break;
-                case 7:                   // 7
+                case H01:
                     comH01.Text = " H " + cH01.ToString("00");
                     break;
-                case 8:                   // 8
+                case M03:
                     comM03.Text = " M " + cM03.ToString("00");
                     break;
-                case 9:                   // 9
+                case M08:
                     comM08.Text = " M " + cM08.ToString("00");
                     break;
-                case 10:
+                case O0001:
                     comO0001.Text = " O " + cO0001.ToString("0000");
                     break;
-                case 11:
+                case Comment:
                     comComment.Text = cComment;
                     break;
-                case 12:
+                case T01:
                     comT01.Text = " T " + cT01.ToString("00");
                     break;
-                case 13:
+                case ToolD:
                     string prfes;
                     // Diameters up to 10 keep one decimal, such as " Φ1.6". Larger ones are shown
                     // whole, such as " Φ16". Above 999 the leading space is dropped to save width.
@@ -113,7 +113,7 @@ namespace koutenII_V1
                     else
                         comR16.Text = (prfes + cToolD.ToString("0"));
                     break;
-                case 14:
+                case SafeZ:
                     // 9999 marks a height chosen as "使用しない". It is shown as that text rather than
                     // as a coordinate.
                     if (cSafeZ == 9999)
@@ -123,7 +123,7 @@ namespace koutenII_V1
                     else
                         comSafeZ.Text = " Z " + NCString(cSafeZ);
                     break;
-                case 15:
+                case ZAproach:
                     if (cZaproach == 9999)
                         comZpos1.Text = "使用しない";
                     else
@@ -137,29 +137,29 @@ namespace koutenII_V1
                             comZpos1.Text = " Z " + NCString(cZaproach);
                     }
                     break;
-                case 16:
+                case ZAproach2:
                     comZpos2.Text = NCString(cZaproach2);       
                     if (comZpos2.Text.Length > 8)
                         comZpos2.Text = " Z" + NCString(cZaproach2);
                     else
                         comZpos2.Text = " Z " + NCString(cZaproach2);
                     break;
-                case 17:
+                case ZFeed1:
                     comZfeed1.Text = " F " + cZfeed1.ToString("0");
                     break;
-                case 18:
+                case Zfeed2:
                     comZfeed2.Text = " F " + cZfeed2.ToString("0");
                     break;
-                case 19:
+                case G98:
                     comG98.Text = " G " + cG98.ToString("00");
                     break;
-                case 20:
+                case Q20:
                     if (cQ20 == 9999)
                         comQ20.Text = "使用しない";
                     else
                         comQ20.Text = " Q " + NCString(cQ20);
                     break;
-                case 21:
+                case P200:
                     if (cP200 == 9999)
                         comP200.Text = "使用しない";
                     else
@@ -198,7 +198,7 @@ namespace koutenII_V1
             // replaced by the canonical format.
             for (int i = 0; i < 22; i++)
             {
-                string retS = setComboBox(i);
+                setComboBox(i);
             }
         }
 
@@ -309,7 +309,7 @@ namespace koutenII_V1
                 if (retB)
                 {
                     // Speed must be between 1 and 99999. The padding below follows the same
-                    // digit-count rule as setComboBox case 4.
+                    // digit-count rule as setComboBox case S100.
                     if (retI < 1 | retI > 99999)
                         retI = cS100;
                     cS100 = retI;
@@ -520,8 +520,8 @@ namespace koutenII_V1
                 {
                     cH01 = cT01;
                     cD01 = cT01;
-                    setComboBox(7);
-                    setComboBox(6);
+                    setComboBox(H01);
+                    setComboBox(D01);
                 }
             }
             else if (e.KeyChar == 27)
@@ -1142,8 +1142,8 @@ namespace koutenII_V1
             cT01 = int.Parse(comT01.Text.Substring(2));
             cH01 = cT01;
             cD01 = cT01;
-            setComboBox(7);
-            setComboBox(6);
+            setComboBox(H01);
+            setComboBox(D01);
         }
 
         private void comG80_SelectedIndexChanged(object sender, EventArgs e)
@@ -1176,7 +1176,7 @@ namespace koutenII_V1
                 {
                     cSafeZ = retI;
                 }
-                setComboBox(14);
+                setComboBox(SafeZ);
             }
         }
         /// <summary>
@@ -1228,7 +1228,7 @@ namespace koutenII_V1
             {
                 cG98 = retI;
             }
-            setComboBox(19);
+            setComboBox(G98);
         }
 
         private void comQ20_SelectedIndexChanged(object sender, EventArgs e)
@@ -1243,7 +1243,7 @@ namespace koutenII_V1
                 {
                     cQ20 = retI;
                 }
-                setComboBox(20);
+                setComboBox(Q20);
             }
         }
 
@@ -1262,7 +1262,7 @@ namespace koutenII_V1
                 {
                     cP200 = (int)retD;
                 }
-                setComboBox(21);
+                setComboBox(P200);
             }
         }
 
