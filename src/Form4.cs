@@ -805,30 +805,30 @@ namespace koutenII_V1
             cQ20 = 0;
             cP200 = 0;
             Form1.Form1Instance.cutOperation = SideCutContinue;
-            // buRet is fixed at continuous side cutting, so only the first case of the switch
+            // cutMode is fixed at continuous side cutting, so only the first case of the switch
             // below is ever taken here.
-            int buRet = SideCutContinue;
-            bSingle.BackColor = Form1.Form1Instance.colors[15];
-            bConti.BackColor = Form1.Form1Instance.colors[15];
-            bCutFlat.BackColor = Form1.Form1Instance.colors[15];
-            bHoleOpe.BackColor = Form1.Form1Instance.colors[15];
-            bMoji.BackColor = Form1.Form1Instance.colors[15];
-            switch (buRet)
+            int cutMode = SideCutContinue;
+            bSingle.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            bConti.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            bCutFlat.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            bHoleOpe.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            bMoji.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            switch (cutMode)
             {
-                case 0:
-                    bConti.BackColor = Form1.Form1Instance.colors[13];
+                case SideCutContinue:
+                    bConti.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
-                case 1:
-                    bSingle.BackColor = Form1.Form1Instance.colors[13];
+                case SideCutSingle:
+                    bSingle.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
-                case 2:
-                    bCutFlat.BackColor = Form1.Form1Instance.colors[13];
+                case flatCut:
+                    bCutFlat.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
-                case 3:
-                    bHoleOpe.BackColor = Form1.Form1Instance.colors[13];
+                case HoleCut:
+                    bHoleOpe.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
-                case 4:
-                    bMoji.BackColor = Form1.Form1Instance.colors[13];
+                case MojiCut:
+                    bMoji.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
             }
         }
@@ -841,7 +841,7 @@ namespace koutenII_V1
         /// </summary>
         public void SaveNCPRM()
         {
-            int buRet = Form1.Form1Instance.cutOperation;
+            int cutMode = Form1.Form1Instance.cutOperation;
             if (!Directory.Exists(PRMSaveDirectory))
                 Directory.CreateDirectory(PRMSaveDirectory);
 
@@ -889,7 +889,7 @@ namespace koutenII_V1
             st = st + cP200.ToString() + ",";
             // The cut mode sits at index 15 of IntData. The loader puts it back into Form1 from
             // that position, so the field order here and in loadNcPRM must stay identical.
-            st = st + buRet.ToString() + ",";
+            st = st + cutMode.ToString() + ",";
             st = st + cO0001.ToString() + ",";
             st = st + cG98.ToString("00") + Environment.NewLine;
             st = st + "dblData,";
@@ -1019,24 +1019,24 @@ namespace koutenII_V1
             }
             // Unlike setButtonColor, this does not reset or highlight bMoji, so mode 4 leaves no
             // button marked. Form4_Load calls setButtonColor afterwards, which covers it.
-            int buRet = Form1.Form1Instance.cutOperation;
-            bSingle.BackColor = Form1.Form1Instance.colors[15];
-            bConti.BackColor = Form1.Form1Instance.colors[15];
-            bCutFlat.BackColor = Form1.Form1Instance.colors[15];
-            bHoleOpe.BackColor = Form1.Form1Instance.colors[15];
-            switch (buRet)
+            int cutMode = Form1.Form1Instance.cutOperation;
+            bSingle.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            bConti.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            bCutFlat.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            bHoleOpe.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            switch (cutMode)
             {
-                case 0:
-                    bConti.BackColor = Form1.Form1Instance.colors[13];
+                case SideCutContinue:
+                    bConti.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
-                case 1:
-                    bSingle.BackColor = Form1.Form1Instance.colors[13];
+                case SideCutSingle:
+                    bSingle.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
-                case 2:
-                    bCutFlat.BackColor = Form1.Form1Instance.colors[13];
+                case flatCut:
+                    bCutFlat.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
-                case 3:
-                    bHoleOpe.BackColor = Form1.Form1Instance.colors[13];
+                case HoleCut:
+                    bHoleOpe.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
                 default:
                     break;
@@ -1052,27 +1052,27 @@ namespace koutenII_V1
         private void setButtonColor(int Selbutton)
         {
             //0:Conti, 1:Single, 2: flat 3: hole 4: moji
-            bSingle.BackColor = Form1.Form1Instance.colors[15];
-            bConti.BackColor = Form1.Form1Instance.colors[15];
-            bCutFlat.BackColor = Form1.Form1Instance.colors[15];
-            bHoleOpe.BackColor = Form1.Form1Instance.colors[15];
-            bMoji.BackColor = Form1.Form1Instance.colors[15];
+            bSingle.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            bConti.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            bCutFlat.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            bHoleOpe.BackColor = Form1.Form1Instance.colors[cMenuFloor];
+            bMoji.BackColor = Form1.Form1Instance.colors[cMenuFloor];
             switch (Selbutton)
             {
-                case 0:
-                    bConti.BackColor = Form1.Form1Instance.colors[13];
+                case SideCutContinue:
+                    bConti.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
-                case 1:
-                    bSingle.BackColor = Form1.Form1Instance.colors[13];
+                case SideCutSingle:
+                    bSingle.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
-                case 2:
-                    bCutFlat.BackColor = Form1.Form1Instance.colors[13];
+                case flatCut:
+                    bCutFlat.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
-                case 3:
-                    bHoleOpe.BackColor = Form1.Form1Instance.colors[13];
+                case HoleCut:
+                    bHoleOpe.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
-                case 4:
-                    bMoji.BackColor = Form1.Form1Instance.colors[13];
+                case MojiCut:
+                    bMoji.BackColor = Form1.Form1Instance.colors[cMenuSel];
                     break;
                 default:
                     break;
@@ -1336,9 +1336,9 @@ namespace koutenII_V1
         /// back, but only if the current code is still 80, so a code chosen by hand is not
         /// overwritten.
         /// </summary>
-        private void G80Mode(bool G80)
+        private void G80Mode(bool forceG80)
         {
-            if (G80)
+            if (forceG80)
             {
                 if (cG80 != 80)
                 {
