@@ -135,11 +135,11 @@ namespace koutenII_V1
                     {
                         CopyFigList(PoOnSelectedFig, PointCandItem);
                     }
-                    if (figureOnMouse.T == dLine)
+                    if (figureOnMouse.T == tLine)
                     {
                         figm = GetPoOnLi(pMouse, figureOnMouse);
                     }
-                    else if (figureOnMouse.T == dCircle)
+                    else if (figureOnMouse.T == tCircle)
                     {
                         figm = GetPoOnCi(pMouse, figureOnMouse);
                     }//rev185s
@@ -257,7 +257,7 @@ namespace koutenII_V1
                         D_1P.A = 0;
                         if (NearFig > 0)
                         {
-                            if (figureOnMouse.T == dLine)
+                            if (figureOnMouse.T == tLine)
                             {
                                 if (NearPoint > 0)
                                 {
@@ -309,7 +309,7 @@ namespace koutenII_V1
                                     }//rev183
                                 }
                             }
-                            else if (figureOnMouse.T == dCircle)
+                            else if (figureOnMouse.T == tCircle)
                             {
                                 if (NearPoint > 0)
                                 {
@@ -481,7 +481,7 @@ namespace koutenII_V1
                                 foreach (Figure fg in FigureList)//rev210
                                 {
                                     ic++;
-                                    if (fg.T == dLine)
+                                    if (fg.T == tLine)
                                     {
                                         // Lines at essentially zero distance from the pointer are
                                         // skipped. A GetDistPL result equal to maxValue also means
@@ -500,7 +500,7 @@ namespace koutenII_V1
                                             }
                                         }
                                     }
-                                    else if (fg.T == dCircle)
+                                    else if (fg.T == tCircle)
                                     {
                                         // Each circle gives three candidates. G 0 is outside
                                         // tangency, with centres R+r away. G 1 is the new circle
@@ -620,7 +620,7 @@ namespace koutenII_V1
                                         {
                                             // The pair is swapped so that cfgD1 is the circle and
                                             // cfgD2 the line in all cases below.
-                                            if (cfgD2.T == dCircle)
+                                            if (cfgD2.T == tCircle)
                                             {//rev233 1->Ci　2->line
                                                 Figure tCm = new Figure();
                                                 CopyFig(cfgD2, tCm);
@@ -1211,7 +1211,7 @@ namespace koutenII_V1
                         foreach (Figure fg in FigureList)
                         {
                             ic++;
-                            if (fg.T == dLine)
+                            if (fg.T == tLine)
                             {
                                 aPi = GetOfsLi(fg, cfgpR, FtCR.V);
                                 Figure fgc = new Figure();
@@ -1224,7 +1224,7 @@ namespace koutenII_V1
                                     NearListC_D.Add(fgc);
                                 }
                             }
-                            else if (fg.T == dCircle)
+                            else if (fg.T == tCircle)
                             {
                                 cpd[0] = Math.Abs((fg.R + FtCR.V) - GetDistPP(fg, cfgpR));//R + P1.R
                                 Figure cpdfg = new Figure();
@@ -1266,7 +1266,7 @@ namespace koutenII_V1
                             if (nco.Z < minD)
                             {
                                 Figure cLN;
-                                if (nco.T == dLine)
+                                if (nco.T == tLine)
                                 {
                                     cLN = GetOfsLi(nco, pMouse, FtCR.V);
                                     // The centre must be R from D_1P and on the line offset by R.
@@ -1296,7 +1296,7 @@ namespace koutenII_V1
                                         }
                                     }
                                 }
-                                else if (nco.T == dCircle)
+                                else if (nco.T == tCircle)
                                 {
                                     switch (nco.G)
                                     {
@@ -1436,7 +1436,7 @@ namespace koutenII_V1
                                     // Circles of radius exactly 0.3 and 0.5 in the font are
                                     // markers, not strokes. These exact float comparisons hold
                                     // only while the font data stores those exact values.
-                                    if (DCC.R == 0.3 & DCC.T == dCircle)    //space
+                                    if (DCC.R == 0.3 & DCC.T == tCircle)    //space
                                     {
                                         // A space marker adds its Z to the running advance. chW
                                         // sits half an advance back, and chH takes the marker's X
@@ -1445,7 +1445,7 @@ namespace koutenII_V1
                                         chW = p1tmp - DCC.Z / 2;//rev185 cursor position 
                                         chH = DCC.X;
                                     }
-                                    else if (DCC.R == 0.5 & DCC.T == dCircle)   //init
+                                    else if (DCC.R == 0.5 & DCC.T == tCircle)   //init
                                     {
                                         // The init marker sets the pen start. Each stroke then
                                         // gets Z = 1 when it should be drawn from end to start, so
@@ -1454,7 +1454,7 @@ namespace koutenII_V1
                                     }
                                     else
                                     {
-                                        if (DCC.T == dLine)//rev219
+                                        if (DCC.T == tLine)//rev219
                                         {
                                             if (GetDistPP(prevC, GetPoLSt(DCC)) > GetDistPP(prevC, GetPoLEn(DCC)))
                                             {
@@ -1467,7 +1467,7 @@ namespace koutenII_V1
                                                 prevC = GetPoLEn(DCC);
                                             }
                                         }
-                                        else if (DCC.T == dCircle)
+                                        else if (DCC.T == tCircle)
                                         {
                                             if (GetDistPP(prevC, GetPoCSt(DCC)) > GetDistPP(prevC, GetPoCEn(DCC)))
                                             {
@@ -1575,7 +1575,7 @@ namespace koutenII_V1
                                         }
                                     }
                                 }
-                                else if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dCircle
+                                else if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == tCircle
                                     && figureOnMouse.B < 359.99999999)
                                 {
                                     FigPreviewList.Clear();
@@ -1603,7 +1603,7 @@ namespace koutenII_V1
                         {
                             if (NearFig > 0)
                             {
-                                if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dLine && FigSelectList[0].B < 359.99999999)
+                                if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == tLine && FigSelectList[0].B < 359.99999999)
                                 {
                                     FigPreviewList.Clear();
                                     noShowFigureList.Clear();
@@ -1619,7 +1619,7 @@ namespace koutenII_V1
                                 }
                                 // This is a separate if, not else-if. When it matches, it clears
                                 // and replaces what the line branch above built.
-                                if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dCircle && FigSelectList[0].B < 359.99999999
+                                if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == tCircle && FigSelectList[0].B < 359.99999999
                                     && figureOnMouse.B < 359.99999999)//rev234
                                 {
                                     FigPreviewList.Clear();
@@ -1645,7 +1645,7 @@ namespace koutenII_V1
                         {
                             if (NearFig > 0)
                             {
-                                if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dLine)
+                                if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == tLine)
                                 {
                                     FigPreviewList.Clear();
                                     noShowFigureList.Clear();
@@ -1658,7 +1658,7 @@ namespace koutenII_V1
                                     foreach (Figure Fc in GetFilletLL(Li1, Li1p, Li2, pMouse, FtRF.V))
                                     { FigPreviewList.Add(Fc); }
                                 }
-                                else if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dCircle
+                                else if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == tCircle
                                     && figureOnMouse.B < 359.99999999)
                                 {
                                     FigPreviewList.Clear();
@@ -1688,7 +1688,7 @@ namespace koutenII_V1
                         {
                             if (NearFig > 0)
                             {
-                                if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dLine && FigSelectList[0].B < 359.99999999)
+                                if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == tLine && FigSelectList[0].B < 359.99999999)
                                 {
                                     FigPreviewList.Clear();
                                     noShowFigureList.Clear();
@@ -1706,7 +1706,7 @@ namespace koutenII_V1
                                         noShowSelectFigs = true;
                                     }
                                 }
-                                else if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dCircle
+                                else if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == tCircle
                                     && FigSelectList[0].B < 359.99999999 && figureOnMouse.B < 359.99999999)//rev234
                                 {
                                     FigPreviewList.Clear();
@@ -1762,7 +1762,7 @@ namespace koutenII_V1
                                         noShowSelectFigs = true;
                                     }
                                 }
-                                else if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dCircle
+                                else if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == tCircle
                                     && figureOnMouse.B < 359.99999999)
                                 {
                                     FigPreviewList.Clear();
@@ -1807,7 +1807,7 @@ namespace koutenII_V1
                                     { FigPreviewList.Add(Fc); }
                                 }
 
-                                if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == dCircle
+                                if (FigSelectList[0] != figureOnMouse && figureOnMouse.T == tCircle
                                     && FigSelectList[0].B < 359.99999999 && figureOnMouse.B < 359.99999999)//rev273
                                 {
                                     FigPreviewList.Clear();
@@ -1898,7 +1898,7 @@ namespace koutenII_V1
                     { }//rev190
                     else if (Drawmode == 15)//Delete Vertex
                     {
-                        if (NearFig > 0 && FigSelectList.Count > 0 && figureOnMouse.T == dLine)
+                        if (NearFig > 0 && FigSelectList.Count > 0 && figureOnMouse.T == tLine)
                         {
                             GetPrevMillorToLi(figureOnMouse, false);
                         }
