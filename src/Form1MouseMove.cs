@@ -19,7 +19,7 @@ namespace koutenII_V1
             // events at the same pixel do no snapping or preview work.
             if (PoMem == PoMouse) { return; }
             PoMem = PoMouse;
-            if ((Drawmode == 3 | Drawmode == 21) & FtCR.S == true)
+            if ((Drawmode == dCircle | Drawmode == dCircle3P) & FtCR.S == true)
             {//rev214 円描画でCRに入力がある時は近接点の検出をしない
                 // The false argument skips proximity snapping, so the centre of a circle with an
                 // entered radius follows the raw pointer.
@@ -184,7 +184,7 @@ namespace koutenII_V1
                 {
                     subMouse_Move_dNcPGM();
                 }
-                else if (Drawmode == 2)//
+                else if (Drawmode == dLine)//
                 {//rev190
                     if (DrawStatus == 0)
                     {
@@ -458,7 +458,7 @@ namespace koutenII_V1
                         FigPreviewList.Add(a2);
                     }
                 }
-                else if (Drawmode == 3)//円
+                else if (Drawmode == dCircle)//円
                 { //rev154 //rev157//rev190
                     if (DrawStatus == 0)
                     {
@@ -1151,7 +1151,7 @@ namespace koutenII_V1
                         }
                     }
                 }
-                else if (Drawmode == 21)//Circle by 2P&R
+                else if (Drawmode == dCircle3P)//Circle by 2P&R
                 {
                     if (DrawStatus == PLC200)
                     {
@@ -1499,7 +1499,7 @@ namespace koutenII_V1
                             }
                         }//190s--**
                     }
-                    else if (Drawmode == 4)//rectangle
+                    else if (Drawmode == dRectangle)//rectangle
                     {
                         if (FtRH.S == true && FtRW.S == true)
                         {
@@ -1528,7 +1528,7 @@ namespace koutenII_V1
                             tRW.Text = Math.Abs(D_1P.X - pMouse.X).ToString("0.000");
                         }
                     }
-                    else if (Drawmode == 6)//Chamfering 45
+                    else if (Drawmode == dChamfer)//Chamfering 45
                     {
                         if (DrawStatus == 10)//PLC111
                         {
@@ -1639,7 +1639,7 @@ namespace koutenII_V1
                             }
                         }
                     }
-                    else if (Drawmode == 7)//Fillet
+                    else if (Drawmode == dFillet)//Fillet
                     {
                         if (DrawStatus == 10)
                         {
@@ -1733,7 +1733,7 @@ namespace koutenII_V1
                             }
                         }
                     }
-                    else if (Drawmode == 8)//CHAMFering Edge
+                    else if (Drawmode == dEdge)//CHAMFering Edge
                     {
                         if (DrawStatus == 10)
                         {
@@ -1754,7 +1754,7 @@ namespace koutenII_V1
                                         Figure pC = lLC[0];
                                         Figure pout = GetLiMod(Li1, Li1p, pC);
                                         Figure pout2 = GetLiMod(Li2, pMouse, pC);
-                                        if (Drawmode == 8)
+                                        if (Drawmode == dEdge)
                                         {
                                             FigPreviewList.Add(pout);
                                             FigPreviewList.Add(pout2);
@@ -1826,7 +1826,7 @@ namespace koutenII_V1
                             }
                         }
                     }
-                    else if (Drawmode == 9)//Divide
+                    else if (Drawmode == dTrim)//Divide
                     {
                         if (DrawStatus == 0 && NearFig > 0)
                         {
@@ -1839,7 +1839,7 @@ namespace koutenII_V1
                             }
                         }
                     }
-                    else if (Drawmode == 10)//Offset
+                    else if (Drawmode == dOffset)//Offset
                     {
                         if (DrawStatus == 10)
                         {
@@ -1863,7 +1863,7 @@ namespace koutenII_V1
                             }
                         }
                     }
-                    else if (Drawmode == 11 || Drawmode == 20)//Move & copy
+                    else if (Drawmode == dMove || Drawmode == dFCopy)//Move & copy
                     {
                         if (DrawStatus == PLC100)
                         {
@@ -1894,9 +1894,9 @@ namespace koutenII_V1
                             }
                         }
                     }
-                    else if (Drawmode == 12)//Mirror
+                    else if (Drawmode == dOrigin)
                     { }//rev190
-                    else if (Drawmode == 15)//Delete Vertex
+                    else if (Drawmode == dMillor)
                     {
                         if (NearFig > 0 && FigSelectList.Count > 0 && figureOnMouse.T == tLine)
                         {
@@ -1907,9 +1907,9 @@ namespace koutenII_V1
                             FigPreviewList.Clear();
                         }
                     }
-                    else if (Drawmode == 16)//Dimension
+                    else if (Drawmode == dGroup)
                     { }
-                    else if (Drawmode == 14)//Rotate
+                    else if (Drawmode == dRotate)//Rotate
                     {
                         if (FigSelectList.Count > 0)
                         {
@@ -1922,14 +1922,14 @@ namespace koutenII_V1
                             RotatePreview(pMouse);
                         }
                     }
-                    else if (Drawmode == 17)//Parametric Copy
+                    else if (Drawmode == dPcopy)//Parametric Copy
                     {
                         if (FigSelectList.Count > 0)
                         {
                             PcopyPreview();
                         }
                     }
-                    else if (Drawmode == 18)//Radial copy
+                    else if (Drawmode == dRcopy)//Radial copy
                     {
                         if (NearPoint > 0)
                         {
@@ -1937,7 +1937,7 @@ namespace koutenII_V1
                         }
                         RcopyPreview(pMouse);
                     }
-                    else if (Drawmode == 19)//Zoom in
+                    else if (Drawmode == dMagnify)//Zoom in
                     {
                         if (NearPoint > 0)
                         {
