@@ -1530,7 +1530,7 @@ namespace koutenII_V1
                     }
                     else if (Drawmode == dChamfer)//Chamfering 45
                     {
-                        if (DrawStatus == 10)//PLC111
+                        if (DrawStatus == Line1status)
                         {
                             if (NearFig > 0)
                             {
@@ -1599,7 +1599,7 @@ namespace koutenII_V1
                                 noShowSelectFigs = false;//rev194.006
                             }
                         }
-                        else if (DrawStatus == 1)//rev172n13
+                        else if (DrawStatus == Ci1status)//rev172n13
                         {
                             if (NearFig > 0)
                             {
@@ -1641,7 +1641,7 @@ namespace koutenII_V1
                     }
                     else if (Drawmode == dFillet)//Fillet
                     {
-                        if (DrawStatus == 10)
+                        if (DrawStatus == Line1status)
                         {
                             if (NearFig > 0)
                             {
@@ -1684,7 +1684,7 @@ namespace koutenII_V1
                                 noShowFigureList.Clear();
                             }
                         }
-                        else if (DrawStatus == 1)
+                        else if (DrawStatus == Ci1status)
                         {
                             if (NearFig > 0)
                             {
@@ -1735,7 +1735,7 @@ namespace koutenII_V1
                     }
                     else if (Drawmode == dEdge)//CHAMFering Edge
                     {
-                        if (DrawStatus == 10)
+                        if (DrawStatus == Line1status)
                         {
                             if (NearFig > 0)
                             {
@@ -1784,7 +1784,7 @@ namespace koutenII_V1
                                 noShowFigureList.Clear();
                             }
                         }
-                        else if (DrawStatus == 1)
+                        else if (DrawStatus == Ci1status)
                         {
                             if (NearFig > 0)
                             {
@@ -1841,7 +1841,7 @@ namespace koutenII_V1
                     }
                     else if (Drawmode == dOffset)//Offset
                     {
-                        if (DrawStatus == 10)
+                        if (DrawStatus == Line1status)
                         {
                             // The offset preview is replaced each move and drawn through
                             // FigCandList, not FigPreviewList. A line offset is used for
@@ -1853,7 +1853,7 @@ namespace koutenII_V1
                                 FigCandList.Add(f);
                             }
                         }
-                        else if (DrawStatus == 1)
+                        else if (DrawStatus == Ci1status)
                         {
                             if (FtOff.S == true)
                             {
@@ -1967,7 +1967,7 @@ namespace koutenII_V1
                             tLA.Text = ppA.A.ToString("0.0000");
                             pictureBox1.Focus();
                         }
-                        else if (DrawStatus == 10)//Parallel
+                        else if (DrawStatus == Line1status)//Parallel
                         {
                             // Parallel measure: the distance runs from the foot point on line D_1P
                             // to the pointer.
@@ -1980,7 +1980,7 @@ namespace koutenII_V1
                             tLA.Text = lfg2.A.ToString("0.000");
                             pictureBox1.Focus();
                         }
-                        else if (DrawStatus == 1)//Radial
+                        else if (DrawStatus == Ci1status)//Radial
                         {
                             // Radial measure: the distance runs from the nearest point on circle
                             // D_1P to the pointer.
