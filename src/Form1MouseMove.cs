@@ -314,16 +314,12 @@ namespace koutenII_V1
                                 if (NearPoint > 0)
                                 {
                                     Figure DfPn = pOnMouse;
-                                    Figure dfpD = D_1P;
                                     // Pointer point with G 8 on a circle while the start is
                                     // tangent to C_1P: the line is made tangent to both circles
                                     // instead of ending at a point.
                                     if (DfPn.G == 8 & D_1P.G == 1)//rev215 Dfpn.G==8→in Ci
                                     {
-                                        Figure cfind = C_1P;
-                                        Figure DfP2 = figureOnMouse;
-                                        Figure dfpPoN = GetlineTantoCC(dfpD, cfind, DfPn, DfP2);
-                                        CopyFig(dfpPoN, aPoN);
+                                        CopyFig(GetlineTantoCC(D_1P, C_1P, DfPn, figureOnMouse), aPoN);
                                     }
                                     else//rev215e
                                     {
@@ -415,8 +411,7 @@ namespace koutenII_V1
                         // start, truncated to thousandths when sorting.
                         foreach (Figure fg in LArrow)
                         {
-                            double dT = GetDistPP(pMouse, GetPoLSt(fg));
-                            fg.B = dT;
+                            fg.B = GetDistPP(pMouse, GetPoLSt(fg));
                         }
                         LArrow.Sort(
                               delegate (Figure a, Figure b)//$0175
@@ -544,26 +539,26 @@ namespace koutenII_V1
                                       });
                                 Figure cfgD1 = new Figure();
                                 Figure cfgD2 = new Figure();
-                                // iff counts how many of the two nearest candidates lie within
+                                // nearCount counts how many of the two nearest candidates lie within
                                 // minD. 2 fits a circle between two figures, 1 makes it tangent to
                                 // one, and 0 leaves a free circle at the pointer.
-                                int iff = 0;
+                                int nearCount = 0;
                                 if (NearListC_D.Count > 0)
                                 {
                                     if (NearListC_D[0].Z < minD)
                                     {
                                         cfgD1 = NearListC_D[0];
-                                        iff = 1;
+                                        nearCount = 1;
                                         if (NearListC_D.Count > 1)
                                         {
                                             if (NearListC_D[1].Z < minD)
                                             {
                                                 cfgD2 = NearListC_D[1];
-                                                iff = 2;
+                                                nearCount = 2;
                                             }
                                         }
                                     }
-                                    if (iff == 2)
+                                    if (nearCount == 2)
                                     {//rev227//rev228Lsl,LslANN orignU,DnU
                                         if (cfgD1.T == 2 & cfgD2.T == 2)
                                         {//rev233302
@@ -1025,7 +1020,7 @@ namespace koutenII_V1
                                             }
                                         }
                                     }
-                                    else if (iff == 1)//R is positive
+                                    else if (nearCount == 1)//R is positive
                                     {
                                         if (cfgD1.T == 2)
                                         {
@@ -1420,8 +1415,7 @@ namespace koutenII_V1
                                         int ichar = char.Parse(input.Substring(i, 1));
                                         foreach (Figure f in Font1)//rev180
                                         {
-                                            Figure cw = new Figure();
-                                            cw = (Fcopy(f));
+                                            Figure cw = Fcopy(f);
                                             if (cw.D == ichar) { DC.Add(cw); }
                                         }
                                     }
