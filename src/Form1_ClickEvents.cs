@@ -45,14 +45,14 @@ namespace koutenII_V1
                         selRectangle.Clear();
                     }
                 }
-                else if (Drawmode == 11 || Drawmode == 20)
+                else if (Drawmode == dMove || Drawmode == dFCopy)
                 {
                     // Modes 11 and 20 take three clicks. The first (nothing selected) stores the
                     // figure under the cursor. The second (selection, no preview) fixes the base
                     // point. A click while a preview exists commits the preview.
                     if (FigPreviewList.Count > 0)
                     {
-                        if (Drawmode == 11)
+                        if (Drawmode == dMove)
                         {
                             // Mode 11 moves the figures: the originals are removed before the
                             // preview is stored with their group numbers. Mode 20 keeps the
@@ -73,10 +73,10 @@ namespace koutenII_V1
                                 ChkAndStoreFigG(figc, figc.G);
                             }
                         }
-                        // When chkBox[2] is set in mode 20, only the preview is dropped and the
-                        // selection stays, so further clicks keep placing copies. Every other case
-                        // ends the operation.
-                        if (chkBox[2] && Drawmode == 20)
+                        // When chkBox[cCopyConOpe] is set in mode 20, only the preview is dropped
+                        // and the selection stays, so further clicks keep placing copies. Every
+                        // other case ends the operation.
+                        if (chkBox[cCopyConOpe] && Drawmode == dFCopy)
                         {
                             FigPreviewList.Clear();
                         }
@@ -193,7 +193,7 @@ namespace koutenII_V1
                     subMouse_Click_dNcPGM();
                 }
 
-                else if (Drawmode == 2) //dSingle
+                else if (Drawmode == dLine)
                 {
                     // A second click with a preview commits the line. GetMargedLineLL returns more
                     // than two entries only when the new line continues an existing one.
@@ -208,10 +208,10 @@ namespace koutenII_V1
                         //LC[0]：直線をまとめたもの、LC[1]:除外する直線、LC[2]:除外した残り
                         if (LC.Count > 2)
                         {
-                            // With chkBox[5] the existing line is replaced by the merged line.
-                            // Otherwise only the remaining part is stored. In both cases
+                            // With chkBox[cConectLine] the existing line is replaced by the merged
+                            // line. Otherwise only the remaining part is stored. In both cases
                             // NcLastPoint is set to the end of what was added.
-                            if (chkBox[5])
+                            if (chkBox[cConectLine])
                             {
                                 FigureList.Remove(LC[1]);
                                 ChkAndStoreFig(LC[0]);
@@ -231,9 +231,9 @@ namespace koutenII_V1
                             ChkAndStoreFig(FigPreviewList[0]);
                         }
 
-                        // chkBox[1] keeps the preview and drawing state, so lines chain from the
-                        // last end point.
-                        if (chkBox[1] == false)
+                        // chkBox[cLineConOpe] keeps the preview and drawing state, so lines chain
+                        // from the last end point.
+                        if (chkBox[cLineConOpe] == false)
                         {
                             FigPreviewList.Clear();
                             DrawStatus = 0;
@@ -264,7 +264,7 @@ namespace koutenII_V1
                             PushFigureList();
                             timer2.Enabled = true;
 
-                            if (chkBox[1] == false)
+                            if (chkBox[cLineConOpe] == false)
                             {
                                 FigPreviewList.Clear();
                                 DrawStatus = 0;
@@ -378,7 +378,7 @@ namespace koutenII_V1
                     }
                 }
 
-                else if (Drawmode == 4) //dRectangle
+                else if (Drawmode == dRectangle)
                 {
                     // A rectangle from typed width and height needs all four previewed sides
                     // before it is stored.
@@ -427,7 +427,7 @@ namespace koutenII_V1
                     }
                 }
 
-                else if (Drawmode == 3) //dCircle
+                else if (Drawmode == dCircle)
                 {
                     // programFinish is read here but not used within this mode.
                     var programFinish = programStop; //trueなら中止、falseならREURU
@@ -479,7 +479,7 @@ namespace koutenII_V1
                                 timer2.Enabled = true;
                             }
 
-                            if (chkBox[1] == false)
+                            if (chkBox[cLineConOpe] == false)
                             {
                                 FigPreviewList.Clear();
                                 DrawStatus = 0;
@@ -501,12 +501,12 @@ namespace koutenII_V1
                     }
                 }
 
-                else if (Drawmode == 21) //Ｘ線図の寸法を記載
+                else if (Drawmode == dCircle3P)
                 {
                     var programFinish = programStop; //trueなら中止、falseならREURU
-                    // Dimension mode 21 runs: first point, then second point, then a click that
-                    // stores the previewed dimension. Both click points are added to FigSelectList
-                    // as markers, which are cleared once it is stored.
+                    // Three-point circle mode runs: first point, then second point, then a click
+                    // that stores the previewed circle. Both click points are added to
+                    // FigSelectList as markers, which are cleared once it is stored.
                     if (DrawStatus == PLC200)
                     {
                         if (FigPreviewList.Count > 0)
@@ -539,7 +539,7 @@ namespace koutenII_V1
                             PushFigureList();
                             timer2.Enabled = true;
                         }
-                        if (chkBox[1] == false)
+                        if (chkBox[cLineConOpe] == false)
                         {
                             FigPreviewList.Clear();
                             DrawStatus = 0;
@@ -585,7 +585,7 @@ namespace koutenII_V1
                     }
                 }
 
-                else if (Drawmode == 8 || Drawmode == 6 || Drawmode == 7)
+                else if (Drawmode == dEdge || Drawmode == dChamfer || Drawmode == dFillet)
                 {
                     // Modes 6, 7 and 8 commit only when a figure is near the click. The first
                     // click saves that figure. The second commits when DrawStatus is 10 (line) or
@@ -598,7 +598,7 @@ namespace koutenII_V1
                         }
                         else
                         {
-                            if ((DrawStatus == 10 || DrawStatus == 1) && FigPreviewList.Count > 0) //２回目
+                            if ((DrawStatus == Line1status || DrawStatus == Ci1status) && FigPreviewList.Count > 0) //２回目
                             {
                                 // Figures hidden during the edit (noShowFigureList) are taken out
                                 // of FigureList before the changed ones are stored.
@@ -628,7 +628,7 @@ namespace koutenII_V1
                 }
 
                 //成分削除
-                else if (Drawmode == 9)
+                else if (Drawmode == dTrim)
                 {
                     // Part removal needs exactly one candidate piece, fig2, inside the clicked
                     // figure, fig1. The clicked figure is removed and the pieces on either side
@@ -723,7 +723,7 @@ namespace koutenII_V1
                     }
                 }
 
-                else if (Drawmode == 10) //DrawOffset
+                else if (Drawmode == dOffset) //DrawOffset
                 {
                     // A click during offset first stores the first candidate offset. The same
                     // click then selects the figure under the cursor, if any, and starts over.
@@ -748,14 +748,14 @@ namespace koutenII_V1
                         FigSelectList.Add(figureOnMouse);
                         // DrawStatus 10 means a line is being offset, and 1 means an arc.
                         if (figureOnMouse.T == 2)
-                            DrawStatus = 10;
+                            DrawStatus = Line1status;
                         else if (figureOnMouse.T == 3)
-                            DrawStatus = 1;
+                            DrawStatus = Ci1status;
                     }
                 }
 
                 //PLCポイントで作られた図形を図面の中央に移動
-                else if (Drawmode == 12)
+                else if (Drawmode == dOrigin)
                 {
                     // Moves the drawing so the snapped point becomes the origin. Every figure's X
                     // and Y are shifted by the point's coordinates, and the view centre by the
@@ -799,15 +799,15 @@ namespace koutenII_V1
                         DrawPara.CenterY -= D_1P.Y;
                         ScaleBarS = getScaleBar();
                         PushFigureList();
-                        PaintMenu(Drawmode, colors[15]);
+                        PaintMenu(Drawmode, colors[cMenuFloor]);
                         // Mode 12 is a one-shot: it goes back to the previous mode, DrawmodeMem.
                         // PaintMenu clears the old mode's highlight and marks the new one.
                         Drawmode = DrawmodeMem;
-                        PaintMenu(Drawmode, colors[13]);
+                        PaintMenu(Drawmode, colors[cMenuSel]);
                     }
                 }
 
-                else if (Drawmode == 15)//鏡像
+                else if (Drawmode == dMillor)//鏡像
                 {
                     if (FigPreviewList.Count > 0)
                     {
@@ -835,7 +835,7 @@ namespace koutenII_V1
                     }
                 }
 
-                else if (Drawmode == 17)
+                else if (Drawmode == dPcopy)
                 {
                     if (FigPreviewList.Count > 0)
                     {
@@ -901,7 +901,7 @@ namespace koutenII_V1
                     }
                 }
 
-                else if (Drawmode == 14)//回転
+                else if (Drawmode == dRotate)//回転
                 {
                     if (FigPreviewList.Count > 0)
                     {
@@ -949,7 +949,7 @@ namespace koutenII_V1
                     }
                 }
 
-                else if (Drawmode == 18) //回転多重
+                else if (Drawmode == dRcopy) //回転多重
                 {
                     if (NearPoint > 0) //近傍に点がある場合はその点を使う
                         pMouse = pOnMouse;
@@ -1018,7 +1018,7 @@ namespace koutenII_V1
                     }
                 }
 
-                else if (Drawmode == 19) //座標変更
+                else if (Drawmode == dMagnify) //座標変更
                 {
                     // Coordinate change commits only when the preview has one figure for each
                     // selected figure. In any case, the click ends mode 19 and returns to the
@@ -1039,8 +1039,8 @@ namespace koutenII_V1
                         FigSelectList.Clear();
                         FigPreviewList.Clear();
                         Drawmode = DrawmodeMem;
-                        PaintMenu(19, colors[15]);
-                        PaintMenu(Drawmode, colors[13]);
+                        PaintMenu(dMagnify, colors[cMenuFloor]);
+                        PaintMenu(Drawmode, colors[cMenuSel]);
                         PushFigureList();
                     }
                 }
@@ -1061,14 +1061,14 @@ namespace koutenII_V1
                         {
                             if (figureOnMouse.T == 2)
                             {
-                                DrawStatus = 10;
+                                DrawStatus = Line1status;
                                 CopyFig(figureOnMouse, D_1P);
                                 FigSelectList.Clear();
                                 FigSelectList.Add(figureOnMouse);
                             }
                             else if (figureOnMouse.T == 3)
                             {
-                                DrawStatus = 1;
+                                DrawStatus = Ci1status;
                                 CopyFig(figureOnMouse, D_1P);
                             }
                         }
@@ -1140,12 +1140,12 @@ namespace koutenII_V1
         {
             if (Drawmode == dNcPGM)
             {
-                // For outside or inside cuts without chkBox[15], a right click removes the last
-                // tool path. The end point is taken from the path now last, and the NC code is
-                // rebuilt.
+                // For outside or inside cuts without chkBox[cNcDataAllClear], a right click
+                // removes the last tool path. The end point is taken from the path now last, and
+                // the NC code is rebuilt.
                 if (cutOperation == 1 | cutOperation == 2) //外形カット v or 内形 w
                 {
-                    if (!chkBox[15])
+                    if (!chkBox[cNcDataAllClear])
                     {
                         if (NcData.Count > 0)
                         {
@@ -1187,17 +1187,18 @@ namespace koutenII_V1
                         else if (NcData.Count == 0 && DrawStatus == 0)
                         {
                             CutterTrace.Clear();
-                            PaintMenu(Drawmode, colors[15]);
+                            PaintMenu(Drawmode, colors[cMenuFloor]);
                             Drawmode = DrawmodeMem;
                             fNC.Hide();
-                            PaintMenu(Drawmode, colors[13]);
+                            PaintMenu(Drawmode, colors[cMenuSel]);
                         }
                     }
 
                     else //離れスイッチ -----------
                     {
-                        // With chkBox[15], a right click after a start point resets all NC data
-                        // and the start state. The ToolPath t is built but never added to NcData.
+                        // With chkBox[cNcDataAllClear], a right click after a start point resets
+                        // all NC data and the start state. The ToolPath t is built but never added
+                        // to NcData.
                         if (DrawStatus == PLC100 || DrawStatus == PLC111)
                         {
                             NcData.Clear();
@@ -1222,10 +1223,10 @@ namespace koutenII_V1
                             NcText1 = "";
                             FigSelectList.Clear();
                             CutterTrace.Clear();
-                            PaintMenu(Drawmode, colors[15]);
+                            PaintMenu(Drawmode, colors[cMenuFloor]);
                             Drawmode = DrawmodeMem;
                             fNC.Hide();
-                            PaintMenu(Drawmode, colors[13]);
+                            PaintMenu(Drawmode, colors[cMenuSel]);
                         }
                     }
                 }
@@ -1237,10 +1238,10 @@ namespace koutenII_V1
                     {
                         NcDataClear();
                         //NC管理を閉じる
-                        PaintMenu(Drawmode, colors[15]);
+                        PaintMenu(Drawmode, colors[cMenuFloor]);
                         Drawmode = DrawmodeMem;
                         fNC.Hide();
-                        PaintMenu(Drawmode, colors[13]);
+                        PaintMenu(Drawmode, colors[cMenuSel]);
                     }
                     else
                     {
@@ -1276,10 +1277,10 @@ namespace koutenII_V1
                         NcText1 = "";
                         FigSelectList.Clear();
                         CutterTrace.Clear();
-                        PaintMenu(Drawmode, colors[15]);
+                        PaintMenu(Drawmode, colors[cMenuFloor]);
                         Drawmode = DrawmodeMem;
                         fNC.Hide();
-                        PaintMenu(Drawmode, colors[13]);
+                        PaintMenu(Drawmode, colors[cMenuSel]);
                     }
                 }
             }
@@ -1288,7 +1289,7 @@ namespace koutenII_V1
                 NcDataClear();
                 // In circle and text modes, the input text is selected so the next typed value
                 // replaces it.
-                if (Drawmode == 3) //円描画は右クリックのVでtCR変更不可
+                if (Drawmode == dCircle) //円描画は右クリックのVでtCR変更不可
                 {
                     tCR.SelectAll();
                 }
