@@ -429,8 +429,6 @@ namespace koutenII_V1
 
                 else if (Drawmode == dCircle)
                 {
-                    // programFinish is read here but not used within this mode.
-                    var programFinish = programStop; //trueなら中止、falseならREURU
                     if (NearPoint > 0) //近傍に点がある場合はその点を使う
                     {
                         // Fcopy gives a separate figure, so setting G on pMouse does not change
@@ -503,7 +501,6 @@ namespace koutenII_V1
 
                 else if (Drawmode == dCircle3P)
                 {
-                    var programFinish = programStop; //trueなら中止、falseならREURU
                     // Three-point circle mode runs: first point, then second point, then a click
                     // that stores the previewed circle. Both click points are added to
                     // FigSelectList as markers, which are cleared once it is stored.
@@ -787,11 +784,6 @@ namespace koutenII_V1
 
                             foreach (Figure fig in FigureS)
                             {
-                                var fig1 = new Figure();
-                                fig1.T = fig.T; fig1.X = fig.X; fig1.Y = fig.Y; fig1.R = fig.R;
-                                fig1.A = fig.A; fig1.B = fig.B; fig1.G = fig.G; fig1.D = fig.D;
-                                fig1.Layer = fig.Layer;
-                                // The shifted figure fig is added; fig1 is built but not used.
                                 FigureList.Add(fig);
                             }
                         }
@@ -962,9 +954,6 @@ namespace koutenII_V1
                             FigureList.Remove(fig);
                         }
                         {
-                            var FLG = new List<Figure>();//非表示図形
-                            CopyFigList(FigSelectList, FLG);
-
                             //回転コピー
 
                             if (FtRMulti.S && FtRPitch.S)
@@ -975,7 +964,6 @@ namespace koutenII_V1
                                 for (int i = 0; i < FtRMulti.V; i++)
                                 {
                                     FigPreviewList.Clear();
-                                    var Ftemp = new List<Figure>();
 
                                     //FigureからFigPreviewListまでコピー
                                     foreach (Figure fig in SetNewGroup(FigSelectList))
@@ -1197,20 +1185,11 @@ namespace koutenII_V1
                     else //離れスイッチ -----------
                     {
                         // With chkBox[cNcDataAllClear], a right click after a start point resets
-                        // all NC data and the start state. The ToolPath t is built but never added
-                        // to NcData.
+                        // all NC data and the start state.
                         if (DrawStatus == PLC100 || DrawStatus == PLC111)
                         {
                             NcData.Clear();
                             NcText1 = "";
-                            ToolPath t = new ToolPath()
-                            {
-                                SelFig = GetLiPP(D_1P, D_1P),
-                                StartPo = D_1P,
-                                LastPo = D_1P,
-                                CutPath = false,
-                                sG01 = "G00"
-                            };
                             DrawStatus = 0; FigSelectList.Clear(); FigPreviewList.Clear();
                             CutterTrace.Clear();
                             ShowInfo.Clear();
@@ -1256,14 +1235,6 @@ namespace koutenII_V1
                     {
                         NcData.Clear();
                         NcText1 = "";
-                        ToolPath t = new ToolPath()
-                        {
-                            SelFig = GetLiPP(D_1P, D_1P),
-                            StartPo = D_1P,
-                            LastPo = D_1P,
-                            CutPath = false,
-                            sG01 = "G00"
-                        };
                         DrawStatus = 0;
                         FigSelectList.Clear();
                         FigPreviewList.Clear();
