@@ -14,7 +14,7 @@ namespace koutenII_V1
         //Drawmode 3:作図半径の入力待ち
         private const int linecrosspointmode = 2;
         private const int radiusmode = 3;
-        private const int celectantennamode = 21;
+        private const int circle3pointmode = 21;
 
         //DrawStatus 0:入力待ち　10:直線が１本選択されている状態
         //           20:直線が２本選択されている状態
@@ -168,20 +168,20 @@ namespace koutenII_V1
 
             else
             {
-                double a, b, c, d, r, il, jl, i1, j1;
+                double a, b, c, d, r, y0, x0, x1, y1;
                 Figure P1 = new Figure();
                 Figure P2 = new Figure();
 
                 Figure lE = GetPoLEn(l0);    //lE:線分終点座標
-                jl = l0.X;                    //jl:線分始点座標
-                il = l0.Y;
-                i1 = lE.X;
-                j1 = lE.Y;
+                x0 = l0.X;                    //x0:線分始点座標
+                y0 = l0.Y;
+                x1 = lE.X;
+                y1 = lE.Y;
                 // Line as a*x + b*y + c = 0 through the segment ends; d is the center's signed
                 // value and r = a^2+b^2, so p = r*R^2 - d^2 is the discriminant scaled by r.
-                a = j1 - il;
-                b = jl - i1;
-                c = -(j1 - il) * jl + (i1 - jl) * il;
+                a = y1 - y0;
+                b = x0 - x1;
+                c = -(y1 - y0) * x0 + (x1 - x0) * y0;
                 d = a * c0.X + b * c0.Y + c;
                 r = a * a + b * b;
                 double p = r * c0.R * c0.R - d * d;
@@ -194,11 +194,11 @@ namespace koutenII_V1
                     P1.Y = (-b * d - a * Math.Sqrt(p)) / r + c0.Y;
                     P1.G = 3;
                     //線分上（ｌ0.AX.AY)-P1.XP1.Yの位置関係
-                    jl = P1.X - l0.X;
-                    il = P1.Y - l0.Y;
+                    x0 = P1.X - l0.X;
+                    y0 = P1.Y - l0.Y;
                     // ss is the offset from the line start along its direction, in the line's own
                     // axis; with real false the segment bounds are ignored.
-                    double ss = jl * Math.Cos(-l0.A * PiDev180) - il * Math.Sin(-l0.A * PiDev180);
+                    double ss = x0 * Math.Cos(-l0.A * PiDev180) - y0 * Math.Sin(-l0.A * PiDev180);
                     //ssは直線上で線分中に含まれることを示す
                     if (((ss > -minValue) && (ss < l0.R + minValue)) || (!real))
                     {
@@ -221,9 +221,9 @@ namespace koutenII_V1
                     P2.X = (-a * d - b * Math.Sqrt(p)) / r + c0.X;
                     P2.Y = (-b * d + a * Math.Sqrt(p)) / r + c0.Y;
                     P2.G = 3;
-                    jl = P2.X - l0.X;
-                    il = P2.Y - l0.Y;
-                    double ss = jl * Math.Cos(-l0.A * PiDev180) - il * Math.Sin(-l0.A * PiDev180);
+                    x0 = P2.X - l0.X;
+                    y0 = P2.Y - l0.Y;
+                    double ss = x0 * Math.Cos(-l0.A * PiDev180) - y0 * Math.Sin(-l0.A * PiDev180);
                     if (((ss + minValue > 0) && (ss < l0.R + minValue)) || (!real))
                     {
                         //交点が円弧中に含まれるかどうかの判定
@@ -419,7 +419,7 @@ namespace koutenII_V1
             //最近接点
             CP.Clear();
 
-            int ki, fk, ff;
+            int index, nearest, nearestCross;
 
             //直線の場合
             if (f1.T == 2)
@@ -555,7 +555,7 @@ namespace koutenII_V1
                     ss.G = 8;
                     CP.Add(ss);
                 }
-                if (Drawmode == celectantennamode && DrawStatus == PLC200)
+                if (Drawmode == circle3pointmode && DrawStatus == PLC200)
                 {
                     Figure cs1 = GetLiPP(D_1P, D_2P);
                     List<Figure> wk = GetPoLL(f1, cs1, false);
@@ -809,7 +809,7 @@ namespace koutenII_V1
                 }
 
                 //２点と円弧に接する円の候補点
-                if (Drawmode == celectantennamode && DrawStatus == PLC200)
+                if (Drawmode == circle3pointmode && DrawStatus == PLC200)
                 {
                     Figure cs1 = GetLiPP(D_1P, D_2P);
                     List<Figure> wk = GetPoLC(cs1, f1, false);
@@ -944,32 +944,32 @@ namespace koutenII_V1
                 CP.Sort(delegate (Figure a, Figure b) { return a.D - b.D; });
             }
             //候補点の中からマウスから最も近い点を求める。
-            ki = 0;
-            fk = 0;
-            ff = 0;
+            index = 0;
+            nearest = 0;
+            nearestCross = 0;
             // Returns the 1-based index in CP of the last candidate within minD of the mouse;
             // crossings (G 3) win over any other kind, and 0 means none.
             foreach (Figure f in CP)
             {
-                ki++;
-                //候補点がマウスから所定の距離内にあればfkとffを書き換える
+                index++;
+                //候補点がマウスから所定の距離内にあればnearestとnearestCrossを書き換える
                 if (GetDistPP(f, pmouse) < minD)
                 {
                     if (f.G == 3)
                     {
-                        ff = ki;
+                        nearestCross = index;
                     }
                     else
                     {
-                        fk = ki;
+                        nearest = index;
                     }
                 }
             }
-            if (ff > 0)
+            if (nearestCross > 0)
             {
-                fk = ff;
+                nearest = nearestCross;
             }
-            return fk;
+            return nearest;
 
         }
         //点から直線に下ろした垂線の足を求める
