@@ -283,7 +283,7 @@ namespace koutenII_V1
             }
 
             //内側交点を求める
-            int deference = 2;
+            int lineCount = 2;
             if (tmpR != 0)
             {
                 tmpCi = new Figure { T = 3, X = c2.X, Y = c2.Y, R = tmpR, B = 360 };
@@ -292,20 +292,20 @@ namespace koutenII_V1
                 {
                     f[2] = GetLiPP(GetPoCCtr(c1), Pout[0]);
                     f[3] = GetLiPP(GetPoCCtr(c1), Pout[1]);
-                    deference = 4;
+                    lineCount = 4;
                 }
             }
             else
             {
                 f[2] = GetLiPP(GetPoCCtr(c1), GetPoCCtr(c2));
-                deference = 3;
+                lineCount = 3;
             }
 
             //一番角度差の少ないところを求める
             Figure t = GetLiPP(p1, p2);
             double dmin = double.MaxValue;
-            int NG = 0;
-            for (int s = 0; s < deference; s++)
+            int best = 0;
+            for (int s = 0; s < lineCount; s++)
             {
                 // Slots stay null when GetPoTantoC finds fewer than two tangent points.
                 if (f[s] != null)
@@ -314,11 +314,11 @@ namespace koutenII_V1
                     if (x < dmin)
                     {
                         dmin = x;
-                        NG = s;
+                        best = s;
                     }
                 }
             }
-            return (GetOfsLi(f[NG], p1, c1.R));//有限線を設定
+            return (GetOfsLi(f[best], p1, c1.R));//有限線を設定
         }
 
         /// <summary>
@@ -671,8 +671,8 @@ namespace koutenII_V1
             {
                 Figure tmp1 = GetCiMod(C1, P1, Po1[0]);
                 ans.Add(tmp1);
-                Figure ttt2 = GetCiMod(C2, P2, Po2[0]);
-                ans.Add(ttt2);
+                Figure tmp2 = GetCiMod(C2, P2, Po2[0]);
+                ans.Add(tmp2);
 
                 // Puts the fillet on the short way between the two tangent points. st1 is first
                 // lowered so that st2 − st1 lies in 0..360, and if that span reaches 180 the arc
@@ -730,7 +730,7 @@ namespace koutenII_V1
             if (Po1.Count > 0 && Po2.Count > 0)
             {
                 Figure tmp1 = GetLiMod(L1, P1, Po1[0]); ans.Add(tmp1);
-                Figure ttt2 = GetCiMod(C2, P2, Po2[0]); ans.Add(ttt2);
+                Figure tmp2 = GetCiMod(C2, P2, Po2[0]); ans.Add(tmp2);
 
                 double st1 = GetAngPP(GetPoCCtr(Fc), Po1[0]);
                 double st2 = GetAngPP(GetPoCCtr(Fc), Po2[0]);
@@ -785,7 +785,7 @@ namespace koutenII_V1
                 if (Po1.Count > 0 && Po2.Count > 0)
                 {
                     Figure tmp1 = GetLiMod(L1, P1, Po1[0]); ans.Add(tmp1);
-                    Figure ttt2 = GetLiMod(L2, P2, Po2[0]); ans.Add(ttt2);
+                    Figure tmp2 = GetLiMod(L2, P2, Po2[0]); ans.Add(tmp2);
 
                     double st1 = GetAngPP(GetPoCCtr(Fc), Po1[0]);
                     double st2 = GetAngPP(GetPoCCtr(Fc), Po2[0]);
@@ -834,8 +834,8 @@ namespace koutenII_V1
             ans.Add(pcc2);
 
             if (ppp.Count == 0 || pppp.Count == 0) return new List<Figure>();
-            Figure fxxl = GetLiPP(ppp[0], pppp[0]);
-            ans.Add(fxxl);
+            Figure chamferLine = GetLiPP(ppp[0], pppp[0]);
+            ans.Add(chamferLine);
 
             return ans;
         }
@@ -869,10 +869,10 @@ namespace koutenII_V1
             }
 
             Figure pp1 = GetCiMod(C2, P2, p1);
-            Figure fxxl = GetLiPP(GetPoLEn(fl), p1);
+            Figure chamferLine = GetLiPP(GetPoLEn(fl), p1);
 
             ans.Add(pp1);
-            ans.Add(fxxl);
+            ans.Add(chamferLine);
 
             return ans;
         }
@@ -990,7 +990,7 @@ namespace koutenII_V1
             // Screen coordinates are scaled by 0.8 / dScale and shifted onto the page. GDI
             // exceptions from degenerate sizes are swallowed so that one figure cannot stop the
             // page.
-            float Dscale = 0.8f / dScale;
+            float printScale = 0.8f / dScale;
             Pen p = new Pen(color, Pensize);
             g = e.Graphics;
             PointF c, f;
@@ -1001,8 +1001,8 @@ namespace koutenII_V1
                     Figure a = new Figure { X = Fig.X, Y = Fig.Y };
                     float rr = 2.85714285714f * dScale;
                     c = ConvRealToFormf(a);//c.X c.Y
-                    c.X = c.X * Dscale + shiftX;
-                    c.Y = c.Y * Dscale + shiftY;
+                    c.X = c.X * printScale + shiftX;
+                    c.Y = c.Y * printScale + shiftY;
                     try
                     {
                         g.DrawArc(p, c.X - rr, c.Y - rr,
@@ -1016,11 +1016,11 @@ namespace koutenII_V1
                     Figure po1 = GetPoLSt(Fig);
                     Figure po2 = GetPoLEn(Fig);
                     c = ConvRealToFormf(po1);
-                    c.X = c.X * Dscale + shiftX;
-                    c.Y = c.Y * Dscale + shiftY;
+                    c.X = c.X * printScale + shiftX;
+                    c.Y = c.Y * printScale + shiftY;
                     f = ConvRealToFormf(po2);
-                    f.X = f.X * Dscale + shiftX;
-                    f.Y = f.Y * Dscale + shiftY;
+                    f.X = f.X * printScale + shiftX;
+                    f.Y = f.Y * printScale + shiftY;
                     // Zero-length lines and arcs that collapse to a point are not drawn.
                     if (c != f)
                     {
@@ -1038,11 +1038,11 @@ namespace koutenII_V1
                     Figure f1 = new Figure { X = Fig.X - Fig.R, Y = Fig.Y + Fig.R };
                     Figure f2 = new Figure { X = Fig.X + Fig.R, Y = Fig.Y - Fig.R };
                     c = ConvRealToFormf(f1);
-                    c.X = c.X * Dscale + shiftX;
-                    c.Y = c.Y * Dscale + shiftY;
+                    c.X = c.X * printScale + shiftX;
+                    c.Y = c.Y * printScale + shiftY;
                     f = ConvRealToFormf(f2);
-                    f.X = f.X * Dscale + shiftX;
-                    f.Y = f.Y * Dscale + shiftY;
+                    f.X = f.X * printScale + shiftX;
+                    f.Y = f.Y * printScale + shiftY;
                     if (c != f)
                     {
                         try
