@@ -34,7 +34,7 @@ namespace koutenII_V1
                         p0 = ConvRealToFormd(pPf);
                         try
                         {
-                            g.DrawArc(Apens[f1.Layer].LPen, (float)(p0.X - L), (float)(p0.Y - L), (float)(2.0 * L), (float)(2.0 * L), (float)0, (float)(360));
+                            g.DrawArc(Apens[f1.Layer].LPen, (float)(p0.X - L), (float)(p0.Y - L), (float)(2.0 * L), (float)(2.0 * L), 0, 360);
                             g.FillRectangle(Brushes.Aqua, (float)(p0.X - L + 2), (float)(p0.Y - L + 2), (float)(2.0 * L - 3), (float)(2.0 * L - 3));
                         }
                         catch
@@ -249,7 +249,7 @@ namespace koutenII_V1
                     p0 = ConvRealToFormd(pPf);
                     try
                     {
-                        g.DrawArc(pen, (float)(p0.X - L), (float)(p0.Y - L), (float)(2.0 * L), (float)(2.0 * L), (float)0, (float)(360));
+                        g.DrawArc(pen, (float)(p0.X - L), (float)(p0.Y - L), (float)(2.0 * L), (float)(2.0 * L), 0, 360);
                         g.FillRectangle(Brushes.Aqua, (float)(p0.X - L + 2), (float)(p0.Y - L + 2), (float)(2.0 * L - 3), (float)(2.0 * L - 3));
                     }
                     catch { };
@@ -324,7 +324,7 @@ namespace koutenII_V1
         /// </summary>
         private bool DrawRectInt(List<Point> plist, PaintEventArgs e)
         {
-            bool R12 = false;
+            bool whole = false;
             Pen p = new Pen(Color.Black, 1);
             if (plist.Count == 2)
             {
@@ -334,7 +334,7 @@ namespace koutenII_V1
                 int y = plist[0].Y;
                 int w = plist[1].X - plist[0].X;
                 int h = plist[1].Y - plist[0].Y;
-                R12 = true;
+                whole = true;
                 if ((plist[0].X <= plist[1].X) && (plist[1].Y < plist[0].Y))
                 {
                     x = plist[0].X;
@@ -342,7 +342,7 @@ namespace koutenII_V1
                     w = plist[1].X - plist[0].X;
                     h = plist[0].Y - plist[1].Y;
                     b.Color = Color.FromArgb(10, 255, 0, 0);
-                    R12 = false;
+                    whole = false;
                 }
                 else if ((plist[0].X > plist[1].X) && (plist[1].Y >= plist[0].Y))
                 {
@@ -351,7 +351,7 @@ namespace koutenII_V1
                     w = plist[0].X - plist[1].X;
                     h = plist[1].Y - plist[0].Y;
                     b.Color = Color.FromArgb(10, 255, 0, 0);
-                    R12 = false;
+                    whole = false;
                 }
                 else if ((plist[0].X > plist[1].X) && (plist[1].Y < plist[0].Y))
                 {
@@ -360,14 +360,14 @@ namespace koutenII_V1
                     w = plist[0].X - plist[1].X;
                     h = plist[0].Y - plist[1].Y;
                     b.Color = Color.FromArgb(10, 255, 0, 0);
-                    R12 = false;
+                    whole = false;
                 }
                 e.Graphics.DrawRectangle(p, x, y, w, h);
                 e.Graphics.FillRectangle(b, x, y, w, h);
                 b.Dispose();
             }
             p.Dispose();
-            return R12;
+            return whole;
         }
 
         /// <summary>
@@ -710,7 +710,7 @@ namespace koutenII_V1
         /// </summary>
         private List<Figure> GetCiPPR(Figure p1, Figure p2, Figure pDammy, double R1)
         {
-            List<Figure> step3 = new List<Figure>();
+            List<Figure> arcs = new List<Figure>();
             Figure p1ad = new Figure();
             CopyFig(p1, p1ad);
             p1ad.X = p1.X + R1;
@@ -734,11 +734,10 @@ namespace koutenII_V1
                 Figure f2 = GetCiPP(cPoint2[0], p2);
                 f2.B = (LT1.A - LT2.A + 360.0) % 360.0;
 
-                step3.Add(f1);
-                step3.Add(f2);
+                arcs.Add(f1);
+                arcs.Add(f2);
             }
-            return step3;
-            //１：円＋円で交点確定
+            return arcs;
         }
         /// <summary>
         /// Expresses point in the line's own frame: X is the distance along the line from its
