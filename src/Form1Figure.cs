@@ -206,25 +206,25 @@ namespace koutenII_V1
             ret.X = (x - DrawPara.FormCenterX) / DrawPara.Magnitude + DrawPara.CenterX;
             ret.Y = (DrawPara.FormCenterY - y) / DrawPara.Magnitude + DrawPara.CenterY;
 
-            double sonX = 1;
+            double signX = 1;
             double valuex = ret.X;
             if(valuex < 0)
             {
                 valuex = - valuex;
-                sonX = -1;
+                signX = -1;
             }
 
-            double sonY = 1;
+            double signY = 1;
             double valuey = ret.Y;
             if (valuey < 0)
             {
                 valuey = -valuey;
-                sonY = -1;
+                signY = -1;
             }
 
 
-            valuex = (int)(valuex / minDisoUnit + 0.5) * minDisoUnit * sonX;
-            valuey = (int)(valuey / minDisoUnit + 0.5) * minDisoUnit * sonY;
+            valuex = (int)(valuex / minDisoUnit + 0.5) * minDisoUnit * signX;
+            valuey = (int)(valuey / minDisoUnit + 0.5) * minDisoUnit * signY;
             
             
             
@@ -368,34 +368,34 @@ namespace koutenII_V1
         /// </summary>
         private Figure GetPartFigOnMouse()
         {
-            Figure Lretask = figureOnMouse; //任意
+            Figure target = figureOnMouse; //任意
             Figure Lret = new Figure();
 
-            if (Lretask.T == 2)
+            if (target.T == 2)
             {
                 List<Figure> lfcr = new List<Figure>();
                 lfcr.Clear();
 
-                Figure lfst = GetPoLSt(Lretask);
+                Figure lfst = GetPoLSt(target);
                 lfst.Z = 0;
 
                 lfcr.Add(lfst);//直線の始点を登録
 
-                Figure lfed = GetPoLEn(Lretask);
-                lfed.Z = Lretask.R;
+                Figure lfed = GetPoLEn(target);
+                lfed.Z = target.R;
 
                 lfcr.Add(lfed);//直線の終点を登録
 
 
                 //2直線の交点，規線との交点
-                Figure pmst = GetPoOnLi(pMouse, Lretask);
-                pmst.Z = GetDistPP(pmst, GetPoLSt(Lretask));
+                Figure pmst = GetPoOnLi(pMouse, target);
+                pmst.Z = GetDistPP(pmst, GetPoLSt(target));
 
                 foreach (Figure newFig in FigureList)
                 {
                     if (newFig.T == 2)
                     {
-                        List<Figure> lfst2 = GetPoLL(Lretask, newFig, true);
+                        List<Figure> lfst2 = GetPoLL(target, newFig, true);
                         foreach (Figure p2 in lfst2)
                         {
                             Figure f3 = Fcopy(p2);
@@ -406,7 +406,7 @@ namespace koutenII_V1
 
                     if (newFig.T == 3)
                     {
-                        List<Figure> lfst2 = GetPoLC(Lretask, newFig, true);
+                        List<Figure> lfst2 = GetPoLC(target, newFig, true);
                         foreach (Figure p2 in lfst2)
                         {
                             Figure f3 = Fcopy(p2);
@@ -436,51 +436,51 @@ namespace koutenII_V1
                 }
 
             }
-            else if (Lretask.T == 3)
+            else if (target.T == 3)
             {
                 List<Figure> lfcr = new List<Figure>();
                 lfcr.Clear();
 
                 Figure fcenter = new Figure();
                 fcenter.T = 1;//点
-                fcenter.X = Lretask.X;
-                fcenter.Y = Lretask.Y;
+                fcenter.X = target.X;
+                fcenter.Y = target.Y;
 
-                double angPo = GetAngPP(fcenter, GetPoOnCi(pMouse, Lretask));
+                double angPo = GetAngPP(fcenter, GetPoOnCi(pMouse, target));
                 double angEnd = angPo;
                 // On a partial arc, angles below its start are raised by 360 so they sort after
                 // the start.
-                if (Lretask.B != 360 & Lretask.A > angPo + minValue) angEnd = angPo + 360;
+                if (target.B != 360 & target.A > angPo + minValue) angEnd = angPo + 360;
 
-                if (IsAngInCi(angPo, Lretask))
+                if (IsAngInCi(angPo, target))
                 {
-                    if (Lretask.B != 360)
+                    if (target.B != 360)
                     {
-                        Figure tmpf = GetPoCSt(Lretask);
+                        Figure tmpf = GetPoCSt(target);
                         tmpf.Z = GetAngPP(fcenter, tmpf);
                         lfcr.Add(tmpf);
 
-                        Figure tmpf2 = GetPoCEn(Lretask);
+                        Figure tmpf2 = GetPoCEn(target);
                         tmpf2.Z = GetAngPP(fcenter, tmpf2);
                         if (tmpf.Z > tmpf2.Z) tmpf2.Z += 360;
                         lfcr.Add(tmpf2);
                     }
 
-                    GetPoOnCi(pMouse, Lretask).Z = angPo;
+                    GetPoOnCi(pMouse, target).Z = angPo;
 
                     foreach (Figure newFig in FigureList)
                     {
                         if (newFig.T == 2)
                         {
-                            List<Figure> lfst2 = GetPoLC(newFig, Lretask, true);
+                            List<Figure> lfst2 = GetPoLC(newFig, target, true);
                             foreach (Figure p2 in lfst2)
                             {
                                 double angTmp = GetAngPP(fcenter, p2);
-                                if (IsAngInCi(angTmp, Lretask))
+                                if (IsAngInCi(angTmp, target))
                                 {
                                     Figure f3 = Fcopy(p2);
                                     f3.Z = GetAngPP(fcenter, p2);
-                                    if (Lretask.B != 360 & Lretask.A > f3.Z + minValue) f3.Z += 360;
+                                    if (target.B != 360 & target.A > f3.Z + minValue) f3.Z += 360;
                                     lfcr.Add(f3);
                                 }
                             }
@@ -488,7 +488,7 @@ namespace koutenII_V1
 
                         if (newFig.T == 3)//円弧に関して
                         {
-                            List<Figure> lfst2 = GetPoCC(newFig, Lretask);
+                            List<Figure> lfst2 = GetPoCC(newFig, target);
                             foreach (Figure p2 in lfst2)
                             {
                                 double angTmp = GetAngPP(GetPoCCtr(newFig), p2);
@@ -496,11 +496,11 @@ namespace koutenII_V1
                                 if (IsAngInCi(angTmp, newFig))
                                 {
                                     double angTmp2 = GetAngPP(fcenter, p2);
-                                    if (IsAngInCi(angTmp2, Lretask))
+                                    if (IsAngInCi(angTmp2, target))
                                     {
                                         Figure f3 = Fcopy(p2);
                                         f3.Z = GetAngPP(fcenter, p2);
-                                        if (Lretask.B != 360 & Lretask.A > f3.Z + minValue ) f3.Z += 360;
+                                        if (target.B != 360 & target.A > f3.Z + minValue ) f3.Z += 360;
                                         lfcr.Add(f3);
                                     }
                                 }
@@ -514,7 +514,7 @@ namespace koutenII_V1
 
 
                     //円角度の始点角度を大円であるとき最小角度の角度の手前に持ってくる。
-                    if (Lretask.B == 360 & lfcr.Count > 1)
+                    if (target.B == 360 & lfcr.Count > 1)
                     {
                         Figure f3 = Fcopy(lfcr[0]);
                         f3.Z += 360;
@@ -530,7 +530,7 @@ namespace koutenII_V1
 
                     if (lfcr.Count == 0)
                     {
-                        Lret = Fcopy(Lretask);
+                        Lret = Fcopy(target);
                     }
                     else if (lfcr.Count == 1)
                     {
@@ -540,7 +540,7 @@ namespace koutenII_V1
                         Lret.Y = fcenter.Y;
                         Lret.A = lfcr[0].Z;
                         Lret.B = 360;
-                        Lret.R = Lretask.R;
+                        Lret.R = target.R;
                         Lret.Z = lfcr[0].Z;
 
                     }
@@ -557,7 +557,7 @@ namespace koutenII_V1
                                     Y = fcenter.Y,
                                     A = lfcr[i - 1].Z,
                                     B = lfcr[i].Z - lfcr[i - 1].Z,
-                                    R = Lretask.R
+                                    R = target.R
                                 };
                                 break;
                             }
