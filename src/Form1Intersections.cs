@@ -529,13 +529,6 @@ namespace koutenII_V1
                 if (Drawmode == linecrosspointmode && AuxLine.Count > 0)
                 {
                     List<Figure> WK = new List<Figure>();
-                    Figure asst = new Figure();
-                    Figure aend = new Figure();
-                    asst = AuxLine[0];
-                    if (AuxLine.Count > 1)
-                    {
-                        aend = AuxLine[1];
-                    }
                     WK = GetPoLL(AuxLine[0], f1, false);
                     if (WK.Count > 0)
                     {
@@ -607,8 +600,6 @@ namespace koutenII_V1
             {
                 //円弧の処理
                 CP.Clear();
-                Figure fc = new Figure();
-                fc = GetPoCCtr(f1);
 
                 //円弧の基本座標とする
                 Figure P0 = new Figure()
@@ -722,9 +713,6 @@ namespace koutenII_V1
                         {
                             //円弧と円弧の交点
                             a = GetPoCC(f1, f);
-
-                            // The result of this call is not used.
-                            GetDistPC(fc, f, false);
                         }
                         //始点からの角度を求める
                         foreach (Figure f2 in a)
@@ -780,13 +768,6 @@ namespace koutenII_V1
                 {
                     //補助線がある場合
                     List<Figure> WK = new List<Figure>();
-                    Figure asst = new Figure();
-                    Figure aend = new Figure();
-                    asst = AuxLine[0];
-                    if (AuxLine.Count > 1)
-                    {
-                        aend = AuxLine[1];
-                    }
                     WK = GetPoLC(AuxLine[0], f1, false);
                     if (WK.Count > 0)
                     {
