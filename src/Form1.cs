@@ -163,6 +163,10 @@ namespace koutenII_V1
         private const int tLine = 2;
         private const int tCircle = 3;
         private const int tArrow = 4;
+        /// <summary>
+        /// The kind of NC operation held in cutOperation: continuous side cut, single side cut,
+        /// face cut, holes, engraving.
+        /// </summary>
         private const int SideCont = 0;
         private const int SideSingle = 1;
         private const int flatCut = 2;

@@ -19,7 +19,7 @@ namespace koutenII_V1
         // The first click in normal mode sets the program start point. It uses the first cutter
         // trace point if one exists, else the mouse, and the start is a rapid G00 with
         // compensation cancelled by G40.
-        if ((NcData.Count == 0) && (cutOperation != (int)CutOperation.HoleCut) && (cutOperation != (int)CutOperation.MojiCut))
+        if ((NcData.Count == 0) && (cutOperation != HoleCut) && (cutOperation != MojiCut))
         {
           Figure startPoint = Fcopy(pMouse);
 
@@ -42,11 +42,11 @@ namespace koutenII_V1
           NcData.Clear(); NcData.Add(nd);
           NCConvert();
         }
-        else if ((NcData.Count != 0) && (cutOperation == (int)CutOperation.HoleCut))
+        else if ((NcData.Count != 0) && (cutOperation == HoleCut))
         {
           DrawStatus = PLC300;
         }
-        else if ((FigPreviewList.Count != 0) && (cutOperation == (int)CutOperation.MojiCut))
+        else if ((FigPreviewList.Count != 0) && (cutOperation == MojiCut))
         {
           DrawStatus = PLC300;
         }
@@ -56,7 +56,7 @@ namespace koutenII_V1
         // In contour modes, pending segments in NcDataTmp are committed and NcLastPoint moves to
         // the end of the last one. With nothing pending, a zero-length G01 block is added at the
         // last point.
-        if ((DrawStatus == PLC100) && ((cutOperation == (int)CutOperation.SideSingle) | (cutOperation == (int)CutOperation.FlatCut)))//切削加工時
+        if ((DrawStatus == PLC100) && ((cutOperation == SideSingle) | (cutOperation == flatCut)))//切削加工時
         {
           if (NcDataTmp.Count > 0)
           {
@@ -84,7 +84,7 @@ namespace koutenII_V1
 
           }
         }
-        if ((DrawStatus == PLC100) && (cutOperation == (int)CutOperation.HoleCut))//コード編集時
+        if ((DrawStatus == PLC100) && (cutOperation == HoleCut))//コード編集時
         {
           // SelFig.R > 0 means the last block has length. Only then is an end block added and the
           // state moved to 111 for end-point selection.
@@ -109,11 +109,11 @@ namespace koutenII_V1
             DrawStatus = PLC111;
           }
         }
-        else if ((DrawStatus == PLC100) && (cutOperation == (int)CutOperation.SideCont))
+        else if ((DrawStatus == PLC100) && (cutOperation == SideCont))
         {
           DrawStatus = PLC111;
         }
-        else if ((DrawStatus == PLC111) && (cutOperation == (int)CutOperation.SideCont) && (NcData.Count > 0))//始点と終点決定時
+        else if ((DrawStatus == PLC111) && (cutOperation == SideCont) && (NcData.Count > 0))//始点と終点決定時
         {
           // Two blocks are added: a line from D_2P to the mouse, then a zero-length block at the
           // mouse that marks the new end.

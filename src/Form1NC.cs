@@ -5,19 +5,6 @@ namespace koutenII_V1
     public partial class Form1 : Form
     {
         /// <summary>
-        /// The kind of NC operation held in cutOperation: 0 continuous side cut, 1 single side
-        /// cut, 2 face cut, 3 holes, 4 engraving.
-        /// </summary>
-        public enum CutOperation
-        {
-            SideCont = 0,
-            SideSingle = 1,
-            FlatCut = 2,
-            HoleCut = 3,
-            MojiCut = 4
-        }
-
-        /// <summary>
         /// One step of the NC program: the figure cut, where it starts and ends, and its G words.
         /// </summary>
         public class ToolPath

@@ -187,13 +187,13 @@ namespace koutenII_V1
 
         private void buNcAuto_Click(object sender, EventArgs e)
         {
-            // cutOperation 0 selects continuous machining and 1 selects single-shot machining.
-            this.cutOperation = 0;//連続加工
+            // SideCont selects continuous machining and SideSingle single-shot machining.
+            this.cutOperation = SideCont;//連続加工
         }
 
         private void buNcSingle_Click(object sender, EventArgs e)
         {
-            this.cutOperation = 1;//単発加工
+            this.cutOperation = SideSingle;//単発加工
         }
 
         private string Calc(string s, out string Errstr)

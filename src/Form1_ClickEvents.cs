@@ -1131,7 +1131,7 @@ namespace koutenII_V1
                 // For outside or inside cuts without chkBox[cNcDataAllClear], a right click
                 // removes the last tool path. The end point is taken from the path now last, and
                 // the NC code is rebuilt.
-                if (cutOperation == 1 | cutOperation == 2) //外形カット v or 内形 w
+                if (cutOperation == SideSingle | cutOperation == flatCut) //外形カット v or 内形 w
                 {
                     if (!chkBox[cNcDataAllClear])
                     {
@@ -1209,7 +1209,7 @@ namespace koutenII_V1
                         }
                     }
                 }
-                else if (cutOperation == 3) //NCコメントv or文章w
+                else if (cutOperation == HoleCut) //NCコメントv or文章w
                 {
                     // For NC comments, a right click in the idle state also closes NC mode.
                     // Otherwise it only clears the data.
