@@ -35,7 +35,7 @@ namespace koutenII_V1
         private const int cUseMaterial = 13;
         private const int cMouseWheelReverse = 14;
         private const int cNcDataAllClear = 15;
-        private const int cNoFigureonPrint = 16;
+        private const int cFigureOnPrint = 16;
         private const int cCopyClipBoard = 17;
         private const int cAutoComment = 18;
         private const int cX10 = 19;

@@ -87,9 +87,9 @@ namespace koutenII_V1
                 else
                 {
                     // The cutter path preview is drawn only on the last page and only when
-                    // chkBox[cNoFigureonPrint] is set. It goes down before the program text, so
+                    // chkBox[cFigureOnPrint] is set. It goes down before the program text, so
                     // the text prints over it.
-                    if (this.chkBox[cNoFigureonPrint])
+                    if (this.chkBox[cFigureOnPrint])
                     {
                         float shiftX = -45f;
                         float shiftY = 540f;

@@ -80,7 +80,7 @@ namespace koutenII_V1
          chkBox[cMouseWheelReverse] = false;
          chkBox[cNcDataAllClear] = true;
 
-         chkBox[16] = true;
+         chkBox[cFigureOnPrint] = true;
          chkBox[cCopyClipBoard] = false ;
          chkBox[cAutoComment] = true;
          chkBox[cArrowComment] = false;      // 矢印と注釈 2023.11.03

@@ -716,7 +716,7 @@ namespace koutenII_V1
         }
 
         private int FindStart = 0;
-        private const int cNoFigureonPrint = 16;
+        private const int cFigureOnPrint = 16;
         private string NcText1;
 
         #endregion Find/Replace
