@@ -775,9 +775,7 @@ namespace koutenII_V1
             // 改行コードで区切る
             char[] delimiter = { '\r', '\n' };
             // Splitting on both '\r' and '\n' leaves an empty entry between each pair.
-            // RemoveEmptyEntries drops those, so every "\r\n" yields exactly one line. Without it,
-            // empty strings would reach Substring(0, 1) after the header and throw
-            // ArgumentOutOfRangeException.
+            // RemoveEmptyEntries drops those, so every "\r\n" yields exactly one line.
             var split = font_txt.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
 
             // This flag turns true once, at the header. Every later line is then treated as font

@@ -303,7 +303,7 @@ namespace koutenII_V1
         /// <summary>
         /// This shows the hover label for DrawmodeCand just above its toolbar button. Some buttons
         /// get a small extra X nudge so that the label does not overrun the edge. Nothing is drawn
-        /// unless chkBox[3] is on.
+        /// unless chkBox[cShowMenu] is on.
         /// </summary>
         private void ShowModePrompt(bool visible)
         {
@@ -857,7 +857,7 @@ namespace koutenII_V1
 
         private void panelNcPGM_MouseEnter(object sender, EventArgs e)
         {
-            // The NC button reacts to hover only when chkBox[11] is on, matching its Paint
+            // The NC button reacts to hover only when chkBox[cNcPGM] is on, matching its Paint
             // handler, which draws the icon only then. With the option off, DrawmodeCand keeps the
             // 0 that the last MouseLeave set, and the click handler does nothing with it.
             if (chkBox[cNcPGM])
@@ -877,8 +877,8 @@ namespace koutenII_V1
 
         private void panelArrow_MouseEnter(object sender, EventArgs e)
         {
-            // The arrow, comment and aux buttons are enabled together by chkBox[21], and both
-            // hover and painting check it.
+            // The arrow, comment and aux buttons are enabled together by chkBox[cArrowComment],
+            // and both hover and painting check it.
             if (chkBox[cArrowComment])
             {
                 this.timer3.Enabled = true;
